@@ -1,6 +1,8 @@
 using System;
 using RabbitMQ.Client;
 
+namespace MQCore;
+
 public class MQCore
 {
     private IConnection conMQ;
