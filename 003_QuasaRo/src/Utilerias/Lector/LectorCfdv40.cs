@@ -11,6 +11,15 @@ using QuasaRo.Complementos.Comprobante.Pagos10;
 using QuasaRo.Utilerias.CadenaOriginal;
 using Pagos20 = QuasaRo.Complementos.Comprobante.Pagos20;
 using Nomina = QuasaRo.Complementos.Comprobante.Nomina;
+using ComprobanteConcepto = QuasaRo.Utilerias.Lector.Concepto;
+using ComprobanteImpuestosTraslado = QuasaRo.Utilerias.Lector.ImpuestosTraslado;
+using ComprobanteImpuestosRetencion = QuasaRo.Utilerias.Lector.ImpuestosRetencion;
+using ComprobanteEmisor = QuasaRo.Utilerias.Lector.Emisor;
+using ComprobanteImpuestos = QuasaRo.Utilerias.Lector.Impuestos;
+using ComprobanteRetenciones = QuasaRo.Utilerias.Lector.Retenciones;
+using ComprobanteTraslados = QuasaRo.Utilerias.Lector.Traslados;
+using ComprobanteReceptor = QuasaRo.Utilerias.Lector.Receptor;
+using ComprobanteCfdiRelacionados = QuasaRo.Utilerias.Lector.CfdiRelacionados;
 
 namespace QuasaRo.Utilerias.Lector
 {

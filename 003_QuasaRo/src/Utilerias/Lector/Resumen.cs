@@ -406,6 +406,11 @@ namespace QuasaRo.Utilerias.Lector
 		/// Valor del importe capturado
 		/// </summary>
 		public decimal Importe { get; set; }
+
+		/// <summary>
+		/// Base del impuesto trasladado
+		/// </summary>
+		public decimal Base { get; set; }
 	}
 
 	/// <summary>
@@ -442,5 +447,10 @@ namespace QuasaRo.Utilerias.Lector
 		/// Domicilio fiscal del receptor
 		/// </summary>
 		public string DomicilioFiscal { get; set; }
+
+		/// <summary>
+		/// Régimen fiscal del receptor
+		/// </summary>
+		public string RegimenFiscal { get; set; }
 	}
 }

@@ -2,13 +2,13 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using QuasaRo.Crypto.crypto;
-using QuasaRo.Crypto.openssl;
-using QuasaRo.Crypto.pkcs;
-using QuasaRo.Crypto.security;
-using QuasaRo.Crypto.x509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.OpenSsl;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 using X509Certificate = System.Security.Cryptography.X509Certificates.X509Certificate;
-using X509Certificate509 = QuasaRo.Crypto.x509.X509Certificate;
+using X509Certificate509 = Org.BouncyCastle.X509.X509Certificate;
 using QuasaRo.Utilerias.Certificado;
 
 namespace QuasaRo.Utilerias.SelloDigital
