@@ -86,9 +86,9 @@ namespace JALRATO
                 DB.ComandosDB.AbreConexion();
 
                 // TOP 0 returns only the schema, so no rows are read.
-                SqlCommand cmd = new SqlCommand("SELECT TOP 0 * FROM " + tablaSeleccionada(), DB.ComandosDB.Conexion())
+                SqlCommand cmd = new SqlCommand("SELECT TOP 0 * FROM " + tablaSeleccionada(), (SqlConnection)DB.ComandosDB.Conexion())
                 {
-                    Transaction = DB.ComandosDB.Transaccion()
+                    Transaction = (SqlTransaction)DB.ComandosDB.Transaccion()
                 };
                 SqlDataReader dr = cmd.ExecuteReader(CommandBehavior.KeyInfo);
                 DataTable dtCamposTabla = dr.GetSchemaTable();
@@ -123,9 +123,9 @@ namespace JALRATO
 
                 DB.ComandosDB.AbreConexion();
 
-                SqlCommand cmd = new SqlCommand("SELECT * FROM " + tablaSeleccionada(), DB.ComandosDB.Conexion())
+                SqlCommand cmd = new SqlCommand("SELECT * FROM " + tablaSeleccionada(), (SqlConnection)DB.ComandosDB.Conexion())
                 {
-                    Transaction = DB.ComandosDB.Transaccion()
+                    Transaction = (SqlTransaction)DB.ComandosDB.Transaccion()
                 };
                 SqlDataReader dr = cmd.ExecuteReader(CommandBehavior.KeyInfo);
                 DataTable dtCamposTabla = dr.GetSchemaTable();

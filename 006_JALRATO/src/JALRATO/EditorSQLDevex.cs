@@ -96,8 +96,8 @@ namespace JALRATO
             {
                 DB.ComandosDB.AbreConexion();
 
-                SqlCommand com = new SqlCommand("SELECT TOP 0 * FROM " + citaNombre(cmbTablas.EditValue.ToString()), DB.ComandosDB.Conexion());
-                com.Transaction = DB.ComandosDB.Transaccion();
+                SqlCommand com = new SqlCommand("SELECT TOP 0 * FROM " + citaNombre(cmbTablas.EditValue.ToString()), (SqlConnection)DB.ComandosDB.Conexion());
+                com.Transaction = (SqlTransaction)DB.ComandosDB.Transaccion();
                 SqlDataReader dr2 = com.ExecuteReader(CommandBehavior.KeyInfo);
                 DataTable c = dr2.GetSchemaTable();
 
@@ -135,8 +135,8 @@ namespace JALRATO
 
                 DB.ComandosDB.AbreConexion();
 
-                SqlCommand com = new SqlCommand("SELECT * FROM " + citaNombre(cmbTablas.EditValue.ToString()), DB.ComandosDB.Conexion());
-                com.Transaction = DB.ComandosDB.Transaccion();
+                SqlCommand com = new SqlCommand("SELECT * FROM " + citaNombre(cmbTablas.EditValue.ToString()), (SqlConnection)DB.ComandosDB.Conexion());
+                com.Transaction = (SqlTransaction)DB.ComandosDB.Transaccion();
                 // KeyInfo makes the schema table report key columns. Only the schema is read here,
                 // and no rows are consumed before the reader is closed.
                 SqlDataReader dr2 = com.ExecuteReader(CommandBehavior.KeyInfo);
@@ -248,7 +248,7 @@ namespace JALRATO
             {
                 // With no DB supplied, a default DefineBase is built here so cargaTablas has
                 // something to call.
-                DB = new Dbase.DefineBase(string.Empty, 3, string.Empty);
+                DB = new Dbase.DefineBase(string.Empty, 2, string.Empty);
             }
             
                 cargaTablas();

@@ -105,9 +105,9 @@ namespace JALRATO
             {
                 DB.ComandosDB.AbreConexion();
 
-                SqlCommand sqlComando = new SqlCommand("SELECT TOP 0 * FROM " + _tabla, DB.ComandosDB.Conexion())
+                SqlCommand sqlComando = new SqlCommand("SELECT TOP 0 * FROM " + _tabla, (SqlConnection)DB.ComandosDB.Conexion())
                 {
-                    Transaction = DB.ComandosDB.Transaccion()
+                    Transaction = (SqlTransaction)DB.ComandosDB.Transaccion()
                 };
 
                 SqlDataReader sqlDatos = sqlComando.ExecuteReader(CommandBehavior.SchemaOnly);
@@ -199,9 +199,9 @@ namespace JALRATO
                 DB.ComandosDB.AbreConexion();
 
                 //Datos
-                SqlCommand sqlQry = new SqlCommand(sql.ToString(), DB.ComandosDB.Conexion())
+                SqlCommand sqlQry = new SqlCommand(sql.ToString(), (SqlConnection)DB.ComandosDB.Conexion())
                 {
-                    Transaction = DB.ComandosDB.Transaccion()
+                    Transaction = (SqlTransaction)DB.ComandosDB.Transaccion()
                 };
 
                 SqlDataAdapter sqlDatos = new SqlDataAdapter(sqlQry);

@@ -511,12 +511,11 @@ namespace JALRATO
         {
             foreach (Control c in (PQueries.SelectedTab).Controls)
             {
-                if (c is DataGridView)
+                // Las hojas son GridControl; se mueve el renglón enfocado de su vista.
+                GridView vista = (c is GridControl) ? (c as GridControl).MainView as GridView : null;
+                if (vista != null && vista.RowCount > 0)
                 {
-                    if (((c as DataGridView).Rows.Count > 0) && ((c as DataGridView).Rows[0].Cells[0].Visible == true))
-                    {
-                        (c as DataGridView).CurrentCell = (c as DataGridView)[0, 0];
-                    }
+                    vista.MoveFirst();
                 }
             }
         }
@@ -525,16 +524,11 @@ namespace JALRATO
         {
             foreach (Control c in (PQueries.SelectedTab).Controls)
             {
-                if (c is DataGridView)
+                // Las hojas son GridControl; se mueve el renglón enfocado de su vista.
+                GridView vista = (c is GridControl) ? (c as GridControl).MainView as GridView : null;
+                if (vista != null && vista.RowCount > 0)
                 {
-                    if ((c as DataGridView).Rows.Count > 0)
-                    {
-                        int siguiente = (c as DataGridView).CurrentCell.RowIndex + 1;
-                        if (siguiente <= ((c as DataGridView).RowCount - 1))
-                        {
-                            (c as DataGridView).CurrentCell = (c as DataGridView)[0, siguiente];
-                        }
-                    }
+                    vista.MoveNext();
                 }
             }
         }
@@ -543,16 +537,11 @@ namespace JALRATO
         {
             foreach (Control c in (PQueries.SelectedTab).Controls)
             {
-                if (c is DataGridView)
+                // Las hojas son GridControl; se mueve el renglón enfocado de su vista.
+                GridView vista = (c is GridControl) ? (c as GridControl).MainView as GridView : null;
+                if (vista != null && vista.RowCount > 0)
                 {
-                    if ((c as DataGridView).Rows.Count > 0)
-                    {
-                        int anterior = (c as DataGridView).CurrentCell.RowIndex - 1;
-                        if (anterior != -1)
-                        {
-                            (c as DataGridView).CurrentCell = (c as DataGridView)[0, anterior];
-                        }
-                    }
+                    vista.MovePrev();
                 }
             }
         }
@@ -561,16 +550,11 @@ namespace JALRATO
         {
             foreach (Control c in (PQueries.SelectedTab).Controls)
             {
-                if (c is DataGridView)
+                // Las hojas son GridControl; se mueve el renglón enfocado de su vista.
+                GridView vista = (c is GridControl) ? (c as GridControl).MainView as GridView : null;
+                if (vista != null && vista.RowCount > 0)
                 {
-                    if ((c as DataGridView).Rows.Count > 0)
-                    {
-                        int ultimo = (c as DataGridView).Rows.Count - 1;
-                        if ((c as DataGridView).Rows[0].Cells[0].Visible == true)
-                        {
-                            (c as DataGridView).CurrentCell = (c as DataGridView)[0, ultimo];
-                        }
-                    }
+                    vista.MoveLast();
                 }
             }
         }

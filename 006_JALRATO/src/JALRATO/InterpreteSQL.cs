@@ -530,15 +530,11 @@ namespace JALRATO
         {
             foreach (Control ctrl in PQueries.SelectedTab.Controls)
             {
-                if (ctrl is DataGridView)
+                // Las hojas son GridControl; se mueve el renglón enfocado de su vista.
+                GridView vista = (ctrl is GridControl) ? (ctrl as GridControl).MainView as GridView : null;
+                if (vista != null && vista.RowCount > 0)
                 {
-                    if (((DataGridView) ctrl).Rows.Count > 0)
-                    {
-                        if (((DataGridView) ctrl).Rows[0].Cells[0].Visible == true)
-                        {
-                            ((DataGridView) ctrl).CurrentCell = ((DataGridView) ctrl)[0, 0];
-                        }
-                    }
+                    vista.MoveFirst();
                 }
             }
         }
@@ -547,16 +543,11 @@ namespace JALRATO
         {
             foreach (Control ctrl in PQueries.SelectedTab.Controls)
             {
-                if (ctrl is DataGridView)
+                // Las hojas son GridControl; se mueve el renglón enfocado de su vista.
+                GridView vista = (ctrl is GridControl) ? (ctrl as GridControl).MainView as GridView : null;
+                if (vista != null && vista.RowCount > 0)
                 {
-                    if (((DataGridView) ctrl).Rows.Count > 0)
-                    {
-                        int indRen = ((DataGridView) ctrl).CurrentCell.RowIndex + 1;
-                        if (indRen <= (((DataGridView) ctrl).RowCount - 1))
-                        {
-                            ((DataGridView) ctrl).CurrentCell = ((DataGridView) ctrl)[0, indRen];
-                        }
-                    }
+                    vista.MoveNext();
                 }
             }
         }
@@ -565,16 +556,11 @@ namespace JALRATO
         {
             foreach (Control ctrl in PQueries.SelectedTab.Controls)
             {
-                if (ctrl is DataGridView)
+                // Las hojas son GridControl; se mueve el renglón enfocado de su vista.
+                GridView vista = (ctrl is GridControl) ? (ctrl as GridControl).MainView as GridView : null;
+                if (vista != null && vista.RowCount > 0)
                 {
-                    if (((DataGridView) ctrl).Rows.Count > 0)
-                    {
-                        int indRen = ((DataGridView) ctrl).CurrentCell.RowIndex - 1;
-                        if (indRen != -1)
-                        {
-                            ((DataGridView) ctrl).CurrentCell = ((DataGridView) ctrl)[0, indRen];
-                        }
-                    }
+                    vista.MovePrev();
                 }
             }
         }
@@ -583,16 +569,11 @@ namespace JALRATO
         {
             foreach (Control ctrl in PQueries.SelectedTab.Controls)
             {
-                if (ctrl is DataGridView)
+                // Las hojas son GridControl; se mueve el renglón enfocado de su vista.
+                GridView vista = (ctrl is GridControl) ? (ctrl as GridControl).MainView as GridView : null;
+                if (vista != null && vista.RowCount > 0)
                 {
-                    if (((DataGridView) ctrl).Rows.Count > 0)
-                    {
-                        int indRen = ((DataGridView) ctrl).Rows.Count - 1;
-                        if (((DataGridView) ctrl).Rows[0].Cells[0].Visible == true)
-                        {
-                            ((DataGridView) ctrl).CurrentCell = ((DataGridView) ctrl)[0, indRen];
-                        }
-                    }
+                    vista.MoveLast();
                 }
             }
         }
@@ -621,7 +602,7 @@ namespace JALRATO
         private RibbonSeparator ribbonSeparator2;
         private RibbonSeparator ribbonSeparator3;
         internal RichTextBox rtxtSQL;
-        internal TabControl PQueries;
+        internal System.Windows.Forms.TabControl PQueries;
         internal TabPage TabPage1;
         private RibbonPanel rpTabla;
         private RibbonPanel rpCampos;

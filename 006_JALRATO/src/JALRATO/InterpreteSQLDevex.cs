@@ -8,6 +8,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Export;
@@ -161,7 +162,7 @@ namespace JALRATO
             {
                 // With no DefineBase supplied by the caller, a default one is built so the form
                 // can still open.
-                DB = new DefineBase(string.Empty, 3, "");
+                DB = new DefineBase(string.Empty, 2, "");
             }
             cargaTablas();
         }
