@@ -364,8 +364,11 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>Barra de estado de una forma con cinta.</summary>
-    public class RibbonStatusBar : Control
+    public class RibbonStatusBar : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly ToolStrip _barra;
         private RibbonControl _ribbon;
 

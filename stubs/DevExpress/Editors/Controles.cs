@@ -44,10 +44,13 @@ namespace DevExpress.XtraEditors.Mask
         {
             if (string.IsNullOrEmpty(m)) return false;
             char c = char.ToLowerInvariant(m[0]);
-            if ((c == 'n' || c == 'c' || c == 'f' || c == 'p') && (m.Length == 1 || char.IsDigit(m[1]))) return true;
+            if ((c == 'n' || c == 'c' || c == 'f' || c == 'p' || c == 'g' || c == 'e') && (m.Length == 1 || char.IsDigit(m[1]))) return true;
             foreach (char ch in m) if (ch != '#' && ch != '0' && ch != ',' && ch != '.' && ch != ';' && ch != '-') return false;
             return true;
         }
+
+        /// <summary>Si la máscara es de porcentaje ("p", "P2"...): el valor es la fracción (16 % = 0.16).</summary>
+        public bool EsPorcentaje { get { return EsNumerica && _editMask.Length > 0 && char.ToLowerInvariant(_editMask[0]) == 'p'; } }
 
         public void Assign(MaskProperties otro)
         {

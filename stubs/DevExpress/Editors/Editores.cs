@@ -61,8 +61,11 @@ namespace DevExpress.XtraEditors
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
 
     /// <summary>Editor base: guarda EditValue y lo muestra según sus Properties.</summary>
-    public class BaseEdit : BaseControl
+    public class BaseEdit : BaseControl, ISupportInitialize
     {
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+
         private readonly RepositoryItem _propiedades;
         private object _editValue;
         private object _oldEditValue;
@@ -104,7 +107,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Convierte el valor asignado al tipo que el editor guarda.</summary>
-        protected virtual object NormalizarValor(object valor) { return valor == DBNull.Value ? null : valor; }
+        protected virtual object NormalizarValor(object valor) { return valor; }
 
         /// <summary>Cambia el valor; dispara EditValueChanging/EditValueChanged si cambió.</summary>
         protected internal bool CambiarValor(object valor, bool actualizarVista)
@@ -196,7 +199,7 @@ namespace DevExpress.XtraEditors
             Controls.Add(_botones);
             caja.BringToFront();
             caja.TextChanged += Caja_TextChanged;
-            caja.Enter += (s, e) => { if (!Properties.ReadOnly) ActualizarVista(); };
+            caja.GotFocus += (s, e) => { if (!Properties.ReadOnly) ActualizarVista(); };
             caja.Leave += (s, e) => ActualizarVista();
             caja.MouseWheel += (s, e) => OnMouseWheel(e);
             caja.KeyPress += Caja_KeyPress;
@@ -243,11 +246,108 @@ namespace DevExpress.XtraEditors
         /// <summary>Con máscara numérica solo se aceptan dígitos, separadores y signo.</summary>
         private void Caja_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Properties.EsNumerico || caja.ReadOnly || char.IsControl(e.KeyChar)) return;
+            if (caja.ReadOnly || char.IsControl(e.KeyChar)) return;
+            if (Properties.Mask.MaskType == DevExpress.XtraEditors.Mask.MaskType.Simple && !string.IsNullOrEmpty(Properties.Mask.EditMask))
+            {
+                e.Handled = true;
+                CapturaPorPosiciones(PosicionesSimples(Properties.Mask.EditMask), e.KeyChar);
+                return;
+            }
+            if (Properties.Mask.MaskType == DevExpress.XtraEditors.Mask.MaskType.RegEx && !string.IsNullOrEmpty(Properties.Mask.EditMask))
+            {
+                List<Posicion> pos = PosicionesRegEx(Properties.Mask.EditMask);
+                if (pos == null) return;
+                e.Handled = true;
+                CapturaPorPosiciones(pos, e.KeyChar);
+                return;
+            }
+            if (!Properties.EsNumerico) return;
             NumberFormatInfo nf = CultureInfo.CurrentCulture.NumberFormat;
             string c = e.KeyChar.ToString();
             if (char.IsDigit(e.KeyChar) || c == nf.NumberDecimalSeparator || c == nf.NumberGroupSeparator || c == nf.NegativeSign || c == "." ) return;
             e.Handled = true;
+        }
+
+        /// <summary>Una posición de una máscara: un carácter fijo (literal) o una regla para lo que se teclea.</summary>
+        private sealed class Posicion
+        {
+            public char Literal;
+            public Func<char, bool> Acepta;
+        }
+
+        /// <summary>Máscara simple: 0 dígito, 9 dígito o espacio, # dígito o signo, L/? letra, A/a alfanumérico, C/&amp; cualquiera, \ escapa.</summary>
+        private static List<Posicion> PosicionesSimples(string m)
+        {
+            List<Posicion> r = new List<Posicion>();
+            for (int i = 0; i < m.Length; i++)
+            {
+                char t = m[i];
+                if (t == '\\' && i + 1 < m.Length) { r.Add(new Posicion { Literal = m[++i] }); continue; }
+                switch (t)
+                {
+                    case '0': r.Add(new Posicion { Acepta = char.IsDigit }); break;
+                    case '9': r.Add(new Posicion { Acepta = c => char.IsDigit(c) || c == ' ' }); break;
+                    case '#': r.Add(new Posicion { Acepta = c => char.IsDigit(c) || c == '+' || c == '-' || c == ' ' }); break;
+                    case 'L': case '?': r.Add(new Posicion { Acepta = char.IsLetter }); break;
+                    case 'A': case 'a': r.Add(new Posicion { Acepta = char.IsLetterOrDigit }); break;
+                    case 'C': case '&': r.Add(new Posicion { Acepta = c => true }); break;
+                    default: r.Add(new Posicion { Literal = t }); break;
+                }
+            }
+            return r;
+        }
+
+        /// <summary>Expresiones de largo fijo (\d, [clase], {n}, literales); null si la expresión es de otra forma.</summary>
+        private static List<Posicion> PosicionesRegEx(string m)
+        {
+            List<Posicion> r = new List<Posicion>();
+            for (int i = 0; i < m.Length; i++)
+            {
+                char t = m[i];
+                Posicion p;
+                if (t == '\\' && i + 1 < m.Length)
+                {
+                    char e = m[++i];
+                    if (e == 'd') p = new Posicion { Acepta = char.IsDigit };
+                    else if (e == 'w') p = new Posicion { Acepta = c => char.IsLetterOrDigit(c) || c == '_' };
+                    else if (char.IsLetter(e)) return null;
+                    else p = new Posicion { Literal = e };
+                }
+                else if (t == '[')
+                {
+                    int fin = m.IndexOf(']', i + 1);
+                    if (fin < 0) return null;
+                    System.Text.RegularExpressions.Regex clase = new System.Text.RegularExpressions.Regex("^" + m.Substring(i, fin - i + 1) + "$");
+                    p = new Posicion { Acepta = c => clase.IsMatch(c.ToString()) };
+                    i = fin;
+                }
+                else if ("()|*+?.^$".IndexOf(t) >= 0 || t == '{') return null;
+                else p = new Posicion { Literal = t };
+                int veces = 1;
+                if (i + 1 < m.Length && m[i + 1] == '{')
+                {
+                    int fin = m.IndexOf('}', i + 1);
+                    if (fin < 0 || !int.TryParse(m.Substring(i + 2, fin - i - 2), out veces)) return null;
+                    i = fin;
+                }
+                for (int k = 0; k < veces; k++) r.Add(p);
+            }
+            return r;
+        }
+
+        /// <summary>Acepta el carácter solo si cabe en su posición; pone las literales que van antes.</summary>
+        private void CapturaPorPosiciones(List<Posicion> posiciones, char c)
+        {
+            int pos = caja.SelectionStart;
+            string previo = "";
+            while (pos < posiciones.Count && posiciones[pos].Acepta == null)
+            {
+                if (posiciones[pos].Literal == c) { caja.SelectedText = previo + c; return; }
+                previo += posiciones[pos].Literal;
+                pos++;
+            }
+            if (pos >= posiciones.Count) return;
+            if (posiciones[pos].Acepta(c)) caja.SelectedText = previo + c;
         }
 
         private void Caja_TextChanged(object sender, EventArgs e)

@@ -300,7 +300,7 @@ namespace DevExpress.XtraEditors.Repository
             {
                 decimal d;
                 string limpio = texto.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "").Replace("%", "").Trim();
-                if (decimal.TryParse(limpio, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return d;
+                if (decimal.TryParse(limpio, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return Mask.EsPorcentaje ? d / 100m : d;
                 return null;
             }
             return texto;
@@ -514,7 +514,11 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (string.IsNullOrEmpty(texto)) return 0m;
             decimal d;
-            if (decimal.TryParse(texto.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "").Replace("%", "").Trim(), NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return Limitar(IsFloatValue ? d : Math.Round(d, 0));
+            if (decimal.TryParse(texto.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, "").Replace("%", "").Trim(), NumberStyles.Any, CultureInfo.CurrentCulture, out d))
+            {
+                if (Mask.EsPorcentaje) d = d / 100m;
+                return Limitar(IsFloatValue ? d : Math.Round(d, 0));
+            }
             return null;
         }
 
@@ -785,7 +789,7 @@ namespace DevExpress.XtraEditors.Repository
             return Convert.ToString(d, CultureInfo.CurrentCulture);
         }
 
-        public override string GetEditText(object editValue) { return FormatoBase(editValue); }
+        public override string GetEditText(object editValue) { return GetDisplayText(editValue); }
 
         public override object ParseEditText(string texto)
         {

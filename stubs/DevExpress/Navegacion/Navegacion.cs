@@ -18,8 +18,11 @@ namespace DevExpress.XtraBars.Navigation
     }
 
     /// <summary>Página base de un marco de navegación.</summary>
-    public class NavigationPageBase : Panel
+    public class NavigationPageBase : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private string _caption;
         private bool _pageVisible = true;
         internal event EventHandler Cambio;
@@ -88,8 +91,11 @@ namespace DevExpress.XtraBars.Navigation
     }
 
     /// <summary>Marco que muestra una página a la vez.</summary>
-    public class NavigationFrame : Control
+    public class NavigationFrame : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { Mostrar(); }
+
         private NavigationPageBase _seleccionada;
 
         public NavigationFrame()
@@ -261,8 +267,11 @@ namespace DevExpress.XtraTab
     }
 
     /// <summary>Página de un XtraTabControl.</summary>
-    public class XtraTabPage : Panel
+    public class XtraTabPage : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private bool _pageVisible = true;
         private bool _pageEnabled = true;
         internal event EventHandler Cambio;

@@ -533,8 +533,8 @@ namespace DevExpress.XtraGrid
                     _navegador.Dock = DockStyle.Bottom;
                     _navegador.Visible = _usaNavegador;
                     EnlazaNavegador(_navegador);
+                    // El navegador queda hasta abajo, el pie de resúmenes sobre él y la rejilla llena el resto.
                     Controls.Add(_navegador);
-                    Controls.SetChildIndex(_navegador, 0);
                     Controls.SetChildIndex(_dgv, 0);
                 }
                 return _navegador;
