@@ -9,14 +9,20 @@ bash scripts/servicios.sh || exit 1
 if ! mariadb --no-defaults -uroot --socket="$RAIZ/.run/mariadb.sock" -N -e "SHOW DATABASES LIKE 'drarinex'" | grep -q .; then
   bash scripts/carga_bd.sh --socket="$RAIZ/.run/mariadb.sock" -uroot || exit 1
 fi
-dotnet build 005_DrariNex/DrariNex.csproj -nologo -v q -clp:ErrorsOnly || exit 1
-for exe in $(cat scripts/standins.txt 2>/dev/null); do
-  nombre="$(basename "$exe" .exe)"
-  if ! pgrep -f "$nombre.exe" >/dev/null; then
-    dotnet build "$(dirname "$exe")/../../../$nombre.csproj" -nologo -v q -clp:ErrorsOnly >/dev/null 2>&1
-    (cd "$(dirname "$exe")" && nohup mono "$nombre.exe" >"$RAIZ/.run/$nombre.log" 2>&1 &)
-  fi
-done
+dotnet build Enterprise.sln -nologo -v q -clp:ErrorsOnly || exit 1
+# Stand-in servers on loopback: stamping provider 8181, licence/stamp balance 8182, updates 8183,
+# SMTP 2525 (mail kept in .run/correo). Each keeps running until the machine's session ends.
+mkdir -p .run/pac .run/correo
+arranca_standin() {
+  local exe="$1"; shift
+  pgrep -f "$(basename "$exe")" >/dev/null && return
+  (cd "$(dirname "$exe")" && nohup mono "$(basename "$exe")" "$@" >"$RAIZ/.run/$(basename "$exe" .exe).log" 2>&1 &)
+}
+arranca_standin stubs/PacStandIn/Programa/bin/Debug/net48/PacStandIn.Servidor.exe --puerto 8181 --datos "$RAIZ/.run/pac"
+arranca_standin stubs/ZalnerenStandIn/bin/Debug/net48/ZalnerenStandIn.exe 8182
+arranca_standin stubs/UpdatesStandIn/bin/Debug/net48/UpdatesStandIn.exe 8183
+arranca_standin stubs/SmtpStandIn/bin/Debug/net48/SmtpStandIn.exe 2525 "$RAIZ/.run/correo"
+sleep 2
 export MONO_IOMAP=all
 cd 005_DrariNex/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then
