@@ -162,7 +162,8 @@ CREATE TABLE IF NOT EXISTS `satsubtiporem` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
 
 CREATE TABLE IF NOT EXISTS `sattipoembalaje` (
-  `Clave` VARCHAR(255) NOT NULL DEFAULT ''
+  `Clave` VARCHAR(255) NOT NULL DEFAULT '',
+  `Descripcion` TEXT NOT NULL DEFAULT ''
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
 
 CREATE TABLE IF NOT EXISTS `sattipopermiso` (
@@ -286,7 +287,7 @@ INSERT IGNORE INTO `satarticuloscp` (`Clave`, `MaterialPeligroso`) VALUES
 INSERT IGNORE INTO `satmaterialpeligroso` (`Clave`, `Descripcion`) VALUES
  ('1005', 'Amoníaco anhidro'), ('1203', 'Combustible para motores, incluida la gasolina'), ('1202', 'Combustible diésel')$$
 
-INSERT IGNORE INTO `sattipoembalaje` (`Clave`) VALUES ('1A1'), ('4G'), ('4H2'), ('Z01')$$
+INSERT IGNORE INTO `sattipoembalaje` (`Clave`, `Descripcion`) VALUES ('1A1', 'Bidones (Tambores) de Acero 1 de tapa no desmontable'), ('4G', 'Cajas de Cartón'), ('4H2', 'Cajas de Plástico Rígido'), ('Z01', 'No aplica')$$
 
 INSERT IGNORE INTO `sattipopermiso` (`Clave`, `Descripcion`) VALUES
  ('TPAF01', 'Autotransporte Federal de carga general.'), ('TPAF02', 'Transporte privado de carga.'), ('TPXX00', 'Permiso no contemplado en el catálogo.')$$
