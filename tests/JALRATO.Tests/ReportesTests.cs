@@ -102,7 +102,7 @@ namespace JALRATO.Tests
                 }
 
                 int id = Convert.ToInt32(BD.Escalar("SELECT IdReporte FROM reportes WHERE Modulo = @Modulo", new MySqlParameter("@Modulo", Modulo)));
-                string diseno = System.Text.Encoding.UTF8.GetString((byte[])BD.Escalar("SELECT Diseno FROM reportes WHERE IdReporte = @Id", new MySqlParameter("@Id", id)));
+                string diseno = Convert.ToString(BD.Escalar("SELECT Diseno FROM reportes WHERE IdReporte = @Id", new MySqlParameter("@Id", id)));
                 Assert.Contains("otra_empresa." + Procedimiento, diseno);
 
                 using (ReportsDesignerMySQL editor = Disenador(2, "otra_empresa"))
