@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ObjetosZalneren;
 using QuasaRo;
 
-using ObjetosValvira;
 using Dbase;
 
 /// <summary>

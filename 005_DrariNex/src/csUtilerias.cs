@@ -21,11 +21,9 @@ using DevExpress.XtraBars;
 using DrariNex.WSZalneren;
 using Ionic.Zip;
 using DevExpress.XtraGrid.Columns;
-using DrariNex.WSTimbrado;
 using ExcelDataReader;
 using DevExpress.XtraReports.UI;
 using System.Linq;
-using DrariNex.WSCartaPorte;
 
 static public class csGlobal
 {
@@ -89,6 +87,23 @@ static public class csGlobal
     static public bool dallavo = false;
 
     static public bool cartaPorte = false;
+
+    // Movimientos de las capturas: 1 alta, 2 cambio/consulta, 3 baja
+    public const int ALTAS = 1;
+    public const int CAMBIOS = 2;
+    public const int BAJAS = 3;
+
+    public enum TipoMovimiento
+    {
+        Altas = 1,
+        EdicionCaptura = 2
+    }
+
+    public enum modoEjecucion
+    {
+        Altas = 1,
+        Consulta = 2
+    }
 }
 
 public class csValidaSistema
@@ -498,7 +513,7 @@ internal class csInputBox
         e.KeyChar = char.ToUpper(e.KeyChar);
     }
 
-    public static DialogResult Show(string title, string promptText, ref string value, InputBoxValidation validation, bool cancelBtnVisible, bool readOnly)
+    public static DialogResult Show(string title, string promptText, ref string value, InputBoxValidation validation, bool cancelBtnVisible, bool readOnly = false)
     {
         Form form = new Form();
         System.Windows.Forms.Label label = new System.Windows.Forms.Label();

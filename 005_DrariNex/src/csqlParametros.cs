@@ -1,6 +1,5 @@
 using Dbase;
 using MySql.Data.MySqlClient;
-using MQ;
 using System;
 using System.Data;
 using System.Windows.Forms;

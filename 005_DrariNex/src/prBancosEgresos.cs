@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using Dbase;
 using DevExpress.XtraGrid.Views.Grid;
-using Zalneren;
 using System.ComponentModel;
 
 /// <summary>

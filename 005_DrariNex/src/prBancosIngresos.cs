@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Grid;
-using Dbase = QuasaRo.Dbase;
 
 //___________________________________________________________________________________________
 // Nombre   : prBancosIngresos

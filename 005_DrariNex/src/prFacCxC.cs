@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
 using Dbase;
-using Zalneren;
 
 /// <summary>
 /// Saves a customer receivable invoice through ActualizaFacCXC, sending every amount both in its

@@ -9,7 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using QuasaRo.WebServices.TimbradoCfdi.WsPacs;
+using static QuasaRo.WebServices.TimbradoCfdi.WsPacs;
 using QuasaRo.Cfdv33;
 using QuasaRo.Utilerias.Compresor;
 using QuasaRo.Utilerias.Lector;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Dbase;
-using Objetos;
 
 public class prVentas
 {
@@ -1188,32 +1187,32 @@ public class prVentas
         {
             List<SqlParameter> lstParam = new List<SqlParameter>();
 
-            xBasic.AsignaParams(pNombre: "p_TipoMov", pValor: TipoMovimiento, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_FolioInterno", pValor: FolioInterno, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_IdFolio", pValor: IdFolio, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_IdCliente", pValor: IdCliente, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_Estado", pValor: Estado, pTipo: "Input", oLstParam: lstParam);
+            xBasic.AsignaParams("p_TipoMov", TipoMovimiento, "Input", lstParam);
+            xBasic.AsignaParams("p_FolioInterno", FolioInterno, "Input", lstParam);
+            xBasic.AsignaParams("p_IdFolio", IdFolio, "Input", lstParam);
+            xBasic.AsignaParams("p_IdCliente", IdCliente, "Input", lstParam);
+            xBasic.AsignaParams("p_Estado", Estado, "Input", lstParam);
             // Dates go to the procedures as yyyyMMdd text, e.g. 5 March 2024 becomes "20240305".
-            xBasic.AsignaParams(pNombre: "p_Fecha", pValor: Fecha.ToString("yyyyMMdd"), pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_FormaPago", pValor: FormaPago, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_MetodoPago", pValor: MetodoPago, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_CondicionPago", pValor: CondicionPago, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_UsoCFDI", pValor: UsoCFDI, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_IdUsuario", pValor: csGlobal.usuarioProg, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_IdRemision", pValor: IdRemision, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_IdFactura", pValor: IdFactura, pTipo: "Input", oLstParam: lstParam);
+            xBasic.AsignaParams("p_Fecha", Fecha.ToString("yyyyMMdd"), "Input", lstParam);
+            xBasic.AsignaParams("p_FormaPago", FormaPago, "Input", lstParam);
+            xBasic.AsignaParams("p_MetodoPago", MetodoPago, "Input", lstParam);
+            xBasic.AsignaParams("p_CondicionPago", CondicionPago, "Input", lstParam);
+            xBasic.AsignaParams("p_UsoCFDI", UsoCFDI, "Input", lstParam);
+            xBasic.AsignaParams("p_IdUsuario", csGlobal.usuarioProg, "Input", lstParam);
+            xBasic.AsignaParams("p_IdRemision", IdRemision, "Input", lstParam);
+            xBasic.AsignaParams("p_IdFactura", IdFactura, "Input", lstParam);
 
-            xBasic.AsignaParams(pNombre: "p_MotivoCancelacion", pValor: MotivoCancelacion, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_MotivoCancelacionSAT", pValor: MotivoCancelacionSAT, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_Sustitucion", pValor: Sustitucion, pTipo: "Input", oLstParam: lstParam);
+            xBasic.AsignaParams("p_MotivoCancelacion", MotivoCancelacion, "Input", lstParam);
+            xBasic.AsignaParams("p_MotivoCancelacionSAT", MotivoCancelacionSAT, "Input", lstParam);
+            xBasic.AsignaParams("p_Sustitucion", Sustitucion, "Input", lstParam);
             // This is registered as Output and seeded with the current IdFactura. The procedure's
             // returned value is then read back from this list after Ejecuta.
-            xBasic.AsignaParams(pNombre: "p_LastIdFactura", pValor: IdFactura, pTipo: "Output", oLstParam: lstParam);
+            xBasic.AsignaParams("p_LastIdFactura", IdFactura, "Output", lstParam);
 
 
             // All conversion work is done by ActualizaRemisionAFactura. The parameter names here
             // must match that procedure's signature exactly.
-            DBVentas.ComandosDB.Ejecuta(tipo: "SP", pComandoSQL: "ActualizaRemisionAFactura", pParams: lstParam.ToArray());
+            DBVentas.ComandosDB.Ejecuta("SP", "ActualizaRemisionAFactura", lstParam.ToArray());
 
             // Asigna el ID de factura devuelto como OUTPUT
             if (TipoMovimiento == 1)
@@ -1244,23 +1243,23 @@ public class prVentas
         {
             List<SqlParameter> lstParam = new List<SqlParameter>();
 
-            xBasic.AsignaParams(pNombre: "p_TipoMov", pValor: TipoMovimiento, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_FolioInterno", pValor: FolioInterno, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_IdFolio", pValor: IdFolio, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_Estado", pValor: Estado, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_Fecha", pValor: Fecha.ToString("yyyyMMdd"), pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_FormaPago", pValor: FormaPago, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_MetodoPago", pValor: MetodoPago, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_UsoCFDI", pValor: UsoCFDI, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_IdUsuario", pValor: csGlobal.usuarioProg, pTipo: "Input", oLstParam: lstParam);
+            xBasic.AsignaParams("p_TipoMov", TipoMovimiento, "Input", lstParam);
+            xBasic.AsignaParams("p_FolioInterno", FolioInterno, "Input", lstParam);
+            xBasic.AsignaParams("p_IdFolio", IdFolio, "Input", lstParam);
+            xBasic.AsignaParams("p_Estado", Estado, "Input", lstParam);
+            xBasic.AsignaParams("p_Fecha", Fecha.ToString("yyyyMMdd"), "Input", lstParam);
+            xBasic.AsignaParams("p_FormaPago", FormaPago, "Input", lstParam);
+            xBasic.AsignaParams("p_MetodoPago", MetodoPago, "Input", lstParam);
+            xBasic.AsignaParams("p_UsoCFDI", UsoCFDI, "Input", lstParam);
+            xBasic.AsignaParams("p_IdUsuario", csGlobal.usuarioProg, "Input", lstParam);
             // The global invoice receives the current IdFactura under the name
             // p_IdFacturaFacturaGlobal. IdFacturaGlobal is not sent.
-            xBasic.AsignaParams(pNombre: "p_IdFacturaFacturaGlobal", pValor: IdFactura, pTipo: "Input", oLstParam: lstParam);
-            xBasic.AsignaParams(pNombre: "p_MotivoCancelacion", pValor: MotivoCancelacion, pTipo: "Input", oLstParam: lstParam);
+            xBasic.AsignaParams("p_IdFacturaFacturaGlobal", IdFactura, "Input", lstParam);
+            xBasic.AsignaParams("p_MotivoCancelacion", MotivoCancelacion, "Input", lstParam);
 
             // Grouping delivery notes into a global invoice happens entirely in
             // ActualizaRemisionesAGlobal. No totals or complements are written from this class.
-            DBVentas.ComandosDB.Ejecuta(tipo: "SP", pComandoSQL: "ActualizaRemisionesAGlobal", pParams: lstParam.ToArray());
+            DBVentas.ComandosDB.Ejecuta("SP", "ActualizaRemisionesAGlobal", lstParam.ToArray());
         }
         catch (Exception message)
         {
@@ -1343,7 +1342,7 @@ public class prVentas
                 {
                     // The exits folio is created on first use, then looked up again so the new ID
                     // is read back.
-                    xBasic.creaFolio(pConcepto: "SALIDAS INVENTARIOS", pEsPredeterminado: true, pDescripcion: "SALIDAS DE INVENTARIOS", pSerie: "S");
+                    xBasic.creaFolio("SALIDAS INVENTARIOS", true, "SALIDAS DE INVENTARIOS", "S");
                 }
 
                 // Obtiene el ID del folio de salidas de inventarios
@@ -1458,7 +1457,7 @@ public class prVentas
         // The income folio is created on first use, with series "ING".
         if (xBasic.buscaIdFolio("INGRESOS COBRANZA") <= 0)
         {
-            xBasic.creaFolio(pConcepto: "INGRESOS COBRANZA", pEsPredeterminado: true, pDescripcion: "INGRESOS COBRANZA", pSerie: "ING");
+            xBasic.creaFolio("INGRESOS COBRANZA", true, "INGRESOS COBRANZA", "ING");
         }
 
         int idFolioIng = xBasic.buscaIdFolio("INGRESOS COBRANZA");
@@ -1469,11 +1468,11 @@ public class prVentas
 
         // A bank account with code CAJA must exist. Without it the save fails with an exception
         // and no income is written.
-        using (DataTable dt = banco.LeeCuentaxCodigo(pCodigo: "CAJA"))
+        using (DataTable dt = banco.LeeCuentaxCodigo("CAJA"))
         {
             if (dt.Rows.Count > 0)
             {
-                idBanco = Convert.ToInt32(xBasic.AsignaCampo(dr: dt.Rows[0], campo: "IdCuentaBancaria"));
+                idBanco = Convert.ToInt32(xBasic.AsignaCampo(dt.Rows[0], "IdCuentaBancaria"));
             }
             else
             {
@@ -1921,11 +1920,11 @@ public class prVentas
                 // parameters.
                 lstParam.Clear();
 
-                xBasic.AsignaParams(pNombre: "p_IdFactura", pValor: IdFactura, pTipo: "Input", oLstParam: lstParam);
-                xBasic.AsignaParams(pNombre: "p_UUIDRelacionado", pValor: rel, pTipo: "Input", oLstParam: lstParam);
-                xBasic.AsignaParams(pNombre: "p_IdUsuario", pValor: csGlobal.usuarioProg, pTipo: "Input", oLstParam: lstParam);
+                xBasic.AsignaParams("p_IdFactura", IdFactura, "Input", lstParam);
+                xBasic.AsignaParams("p_UUIDRelacionado", rel, "Input", lstParam);
+                xBasic.AsignaParams("p_IdUsuario", csGlobal.usuarioProg, "Input", lstParam);
 
-                DBVentas.ComandosDB.Ejecuta(tipo: "SP", pComandoSQL: "ActualizaCFDIFacturasRelacionadas", pParams: lstParam.ToArray());
+                DBVentas.ComandosDB.Ejecuta("SP", "ActualizaCFDIFacturasRelacionadas", lstParam.ToArray());
             }
         }
         catch (Exception m)

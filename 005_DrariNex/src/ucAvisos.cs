@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
 using JALRATO;
-using xClases;
 using Dbase;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;

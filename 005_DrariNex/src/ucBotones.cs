@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
 using JALRATO;
-using xClases;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 

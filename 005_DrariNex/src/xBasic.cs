@@ -16,6 +16,26 @@ using DevExpress.XtraEditors;
 
 public class xBasic
 {
+    // Dirección de un parámetro de AsignaParams
+    public static class InOut
+    {
+        public const string Input = "Input";
+        public const string Output = "Output";
+    }
+
+    // Tipo de movimiento de un documento: 1 agrega uno nuevo
+    public enum TiposMovimiento
+    {
+        Nuevo = 1
+    }
+
+    // Movimiento de un registro: 1 alta, 2 cambio
+    public enum iRegistro
+    {
+        Altas = 1,
+        Cambios = 2
+    }
+
 
     public static bool ComprobarCampo(object Campo)
     {
@@ -38,7 +58,7 @@ public class xBasic
         return result;
     }
 
-    public static string AsignaCampo(DataRow Reg, string NomCampo, object sender)
+    public static string AsignaCampo(DataRow Reg, string NomCampo, object sender = null)
     {
         string result = "**-Error-**";
         try
@@ -572,6 +592,71 @@ public class xBasic
             if (ctrl.HasChildren)
             {
                 LimpiaErrores(ctrl, errorProv);
+            }
+        }
+    }
+
+    public static void LimpiaControles(System.Windows.Forms.Control Page)
+    {
+        foreach (Control ctrl in Page.Controls)
+        {
+            if (ctrl.HasChildren)
+            {
+                LimpiaControles(ctrl);
+            }
+
+            if (ctrl is JALRATO.txtBox)
+            {
+                ((JALRATO.txtBox)ctrl).Valor = string.Empty;
+                ((JALRATO.txtBox)ctrl).Text = string.Empty;
+            }
+            else if (ctrl is TextBox)
+            {
+                ((TextBox)ctrl).Text = string.Empty;
+            }
+            else if (ctrl is MaskedTextBox)
+            {
+                ((MaskedTextBox)ctrl).Text = string.Empty;
+            }
+            else if (ctrl is RichTextBox)
+            {
+                ((RichTextBox)ctrl).Text = string.Empty;
+            }
+            else if (ctrl is ComboBox)
+            {
+                ((ComboBox)ctrl).SelectedIndex = -1;
+            }
+            else if (ctrl is CheckBox)
+            {
+                ((CheckBox)ctrl).Checked = false;
+            }
+            else if (ctrl is NumericUpDown)
+            {
+                ((NumericUpDown)ctrl).Value = ((NumericUpDown)ctrl).Minimum;
+            }
+            else if (ctrl is ListBox)
+            {
+                ((ListBox)ctrl).Items.Clear();
+            }
+            else if (ctrl is ListView)
+            {
+                ((ListView)ctrl).Items.Clear();
+            }
+            else if (ctrl is TreeView)
+            {
+                ((TreeView)ctrl).Nodes.Clear();
+            }
+            else if (ctrl is DevExpress.XtraEditors.CheckEdit)
+            {
+                ((DevExpress.XtraEditors.CheckEdit)ctrl).Checked = false;
+            }
+            else if (ctrl is DevExpress.XtraEditors.SpinEdit)
+            {
+                ((DevExpress.XtraEditors.SpinEdit)ctrl).EditValue = 0m;
+            }
+            else if (ctrl is DevExpress.XtraEditors.TextEdit)
+            {
+                ((DevExpress.XtraEditors.TextEdit)ctrl).EditValue = null;
             }
         }
     }

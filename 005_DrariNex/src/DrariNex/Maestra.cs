@@ -73,7 +73,7 @@ namespace DrariNex
                 set { _botonesProg = value; }
             }
 
-            public DrariNex.csPermiso Permiso
+            public csPermiso Permiso
             {
                 get { return permiso; }
                 set { permiso = value; }
@@ -94,7 +94,7 @@ namespace DrariNex
                 // This sets the default look-and-feel skin for the application, so every
                 // DevExpress form that uses the default skin changes too, not only this one.
                 DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = csGlobal.skin;
-                this.Icon = DrariNex.xBasic.setIcon();                    
+                this.Icon = xBasic.setIcon();                    
             }
             #endregion
 

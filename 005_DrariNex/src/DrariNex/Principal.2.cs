@@ -359,7 +359,7 @@ namespace DrariNex
             Cursor.Current = Cursors.WaitCursor;
 
             // Migrations open as a single modal form with no permission check in this handler.
-            Migraciones frm = new Migraciones() { Icon = xBasic.setIcon() };
+            Capturas.LaSyvinex frm = new Capturas.LaSyvinex() { Icon = xBasic.setIcon() };
             frm.ShowDialog();
             frm.Dispose();
 

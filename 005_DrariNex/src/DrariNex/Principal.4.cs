@@ -1,6 +1,5 @@
 using DevExpress.XtraBars.Ribbon;
 using Ionic.Zip;
-using DrariNex.Modelo;
 using System;
 using System.Data;
 using System.Runtime.CompilerServices;

@@ -112,7 +112,7 @@ namespace DrariNex
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            DrariNex.VisorDocumentos visorComp = new DrariNex.VisorDocumentos();
+            VisorDocumentos visorComp = new VisorDocumentos();
             // TipoDoc chooses which document type the shared viewer shows.
             visorComp.TipoDoc = "NOTA DEVOLUCION";
             visorComp.ShowDialog();
@@ -413,7 +413,7 @@ namespace DrariNex
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            DrariNex.VisorDocumentos visorComp = new DrariNex.VisorDocumentos();
+            VisorDocumentos visorComp = new VisorDocumentos();
             // TipoDoc "TRASLADO" makes the shared viewer show transfer note documents.
             visorComp.TipoDoc = "TRASLADO";
             visorComp.ShowDialog();

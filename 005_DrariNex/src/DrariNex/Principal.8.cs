@@ -6,7 +6,6 @@ namespace DrariNex
 
     public partial class Principal : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        DefineBase DB;
 
         /// <summary>
         /// The do/while keeps the catalog open after each capture and shows it again; it closes

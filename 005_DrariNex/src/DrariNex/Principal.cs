@@ -7,14 +7,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using Publicidad.Datos;
 using JALRATO;
 
 namespace DrariNex
 {
     public partial class Principal : RibbonForm
     {
-        private System.ComponentModel.IContainer components;
         private RibbonControl RibbonCtrl;
         private RibbonPage rPageInicio;
         private RibbonPageGroup rpgSalir;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using Dbase;
 using QuasaRo;
-using ObjetosValvira;
 
 namespace DrariNex
 {

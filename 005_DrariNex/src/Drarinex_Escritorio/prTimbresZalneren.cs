@@ -102,7 +102,7 @@ namespace Drarinex_Escritorio
                     Timbre = Timbre
                 };
 
-                TimbresMQ.HostName = "mqserver.example";
+                TimbresMQ.HostName = DrariNex.Properties.Settings.Default.MQServidorTimbres;
                 TimbresMQ.UserName = "mq_user";
                 TimbresMQ.Password = "<MQ_PASSWORD>";
 

@@ -9,13 +9,12 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
 using MySql.Data.MySqlClient;
-using DB;
-using Utilerias;
 
 namespace Procesos {
 	public class prFacV40 {
 
 		private Dbase.DefineBase DB = new Dbase.DefineBase(csGlobal.connEmpresa, 3, "");
+		private Dbase.Comandos ComandosDB => DB.ComandosDB;
 		private QuasaRo.FachadaCfdv40 fac40 = new QuasaRo.FachadaCfdv40();
 		private QuasaRo.Complementos.Comprobante.Pagos20.FachadaPagos20 pagos20 = new QuasaRo.Complementos.Comprobante.Pagos20.FachadaPagos20();
 		private QuasaRo.Complementos.Comprobante.ComercioExterior20.FachadaComercioExterior20 comExt20;

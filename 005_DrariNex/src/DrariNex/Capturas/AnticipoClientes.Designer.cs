@@ -1,7 +1,6 @@
 using System;
 using DevExpress.XtraEditors.DXErrorProvider;
 using OpenDatabase = Dbase.DefineBase;
-using DrariNex.Catalogos;
 
 namespace DrariNex.Capturas
 {

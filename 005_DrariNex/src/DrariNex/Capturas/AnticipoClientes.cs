@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Repository;
 using System.Collections.Generic;
 using DevExpress.LookAndFeel;
 using Dbase;
-using DrariNex.Catalogos;
 
 namespace DrariNex.Capturas
 {

@@ -2,7 +2,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DrariNex.Reportes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using System;
 using DevExpress.XtraEditors;
 using JALRATO;
 using DevExpress.XtraPrinting.Native;
-using DB;
 using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -542,7 +541,7 @@ namespace DrariNex.Capturas {
                         Cursor.Current = Cursors.WaitCursor;
                         // The connection is opened only around the save. The finally block closes
                         // it whether GuardarDatos succeeds or throws.
-                        ComandosDB.AbreConexion();
+                        DB.ComandosDB.AbreConexion();
                         this.GuardarDatos();
                     }
                     catch (Exception ex)
@@ -555,7 +554,7 @@ namespace DrariNex.Capturas {
                     }
                     finally
                     {
-                        ComandosDB.CierraConexion();
+                        DB.ComandosDB.CierraConexion();
                         Cursor.Current = Cursors.Default;
                     }
 

@@ -11,18 +11,10 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DrariNex.Clases;
-using DrariNex.Listas;
 using JALRATO;
 using Dbase;
-using DrariNex.Varios;
-using DrariNex.CFDI;
-using DrariNex.CFDI.Payment20;
-using DrariNex.Imprimir;
-using DrariNex.Utils;
 using Ionic.Zip;
 using System.Drawing.Printing;
-using DrariNex.CFDI.PDF;
 
 namespace DrariNex.Capturas
 {
@@ -533,7 +525,7 @@ namespace DrariNex.Capturas
                     c.LstImpuestosDoc.Clear();
 
                     //obtener los impuestos a añadir
-                    DrariNex.Clases.SqlPackages.csqlPartFacturas LeePart = new Clases.SqlPackages.csqlPartFacturas();
+                    csqlPartFacturas LeePart = new csqlPartFacturas();
                     using (DataTable dtPart = LeePart.LeePartidasXId(c.IdDocumento))
                     {
                         foreach (DataRow dr in dtPart.Rows)
@@ -678,7 +670,7 @@ namespace DrariNex.Capturas
 
         private void CargaFacturas()
         {
-            DrariNex.Clases.SqlPackages.csqlFacCXC LeeFacturas = new DrariNex.Clases.SqlPackages.csqlFacCXC();
+            csqlFacCXC LeeFacturas = new csqlFacCXC();
 
             // A new receipt only offers invoices that still have a balance; other movement types
             // list all of the client's invoices so existing receipts can show documents that are

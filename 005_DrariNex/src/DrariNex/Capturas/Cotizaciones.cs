@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Dbase;
 using System.Linq;
-using DrariNex.CxC;
 
 namespace DrariNex.Capturas
 {
@@ -150,7 +149,7 @@ namespace DrariNex.Capturas
 
         public Cotizaciones()
         {
-            DB = new DefineBase(csGlobal.connEmpresa, FZephyrusLib.iDbType.SqlClient, "");
+            DB = new DefineBase(csGlobal.connEmpresa, 3, "");
 
             _btnAltasCaption = string.Empty;
             _btnCancelarCaption = string.Empty;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Windows;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using System.Drawing.Printing;
@@ -34,9 +33,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates; // Libreria para accesar certificados del SAT
 using QuasaRo;
 
-using MQCore.Conf; //Librerias para el servicio
-using MQCore.Modelos.Colas;
-using MQCore.Procesos;
 using Xat = DevExpress.XtraAlerts;
 
 namespace DrariNex.Capturas

@@ -21,9 +21,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Serialization;
 using JALRATO;
 
-using DrariNex.Clases;
-using DrariNex.Globales;
-using DrariNex.Reportes;
 
 namespace DrariNex.Capturas
 {
@@ -66,7 +63,7 @@ namespace DrariNex.Capturas
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show("Se presentó el siguiente problema al intentar limpiar la ventana: " + ex.Message, Globales.csGlobal.nomApp,
+                            MessageBox.Show("Se presentó el siguiente problema al intentar limpiar la ventana: " + ex.Message, csGlobal.nomApp,
                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         finally
@@ -368,7 +365,7 @@ namespace DrariNex.Capturas
                 frm.Text            = "Copiar factura activa";
                 frm.Caption         = "Copiar factura activa";
                 frm.SkinName        = csGlobal.skin;                
-                frm.Icon            = Globales.xBasic.setIcon();
+                frm.Icon            = xBasic.setIcon();
 
                 frm.DB = DB;
                 frm.Sql.Append("SELECT f.IdFactura,f.FolioInterno,f.Estado,f.Fecha," +
@@ -416,7 +413,7 @@ namespace DrariNex.Capturas
                 frm.Text            = "Copiar remisión activa";
                 frm.Caption         = "Copiar remisión activa";
                 frm.SkinName        = csGlobal.skin;
-                frm.Icon            = Globales.xBasic.setIcon();
+                frm.Icon            = xBasic.setIcon();
                 frm.DB              = DB;
 
                 frm.Sql.Append("SELECT r.IdRemision,r.FolioInterno,r.Estado,r.Fecha," +

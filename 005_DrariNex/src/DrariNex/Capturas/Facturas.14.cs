@@ -10,13 +10,7 @@ using DevExpress.XtraBars.Ribbon;
 
 using MySql.Data.MySqlClient;
 
-using xbasic;
-using xbasic.xDataBases;
-using xbasic.xFiles;
-using xbasic.Configurations;
 
-using DrariNex.Comunes;
-using DrariNex.Catalogos;
 
 namespace DrariNex.Capturas {
     public partial class Facturas:RibbonForm {

@@ -1,12 +1,7 @@
 namespace DrariNex.Capturas
 {
-    using Conexiones;
-    using ObjetosComunes.Extensiones;
-    using ObjetosComunes.Helpers.Funciones;
-    using ObjetosFacturero;
     using System;
     using System.ComponentModel;
-    using Utilidades;
     using DevExpress.XtraEditors;
     using System.Windows.Forms;
     using System.Drawing;
@@ -15,7 +10,6 @@ namespace DrariNex.Capturas
     using DevExpress.Utils;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Mask;
-    using ObjetosComunes;
     using System.Collections.Generic;
 
     public partial class Facturas

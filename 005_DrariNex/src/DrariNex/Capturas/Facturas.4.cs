@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraBars.Navigation;
-using DrariNex.Funciones;
 using JALRATO;
 using DevExpress.XtraEditors;
 

@@ -28,9 +28,7 @@ using IndexOutOfRangeException = System.IndexOutOfRangeException;
 using Exception = System.Exception;
 using ObjetosZalneren;
 using DevExpress.XtraReports.Design;
-using Number2Words;
 using ListBox = System.Windows.Forms.ListBox;
-using ZalnerenSkin;
 using TreeView = System.Windows.Forms.TreeView;
 
 namespace DrariNex.Capturas

@@ -11,15 +11,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
-using DrariNex.Capturas.Base;
 using DrariNex.Datos;
-using DrariNex.Encapsula;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using dalvatia;
 
 
 namespace DrariNex.Capturas

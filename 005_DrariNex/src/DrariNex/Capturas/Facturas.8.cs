@@ -11,14 +11,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using DrariNex.Tickets;
 using Ionic.Zip;
 using MySql.Data.MySqlClient;
-using DrariNex.Catalogos;
-using DrariNex.Clases;
-using DrariNex.Controles;
 using DrariNex.Datos;
-using DrariNex.Reportes;
 using JALRATO;
 
 namespace DrariNex.Capturas

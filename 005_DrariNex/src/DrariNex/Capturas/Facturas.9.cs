@@ -7,19 +7,10 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DrariNex.Clases;
-using DrariNex.Consultas;
-using DrariNex.Timbrar;
 using ObjetosZalneren;
 using ExcelDataReader;
-using DrariNex.Capturas.Complementos;
-using DrariNex.Entidades_csBPro;
-using DrariNex.Tablas.SAT;
-using Zalneren.Programacion;
-using System.Web.Security;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using DevExpress.XtraEditors.Repository;
-using DrariNex.Herramientas;
 
 namespace DrariNex.Capturas
 {

@@ -14,11 +14,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 
-using DrariNex.Clases;
-using DrariNex.CartaPorte;
-using Zalneren;
-using EFIIA;
-using DrariNex.SAT;
 using DevExpress.XtraNavBar;
 using DrariNex.Capturas;
 

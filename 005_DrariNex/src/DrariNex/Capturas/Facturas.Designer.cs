@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraNavBar;
 using JALRATO;
 using System.Windows.Forms;
+using GroupBox = System.Windows.Forms.GroupBox;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;

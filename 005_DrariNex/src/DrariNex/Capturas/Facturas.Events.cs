@@ -552,7 +552,7 @@ namespace DrariNex.Capturas
 
             if (luCP_Autotransportes.EditValue != null)
             {
-                csqlAutotransportes sqlCatalogos = new Comunes.Catalogos.csqlAutotransportes();
+                csqlAutotransportes sqlCatalogos = new csqlAutotransportes();
                 // Expects the lookup to return at least one row for the chosen transport; only the
                 // first row is used.
                 using (System.Data.DataTable dtAutotransporte = sqlCatalogos.LeeAutoTransporteXIdAutoTransporte(System.Convert.ToInt32(luCP_Autotransportes.EditValue)))

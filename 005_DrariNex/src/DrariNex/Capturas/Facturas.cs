@@ -11,12 +11,10 @@ using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using System.Web.Services.Protocols;
 
-using ClaseCBB;
 
 using Attachment = MimeKit.MimeEntity;
 
 using MySql.Data.MySqlClient;
-using DrariNex.Capturas.Promociones;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
@@ -85,6 +83,8 @@ namespace DrariNex.Capturas
         bool _usaIedu;
         bool _usaINE;
 
+// Versión alterna del formulario (constructor, Facturas_Load, Aceptar, validaciones...) sin llamadores: fuera de la compilación (ver README).
+#if FACTURAS_VERSION_ALTERNA
         /// <summary>
         /// Ribbon buttons are wired in code, so each handler runs once per click.
         /// </summary>
@@ -2132,6 +2132,7 @@ namespace DrariNex.Capturas
             return false;
         }
         #endregion
+#endif
 
         #region Controles
         private System.ComponentModel.IContainer components;

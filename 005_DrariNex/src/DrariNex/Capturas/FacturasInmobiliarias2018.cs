@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using DrariNex;
-using DrariNex.Reportes;
-using DrariNex.Catalogos;
-using DrariNex.Mantenimientos;
 using QuasaRo;
 using DevExpress.Data;
 using System.Windows.Forms;
@@ -68,7 +65,7 @@ namespace DrariNex.Capturas
         {
             error = string.Empty;
 
-            perCSQL.csqlPartNotasCredito csqlNCre = new perCSQL.csqlPartNotasCredito();
+            csqlPartNotasCredito csqlNCre = new csqlPartNotasCredito();
             using (DataTable tNotasCre = csqlNCre.LeeNotasCreEnFacturaXIdFactura(this.Id))
             {
                 if (tNotasCre.Rows.Count > 0)
@@ -78,7 +75,7 @@ namespace DrariNex.Capturas
                 }
             }
 
-            perCSQL.csqlNotasDevolucion csqlNDevo = new perCSQL.csqlNotasDevolucion();
+            csqlNotasDevolucion csqlNDevo = new csqlNotasDevolucion();
             using (DataTable tNotasDev = csqlNDevo.LeeNotasDevEnFacturaxIdFactura(this.Id))
             {
                 if (tNotasDev.Rows.Count > 0)
@@ -88,7 +85,7 @@ namespace DrariNex.Capturas
                 }
             }
 
-            perCSQL.csqlPartBancosIngresos csqlParc = new perCSQL.csqlPartBancosIngresos();
+            csqlPartBancosIngresos csqlParc = new csqlPartBancosIngresos();
             using (DataTable tParciales = csqlParc.LeeParcialidadCobroxIdFactura(this.Id))
             {
                 // The payment query is read as a single row whose Parcialidad column holds the
@@ -305,7 +302,7 @@ namespace DrariNex.Capturas
 
             if (luPredios.EditValue != null)
             {
-                perCSQL.csqlPredios predios = new perCSQL.csqlPredios();
+                csqlPredios predios = new csqlPredios();
                 // If the property lookup returns no row, the fields of art and the tax and address
                 // boxes keep their previous values.
                 using (DataTable tPredios = predios.LeePredioXId(Convert.ToInt32(luPredios.EditValue)))
@@ -892,7 +889,7 @@ namespace DrariNex.Capturas
                         {
                             Cursor.Current = Cursors.WaitCursor;
 
-                            perCSQL.csqlClientes csqlCli = new perCSQL.csqlClientes();
+                            csqlClientes csqlCli = new csqlClientes();
 
                             using (DataTable dt = csqlCli.LeeCorreoCFDIClientexID(Convert.ToInt32(luCliente.EditValue)))
                             {
@@ -905,7 +902,7 @@ namespace DrariNex.Capturas
                                 }
                             }
 
-                            Reportes.Notificador notificador = new Notificador();
+                            Notificador notificador = new Notificador();
                             notificador.enviaCFDI(Convert.ToInt32(luCliente.EditValue), "FACTURA", Id, _nombrePDF);
 
                             MessageBox.Show("Correo enviado exitosamente", csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Information);

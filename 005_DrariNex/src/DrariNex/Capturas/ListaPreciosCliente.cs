@@ -8,9 +8,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraBars.Helpers;
 using Dbase;
-using DrariNex.Movimientos;
-using DrariNex.Filtros;
-using DrariNex.Consultas;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors.Repository;
 

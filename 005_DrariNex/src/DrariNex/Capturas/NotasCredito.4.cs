@@ -7,9 +7,6 @@ using System.Windows.Forms;
 
 //AGREGADAS
 
-using DrariNex.Consultas;
-using DrariNex.Catalogos;
-using DrariNex.ProcesosEspeciales;
 using DevExpress.XtraBars;
 
 namespace DrariNex.Capturas

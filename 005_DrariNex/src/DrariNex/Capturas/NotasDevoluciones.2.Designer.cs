@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using MySql.Data.MySqlClient;
 using JALRATO;
+using GroupBox = System.Windows.Forms.GroupBox;
 
 namespace DrariNex.Capturas
 {

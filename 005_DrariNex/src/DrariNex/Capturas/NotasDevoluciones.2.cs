@@ -6,7 +6,6 @@ using DevExpress.XtraBars;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using System.Data;
-using DrariNex.Reportes;
 using System.Drawing;
 #endregion
 

@@ -17,7 +17,6 @@ using JALRATO;
 using QuasaRo;
 using MySql.Data.MySqlClient;
 using MySql.Data.Types;
-using ObjetosEfiia;
 //ESPECIFICOS
 using DrariNex;
 using DevExpress.XtraBars.Ribbon;

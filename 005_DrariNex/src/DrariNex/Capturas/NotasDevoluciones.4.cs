@@ -14,13 +14,6 @@ using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraBars.Ribbon;
 using QuasaRo;
-using QuasaRo.Correo;
-using QuasaRo.Timbrado;
-using QuasaRo.Timbrado.Model;
-using ObjetosComunes;
-using Cliente;
-using DrariNex.Reportes;
-using DrariNex.Utils;
 
 namespace DrariNex.Capturas
 {

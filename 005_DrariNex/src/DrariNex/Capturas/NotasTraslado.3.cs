@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid;
 using DevExpress.Utils;
-using FE = ConectaFE;
 using JALRATO;
 
 namespace DrariNex.Capturas;

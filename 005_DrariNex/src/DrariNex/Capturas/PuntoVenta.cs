@@ -225,7 +225,7 @@ namespace DrariNex.Capturas
             try
             {
                 this.lstArticulos.Clear();
-                Dbase.csqlPartRemisiones sqlPartidas = new Dbase.csqlPartRemisiones();
+                csqlPartRemisiones sqlPartidas = new csqlPartRemisiones();
                 using(System.Data.DataTable dtPartidas = sqlPartidas.LeePartidasXId(this.Id))
                 {
                     foreach (DataRow r in dtPartidas.Rows)
@@ -265,13 +265,13 @@ namespace DrariNex.Capturas
         /// </summary>
         private void CargaAuxiliares()
         {
-            Dbase.csqlClientes sqlClientes = new Dbase.csqlClientes();
+            csqlClientes sqlClientes = new csqlClientes();
             this.dtClientes = sqlClientes.LeeClientesLookUpSinMostrador();
             this.luCliente.Properties.DataSource = dtClientes;
             this.luCliente.Properties.ValueMember = "Id";
             this.luCliente.Properties.DisplayMember = "Codigo";
 
-            Dbase.csqlArticulos sqlArticulos = new Dbase.csqlArticulos();
+            csqlArticulos sqlArticulos = new csqlArticulos();
             this.dtArticulos = sqlArticulos.LeeArticulosLookUpConImpuestosCosto();
             this.luArticulo.Properties.DataSource = this.dtArticulos;
             this.luArticulo.Properties.ValueMember = "Id";
@@ -434,7 +434,7 @@ namespace DrariNex.Capturas
             {
                 try
                 {
-                    Dbase.prSincronizaMQ prSincronizaMQ = new Dbase.prSincronizaMQ();
+                    prSincronizaMQ prSincronizaMQ = new prSincronizaMQ();
                     prSincronizaMQ.CargaRemisionesMQ();
                 }catch(System.Exception ex)
                 {
@@ -453,7 +453,7 @@ namespace DrariNex.Capturas
         {
             try
             {
-                Dbase.csFolio folios = new Dbase.csFolio();
+                csFolio folios = new csFolio();
                 if (xBasic.buscaIdFolio("TICKETS") > 0)
                 {
                     folios = folios.obtenFolio("TICKETS");
@@ -466,7 +466,7 @@ namespace DrariNex.Capturas
                 if(folios.IdFormato > 0 && this.Id != 0)
                 {
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                    QuasaRo.csVisorFormatos frm = new QuasaRo.csVisorFormatos();
+                    csVisorFormatos frm = new csVisorFormatos();
                     frm.ImprimeFormato(this.Id, folios.IdFormato, "A");
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 }
@@ -493,14 +493,14 @@ namespace DrariNex.Capturas
             switch (tipoLista)
             {
                 case 0:
-                    Dbase.csqlArticulos sqlArticulos = new Dbase.csqlArticulos();
+                    csqlArticulos sqlArticulos = new csqlArticulos();
                     using(System.Data.DataTable dtArticulo = sqlArticulos.LeeArticulosxID(System.Convert.ToInt32(idArticulo)))
                     {
                         precio = System.Convert.ToDecimal(xBasic.AsignaCampo(dtArticulo.Rows[0], "PrecioBase"));
                     }
                     break;
                 case 1:
-                    Dbase.csqlListasPrecios sqlLista = new Dbase.csqlListasPrecios();
+                    csqlListasPrecios sqlLista = new csqlListasPrecios();
                     using(System.Data.DataTable dtLista = sqlLista.LeeListaPreciosXIdArticuloVolumen(idArticulo,cantidad))
                     {
                         if(dtLista.Rows.Count > 0)
@@ -512,7 +512,7 @@ namespace DrariNex.Capturas
                 case 2:
                     if (this.luCliente.EditValue != null)
                     {
-                        Dbase.csqlListasPrecios sqlListaPrecios = new Dbase.csqlListasPrecios();
+                        csqlListasPrecios sqlListaPrecios = new csqlListasPrecios();
                         using (System.Data.DataTable dtLista = sqlListaPrecios.LeeListaPreciosXIdCliente(System.Convert.ToInt32(this.luCliente.EditValue)))
                         {
                             if (dtLista.Rows.Count > 0)
@@ -533,7 +533,7 @@ namespace DrariNex.Capturas
         private bool ValidaExistencias(int idArticulo, decimal cantidad, out string error)
         {
             error = string.Empty;
-            Dbase.csqlExistencias sqlExistencias = new Dbase.csqlExistencias();
+            csqlExistencias sqlExistencias = new csqlExistencias();
             using(System.Data.DataTable dtArticulo = sqlExistencias.LeeExistenciaxIdArticulo(idArticulo))
             {
                 if(dtArticulo.Rows.Count > 0)
@@ -854,7 +854,7 @@ namespace DrariNex.Capturas
         /// </summary>
         private void PuntoVenta_Load(object sender, EventArgs e)
         {
-            if (Dbase.csGlobal.multiAlmacenes)
+            if (csGlobal.multiAlmacenes)
             {
                 System.Windows.Forms.MessageBox.Show("El sistema no puede ser operado en modalidad Punto de Venta si su configuración es multialmacenes, contacte a su consultor de Zalneren para recibir apoyo"
                     , csGlobal.nomApp, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -872,7 +872,7 @@ namespace DrariNex.Capturas
                     string error = string.Empty;
                     if (!xBasic.validaArranqueMQ(out error))
                     {
-                        System.Windows.Forms.MessageBox.Show(error, Dbase.csGlobal.nomApp, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        System.Windows.Forms.MessageBox.Show(error, csGlobal.nomApp, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         this.Close();
                     }
                 }
@@ -1227,7 +1227,7 @@ namespace DrariNex.Capturas
                 {
                     // actividadEmpresa 1 picks the RemisionesInmobiliarias form. Any other value
                     // uses Remisiones. Both get the same settings.
-                    if (Dbase.csGlobal.actividadEmpresa == 1)
+                    if (csGlobal.actividadEmpresa == 1)
                     {
                         System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                         Capturas.RemisionesInmobiliarias frm1 = new Capturas.RemisionesInmobiliarias();
@@ -1272,7 +1272,7 @@ namespace DrariNex.Capturas
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             try
             {
-                Dbase.prSincronizaMQ prSincronizaMQ = new Dbase.prSincronizaMQ();
+                prSincronizaMQ prSincronizaMQ = new prSincronizaMQ();
                 prSincronizaMQ.DescargaCatalogosMQ();
                 CargaAuxiliares();
                 System.Windows.Forms.MessageBox.Show("Sincronización aplicada correctamente", csGlobal.nomApp, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);

@@ -8,7 +8,6 @@ namespace DrariNex.Capturas
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid.Columns;
-    using Zalneren;
     using JALRATO;
 
     public partial class RemisionAFactura : DevExpress.XtraBars.Ribbon.RibbonForm

@@ -21,8 +21,6 @@ using DevExpress.Utils.Drawing;
 using DevExpress.Utils;
 
 using JALRATO;
-using CoreApp.Extensiones.Ventanas;
-using DrariNex.Reportes;
 
 namespace DrariNex.Capturas
 {

@@ -4,14 +4,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using MySql.Data.MySqlClient;
-using DrariNex.Catalogos;
 using JALRATO;
 using QuasaRo;
 using Ionic.Zip;
 using System.Security.AccessControl;
 using DevExpress.XtraPrinting;
-using DB;
-using MQCore.Clients;
 
 namespace DrariNex.Capturas
 {
@@ -65,7 +62,7 @@ namespace DrariNex.Capturas
                     Cursor.Current = Cursors.WaitCursor;
                     // The connection is opened only around GuardarDatos, and the finally closes it
                     // whether the save succeeds or throws.
-                    ComandosDB.AbreConexion();
+                    DB.ComandosDB.AbreConexion();
 
                     GuardarDatos();
 
@@ -81,7 +78,7 @@ namespace DrariNex.Capturas
                 }
                 finally
                 {
-                    ComandosDB.CierraConexion();
+                    DB.ComandosDB.CierraConexion();
                     Cursor.Current = Cursors.Default;
                 }
 

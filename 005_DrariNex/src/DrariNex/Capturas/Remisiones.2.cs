@@ -1,5 +1,3 @@
-using TORDETRA.Catalogos;
-using TORDETRA.Bancos;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -9,9 +7,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using JALRATO;
 using DevExpress.XtraEditors;
-using DrariNex.Reportes;
-using DrariNex.Milenium;
-using TORDETRA.ClasesCompartidas;
 using DrariNex.Properties;
 using DevExpress.XtraGrid.Columns;
 

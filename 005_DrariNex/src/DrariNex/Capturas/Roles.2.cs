@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using JALRATO;
-using DrariNex.BD;
 using Dbase;
 
 namespace DrariNex.Capturas

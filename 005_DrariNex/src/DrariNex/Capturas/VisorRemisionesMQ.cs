@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 
 using System.ComponentModel;
-using ObjetosBdZalneren;
 using DevExpress.XtraEditors;
 using ObjetosZalneren;
-using DrariNex.Clases;
-using DrariNex.Capturas.VisorRemisiones;
 
 namespace DrariNex.Capturas
 {

@@ -1,0 +1,461 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Globalization;
+using System.Windows.Forms;
+using Dbase;
+
+namespace DrariNex.Capturas
+{
+    /// <summary>
+    /// Other movement (charge or credit) on an open payable with a supplier (movsfaccxp, Origen
+    /// "CXP"). TipoMovimiento 1 adds it (Cancelar clears); 2 shows it read-only and Cancelar
+    /// cancels it (Estado "C"). Saved through prMovsFacCxP.GuardaDatos; the movement is
+    /// captured in the currency of its payable.
+    /// </summary>
+    public partial class MovsCXP : DevExpress.XtraBars.Ribbon.RibbonForm
+    {
+        #region Variables, Propiedades
+        private DefineBase DB = new DefineBase(csGlobal.connEmpresa, 3, "");
+
+        private int _tipoMovimiento, _id;
+        private string _btnAltasCaption = string.Empty, _btnCancelarCaption = string.Empty, _estado = string.Empty, _motivoCancelacion = string.Empty;
+        /// <summary>
+        /// _limpiando is true while the controls are reset or loaded, so no validation runs then.
+        /// </summary>
+        private bool _btnAltasVisible, _btnCancelarVisible, _botonesProg, _limpiando;
+        private csPermiso permiso = new csPermiso();
+        private string _monedaDocumento = string.Empty;
+
+        public int TipoMovimiento { get { return _tipoMovimiento; } set { _tipoMovimiento = value; } }
+        public int Id { get { return _id; } set { _id = value; } }
+        public string BtnAltasCaption { get { return _btnAltasCaption; } set { _btnAltasCaption = value; } }
+        public string BtnCancelarCaption { get { return _btnCancelarCaption; } set { _btnCancelarCaption = value; } }
+        public bool BtnAltasVisible { get { return _btnAltasVisible; } set { _btnAltasVisible = value; } }
+        public bool BtnCancelarVisible { get { return _btnCancelarVisible; } set { _btnCancelarVisible = value; } }
+        public bool BotonesProg { get { return _botonesProg; } set { _botonesProg = value; } }
+        public csPermiso Permiso { get { return permiso; } set { permiso = value; } }
+        #endregion
+
+        public MovsCXP()
+        {
+            InitializeComponent();
+            DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = csGlobal.skin;
+            this.Icon = xBasic.setIcon();
+        }
+
+        #region Funciones, Procedimientos
+
+        /// <summary>
+        /// With BotonesProg the caller's flags decide; otherwise adding needs Altas and cancelling
+        /// needs Bajas. A saved record is never accepted again.
+        /// </summary>
+        private void asignaBotones()
+        {
+            if (BtnAltasCaption != string.Empty) { rbtnAceptar.Caption = BtnAltasCaption; }
+            if (BtnCancelarCaption != string.Empty) { rbtnCancelar.Caption = BtnCancelarCaption; }
+
+            if (BotonesProg)
+            {
+                if (!BtnAltasVisible) { rbtnAceptar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never; }
+                if (!BtnCancelarVisible) { rbtnCancelar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never; }
+                return;
+            }
+
+            switch (TipoMovimiento)
+            {
+                case 1:
+                    if (!permiso.Altas)
+                    {
+                        rbtnAceptar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                        rbtnCancelar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                    }
+                    break;
+                case 2:
+                    rbtnAceptar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                    if (!permiso.Bajas) { rbtnCancelar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never; }
+                    break;
+            }
+        }
+
+        private void initVars()
+        {
+            xBasic.LimpiaControles(this);
+            xBasic.LimpiaErrores(this, errorProv);
+
+            if (TipoMovimiento == 1)
+                Id = 0;
+
+            dtFecha.Value = DateTime.Today;
+            luMoneda.EditValue = 1;
+            txtTipoCambio.Text = "1";
+            txtSubtotal.Text = "0";
+            txtIVA.Text = "0";
+            txtRetISR.Text = "0";
+            txtRetIVA.Text = "0";
+            txtTotal.Text = "0";
+            cmbTipo.SelectedIndex = 0;
+            luDocumento.Properties.DataSource = null;
+            _monedaDocumento = string.Empty;
+        }
+
+        private void cargaAuxiliares()
+        {
+            luProveedor.Properties.DataSource = new csqlProveedores().LeeProveedorLookUp();
+            luProveedor.Properties.ValueMember = "Id";
+            luProveedor.Properties.DisplayMember = "Nombre";
+
+            csqlSAT qSAT = new csqlSAT();
+            luMoneda.Properties.DataSource = qSAT.LeeSATMonedas();
+            luMoneda.Properties.ValueMember = "IdMoneda";
+            luMoneda.Properties.DisplayMember = "Codigo";
+        }
+
+        /// <summary>
+        /// The open documents of the chosen proveedor; the movement applies to one of them.
+        /// </summary>
+        private void cargaDocumentos()
+        {
+            luDocumento.Properties.DataSource = null;
+            if (luProveedor.EditValue == null || luProveedor.EditValue.ToString() == string.Empty) { return; }
+
+            csqlFacCXP qDocumentos = new csqlFacCXP();
+            luDocumento.Properties.DataSource = qDocumentos.LeeFacCxPxIdProv(Convert.ToInt32(luProveedor.EditValue));
+            luDocumento.Properties.ValueMember = "IdFacCXP";
+            luDocumento.Properties.DisplayMember = "Factura";
+        }
+
+        private static decimal aDecimal(string valor)
+        {
+            decimal resultado;
+            return decimal.TryParse(valor.Replace(",", ""), NumberStyles.Number, CultureInfo.InvariantCulture, out resultado) ? resultado : 0m;
+        }
+
+        /// <summary>
+        /// Total = subtotal + IVA - withheld ISR - withheld IVA.
+        /// </summary>
+        private void calculaTotal()
+        {
+            decimal total = aDecimal(txtSubtotal.Text) + aDecimal(txtIVA.Text) - aDecimal(txtRetISR.Text) - aDecimal(txtRetIVA.Text);
+            txtTotal.Text = total.ToString("0.00####", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Saves with Estado "A" when adding and "C" (cancelled) otherwise. The caller opens DB's
+        /// connection before and closes it after.
+        /// </summary>
+        private void guardarDatos()
+        {
+            _estado = TipoMovimiento == 1 ? "A" : "C";
+            calculaTotal();
+
+            try
+            {
+                prMovsFacCxP pdatos = new prMovsFacCxP();
+                pdatos.DBMovsFacCxP = DB;
+                pdatos.TipoMovimiento = TipoMovimiento;
+                pdatos.IdMovFacCxP = Id;
+                pdatos.Estado = _estado;
+                pdatos.Fecha = dtFecha.Value;
+                pdatos.IdFacCxP = Convert.ToInt32(luDocumento.EditValue);
+                pdatos.FolioDocumento = txtFolioDocumento.Text;
+                pdatos.Moneda = luMoneda.Text;
+                pdatos.MonedaDocumento = _monedaDocumento;
+                // A charge raises the balance of the document and a credit lowers it.
+                pdatos.Signo = cmbTipo.SelectedIndex == 0 ? 1 : -1;
+                // One rate: the movement is in the document's currency, TipoCambio converts it to MXN.
+                csTipoCambio tc = new csTipoCambio();
+                tc.DeMoneda = luMoneda.Text;
+                tc.AMoneda = "MXN";
+                tc.TipoCambio = aDecimal(txtTipoCambio.Text);
+                pdatos.LstTiposCambio.Add(tc);
+                pdatos.ImporteMoneda = aDecimal(txtSubtotal.Text);
+                pdatos.DescuentoMoneda = 0;
+                pdatos.SubtotalMoneda = aDecimal(txtSubtotal.Text);
+                pdatos.IEPSMoneda = 0;
+                pdatos.IVAMoneda = aDecimal(txtIVA.Text);
+                pdatos.RetISRMoneda = aDecimal(txtRetISR.Text);
+                pdatos.RetIVAMoneda = aDecimal(txtRetIVA.Text);
+                pdatos.TotalMoneda = aDecimal(txtTotal.Text);
+                pdatos.Concepto = txtConcepto.Text;
+                pdatos.MotivoCancelacion = _motivoCancelacion.ToUpper();
+                pdatos.Origen = "CXP";
+
+                pdatos.GuardaDatos();
+                Id = pdatos.IdMovFacCxP;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Fills the controls from the record with this Id; no row leaves them as initVars did.
+        /// </summary>
+        private void cargaDatos()
+        {
+            try
+            {
+                csqlMovsFacCXP qDatos = new csqlMovsFacCXP();
+                using (DataTable dt = qDatos.LeeMovsXId(Id))
+                {
+                    if (dt.Rows.Count > 0)
+                    {
+                        DataRow fila = dt.Rows[0];
+
+                        _estado = xBasic.AsignaCampo(fila, "Estado", null);
+                        luProveedor.EditValue = Convert.ToInt32(xBasic.AsignaCampo(fila, "IdProveedor", null));
+                        cargaDocumentos();
+                        luDocumento.EditValue = Convert.ToInt32(xBasic.AsignaCampo(fila, "IdFacCXP", null));
+                        cmbTipo.SelectedIndex = Convert.ToInt32(xBasic.AsignaCampo(fila, "Signo", null)) < 0 ? 1 : 0;
+                        txtFolioDocumento.Text = xBasic.AsignaCampo(fila, "FolioDocumento", null);
+                        _monedaDocumento = xBasic.AsignaCampo(fila, "MonedaCXP", null);
+                        dtFecha.Value = Convert.ToDateTime(xBasic.AsignaCampo(fila, "Fecha", null));
+                        luMoneda.EditValue = Convert.ToInt32(xBasic.AsignaCampo(fila, "IdMoneda", null));
+                        txtTipoCambio.Text = xBasic.AsignaCampo(fila, "TipoCambio", null);
+                        txtConcepto.Text = xBasic.AsignaCampo(fila, "Concepto", null);
+                        txtSubtotal.Text = xBasic.AsignaCampo(fila, "SubtotalMoneda", null);
+                        txtIVA.Text = xBasic.AsignaCampo(fila, "IVAMoneda", null);
+                        txtRetISR.Text = xBasic.AsignaCampo(fila, "RetencionISRMoneda", null);
+                        txtRetIVA.Text = xBasic.AsignaCampo(fila, "RetencionIVAMoneda", null);
+                        txtTotal.Text = xBasic.AsignaCampo(fila, "TotalMoneda", null);
+
+                        // A cancelled record keeps its reason for viewing and cannot be cancelled again.
+                        if (_estado == "C")
+                        {
+                            _motivoCancelacion = xBasic.AsignaCampo(fila, "MotivoCancelacion", null);
+                            rbtnMotivoCancelacion.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+                            lblCancelado.Visible = true;
+                            rbtnCancelar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Se presentó el siguiente problema al cargar los datos del movimiento: " + ex.Message, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Mode 2 only views and cancels, so every input is read-only.
+        /// </summary>
+        private void bloqueaCaptura()
+        {
+            luProveedor.ReadOnly = true;
+            luDocumento.ReadOnly = true;
+            cmbTipo.Enabled = false;
+            txtFolioDocumento.Bloquea();
+            dtFecha.Enabled = false;
+            luMoneda.ReadOnly = true;
+            txtTipoCambio.Bloquea();
+            txtConcepto.Bloquea();
+            txtSubtotal.Bloquea();
+            txtIVA.Bloquea();
+            txtRetISR.Bloquea();
+            txtRetIVA.Bloquea();
+        }
+        #endregion
+
+        #region Eventos
+        private void MovsCXP_Load(object sender, EventArgs e)
+        {
+            asignaBotones();
+            try
+            {
+                cargaAuxiliares();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Se presentó el siguiente problema al cargar los catálogos: " + ex.Message, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+            _limpiando = true;
+            initVars();
+            if (TipoMovimiento == 2)
+            {
+                cargaDatos();
+                bloqueaCaptura();
+            }
+            _limpiando = false;
+        }
+
+        private void luProveedor_EditValueChanged(object sender, EventArgs e)
+        {
+            if (_limpiando) { return; }
+            cargaDocumentos();
+        }
+
+        /// <summary>
+        /// The movement takes the currency and rate of the chosen document.
+        /// </summary>
+        private void luDocumento_EditValueChanged(object sender, EventArgs e)
+        {
+            if (_limpiando) { return; }
+            DataRowView fila = luDocumento.GetSelectedDataRow() as DataRowView;
+            if (fila == null) { return; }
+
+            _monedaDocumento = xBasic.AsignaCampo(fila.Row, "Moneda", null);
+            DataTable monedas = luMoneda.Properties.DataSource as DataTable;
+            if (monedas != null)
+            {
+                foreach (DataRow moneda in monedas.Rows)
+                {
+                    if (xBasic.AsignaCampo(moneda, "Codigo", null) == _monedaDocumento)
+                        luMoneda.EditValue = Convert.ToInt32(xBasic.AsignaCampo(moneda, "IdMoneda", null));
+                }
+            }
+            txtTipoCambio.Text = xBasic.AsignaCampo(fila.Row, "TipoCambio", null);
+        }
+
+        private void importe_Leave(object sender, EventArgs e)
+        {
+            calculaTotal();
+        }
+
+        private void rbtnSalir_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            this.Close();
+        }
+
+        private void rbtnAceptar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            rbtnAceptar.Enabled = false;
+            rbtnCancelar.Enabled = false;
+            rbtnSalir.Enabled = false;
+
+            calculaTotal();
+            if (!this.ValidateChildren())
+            {
+                rbtnAceptar.Enabled = true;
+                rbtnCancelar.Enabled = true;
+                rbtnSalir.Enabled = true;
+                return;
+            }
+
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                DB.ComandosDB.AbreConexion();
+                guardarDatos();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Se presentó el siguiente problema al intentar guardar los datos: " + ex.Message, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            finally
+            {
+                rbtnAceptar.Enabled = true;
+                rbtnCancelar.Enabled = true;
+                rbtnSalir.Enabled = true;
+                DB.ComandosDB.CierraConexion();
+                Cursor.Current = Cursors.Default;
+            }
+
+            // Limpia para el siguiente
+            _limpiando = true;
+            initVars();
+            luProveedor.Focus();
+            _limpiando = false;
+        }
+
+        /// <summary>
+        /// In mode 1 Cancelar clears the form. In mode 2 it asks for a reason, saves the record as
+        /// cancelled and closes the window.
+        /// </summary>
+        private void rbtnCancelar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            switch (TipoMovimiento)
+            {
+                case 1:
+                    _limpiando = true;
+                    initVars();
+                    luProveedor.Focus();
+                    _limpiando = false;
+                    break;
+                case 2:
+                    _motivoCancelacion = string.Empty;
+                    InputBoxValidation val = delegate (string valor)
+                    {
+                        if (valor != "") { return ""; }
+                        return "El motivo de cancelación no puede ser vacío";
+                    };
+
+                    if (csInputBox.Show(this.Text, "Motivo de cancelación:", ref _motivoCancelacion, val, true, false) == DialogResult.OK)
+                    {
+                        try
+                        {
+                            Cursor.Current = Cursors.WaitCursor;
+                            DB.ComandosDB.AbreConexion();
+                            guardarDatos();
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("Se presentó el siguiente problema al intentar cancelar el documento: " + ex.Message, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
+                        finally
+                        {
+                            DB.ComandosDB.CierraConexion();
+                            Cursor.Current = Cursors.Default;
+                        }
+                        this.Close();
+                    }
+                    break;
+            }
+        }
+
+        private void rbtnMotivoCancelacion_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            csInputBox.Show(this.Text, "Motivo de cancelación:", ref _motivoCancelacion, null, false, true);
+        }
+
+        private void luProveedor_Validating(object sender, CancelEventArgs e)
+        {
+            errorProv.SetError(luProveedor, string.Empty);
+            if (_limpiando) { return; }
+
+            if (luProveedor.EditValue == null || luProveedor.EditValue.ToString() == string.Empty)
+            {
+                errorProv.SetError(luProveedor, "Favor de indicar el proveedor");
+                e.Cancel = true;
+            }
+        }
+
+        private void luDocumento_Validating(object sender, CancelEventArgs e)
+        {
+            errorProv.SetError(luDocumento, string.Empty);
+            if (_limpiando) { return; }
+
+            if (luDocumento.EditValue == null || luDocumento.EditValue.ToString() == string.Empty)
+            {
+                errorProv.SetError(luDocumento, "Favor de indicar el documento al que se aplica el movimiento");
+                e.Cancel = true;
+            }
+        }
+
+        private void txtConcepto_Validating(object sender, CancelEventArgs e)
+        {
+            errorProv.SetError(txtConcepto, string.Empty);
+            if (_limpiando) { return; }
+
+            xBasic.EsCampoVacio(errorProv, txtConcepto, e, "Favor de indicar el concepto");
+        }
+
+        private void txtTotal_Validating(object sender, CancelEventArgs e)
+        {
+            errorProv.SetError(txtTotal, string.Empty);
+            if (_limpiando) { return; }
+
+            if (aDecimal(txtTotal.Text) <= 0)
+            {
+                errorProv.SetError(txtTotal, "El total no puede ser cero, favor de verificar");
+                e.Cancel = true;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Data;
+using MySql.Data.MySqlClient;
+using Dbase;
+
+// Remolques de una carta porte
+public class csqlCartaPorteRemolques
+{
+    private DefineBase DB = new DefineBase(csGlobal.connEmpresa, 3, "");
+
+    public DataTable LeeCartaPorteRemolquesXIdCartaPorte(int IdCartaPorte)
+    {
+        try
+        {
+            this.DB.ComandosDB.AbreConexion();
+            DataTable table = csConsultaParametros.Consulta(this.DB,
+                                  "SELECT *" +
+                                  "  FROM cartaporteremolques" +
+                                  " WHERE IdCartaPorte = @IdCartaPorte",
+                                  new MySqlParameter("@IdCartaPorte", IdCartaPorte));
+            return table;
+        }
+        catch (Exception exception)
+        {
+            throw new Exception(exception.Message);
+        }
+        finally
+        {
+            this.DB.ComandosDB.CierraConexion();
+        }
+    }
+}
