@@ -210,6 +210,44 @@ CREATE TABLE IF NOT EXISTS `tipoinmueble` (
 
 -- Procedimientos
 
+DROP PROCEDURE IF EXISTS `ActualizaEmpresas`$$
+CREATE PROCEDURE `ActualizaEmpresas`(
+  IN p_TipoMov INT,
+  IN p_RFC VARCHAR(255),
+  IN p_CURP VARCHAR(255),
+  IN p_Nombre VARCHAR(255),
+  IN p_Domicilio VARCHAR(255),
+  IN p_NumExt VARCHAR(255),
+  IN p_NumInt VARCHAR(255),
+  IN p_Colonia VARCHAR(255),
+  IN p_Conexion VARCHAR(255),
+  IN p_IdUsuario INT,
+  IN p_IdEmpresa INT,
+  OUT p_LastIdEmpresa INT)
+BEGIN
+  DECLARE v_Id INT DEFAULT 0;
+  IF p_TipoMov = 1 THEN
+    INSERT INTO `empresas` (`RFC`, `CURP`, `Nombre`, `Domicilio`, `NumExt`, `NumInt`, `Colonia`, `Conexion`)
+    VALUES (IFNULL(p_RFC, ''), IFNULL(p_CURP, ''), IFNULL(p_Nombre, ''), IFNULL(p_Domicilio, ''), IFNULL(p_NumExt, ''), IFNULL(p_NumInt, ''), IFNULL(p_Colonia, ''), IFNULL(p_Conexion, ''));
+    SET v_Id = LAST_INSERT_ID();
+  ELSEIF p_TipoMov = 3 THEN
+    DELETE FROM `empresas` WHERE `IdEmpresa` = p_IdEmpresa;
+    SET v_Id = p_IdEmpresa;
+  ELSE
+    UPDATE `empresas` SET `RFC` = IFNULL(p_RFC, ''),
+           `CURP` = IFNULL(p_CURP, ''),
+           `Nombre` = IFNULL(p_Nombre, ''),
+           `Domicilio` = IFNULL(p_Domicilio, ''),
+           `NumExt` = IFNULL(p_NumExt, ''),
+           `NumInt` = IFNULL(p_NumInt, ''),
+           `Colonia` = IFNULL(p_Colonia, ''),
+           `Conexion` = IFNULL(p_Conexion, '')
+     WHERE `IdEmpresa` = p_IdEmpresa;
+    SET v_Id = p_IdEmpresa;
+  END IF;
+  SET p_LastIdEmpresa = v_Id;
+END$$
+
 DROP PROCEDURE IF EXISTS `ActualizaMonedas`$$
 CREATE PROCEDURE `ActualizaMonedas`(
   IN p_Moneda VARCHAR(255),

@@ -156,6 +156,7 @@ CREATE TABLE IF NOT EXISTS `articulos` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
 
 CREATE TABLE IF NOT EXISTS `autotransportes` (
+  `IdAutotransporte` INT NOT NULL AUTO_INCREMENT,
   `PermisoSCT` VARCHAR(255) NOT NULL DEFAULT '',
   `NumPermisoSCT` VARCHAR(255) NOT NULL DEFAULT '',
   `ConfigTransporte` VARCHAR(255) NOT NULL DEFAULT '',
@@ -169,7 +170,6 @@ CREATE TABLE IF NOT EXISTS `autotransportes` (
   `AseguradoraCarga` VARCHAR(255) NOT NULL DEFAULT '',
   `PolizaRespCarga` VARCHAR(255) NOT NULL DEFAULT '',
   `PrimaSeguroCarga` DECIMAL(18,6) NOT NULL DEFAULT 0,
-  `IdAutotransporte` INT NOT NULL AUTO_INCREMENT,
   `Descripcion` TEXT NOT NULL DEFAULT '',
   PRIMARY KEY (`IdAutotransporte`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
@@ -1081,8 +1081,8 @@ CREATE TABLE IF NOT EXISTS `facturasglobales` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
 
 CREATE TABLE IF NOT EXISTS `folios` (
-  `IdFormato` INT NOT NULL DEFAULT 0,
   `IdFolio` INT NOT NULL AUTO_INCREMENT,
+  `IdFormato` INT NOT NULL DEFAULT 0,
   `Codigo` VARCHAR(255) NOT NULL DEFAULT '',
   `Automatico` TINYINT(1) NOT NULL DEFAULT 0,
   `Descripcion` TEXT NOT NULL DEFAULT '',
@@ -1401,10 +1401,10 @@ CREATE TABLE IF NOT EXISTS `notascredito` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
 
 CREATE TABLE IF NOT EXISTS `operadores` (
+  `IdOperador` INT NOT NULL AUTO_INCREMENT,
   `RFC` VARCHAR(255) NOT NULL DEFAULT '',
   `Nombre` VARCHAR(255) NOT NULL DEFAULT '',
   `Licencia` VARCHAR(255) NOT NULL DEFAULT '',
-  `IdOperador` INT NOT NULL AUTO_INCREMENT,
   `Codigo` VARCHAR(255) NOT NULL DEFAULT '',
   PRIMARY KEY (`IdOperador`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
@@ -2094,6 +2094,7 @@ CREATE TABLE IF NOT EXISTS `permisos` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
 
 CREATE TABLE IF NOT EXISTS `predios` (
+  `IdPredio` INT NOT NULL AUTO_INCREMENT,
   `Predial` VARCHAR(255) NOT NULL DEFAULT '',
   `Direccion` VARCHAR(255) NOT NULL DEFAULT '',
   `NumExt` VARCHAR(255) NOT NULL DEFAULT '',
@@ -2103,7 +2104,6 @@ CREATE TABLE IF NOT EXISTS `predios` (
   `Estado` VARCHAR(255) NOT NULL DEFAULT '',
   `Pais` VARCHAR(255) NOT NULL DEFAULT '',
   `CodigoPostal` VARCHAR(255) NOT NULL DEFAULT '',
-  `IdPredio` INT NOT NULL AUTO_INCREMENT,
   `Codigo` VARCHAR(255) NOT NULL DEFAULT '',
   PRIMARY KEY (`IdPredio`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
@@ -2210,9 +2210,9 @@ CREATE TABLE IF NOT EXISTS `remisionesmq` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
 
 CREATE TABLE IF NOT EXISTS `remolques` (
+  `IdRemolque` INT NOT NULL AUTO_INCREMENT,
   `TipoRemolque` VARCHAR(255) NOT NULL DEFAULT '',
   `Placas` VARCHAR(255) NOT NULL DEFAULT '',
-  `IdRemolque` INT NOT NULL AUTO_INCREMENT,
   `Codigo` VARCHAR(255) NOT NULL DEFAULT '',
   PRIMARY KEY (`IdRemolque`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
@@ -2371,12 +2371,13 @@ BEGIN
    WHERE `IdFacCXC` = p_IdFacCXC;
 END$$
 
+-- El anticipo a proveedor se guarda con signo -1: lo que se aplica de él (signo 1) baja su saldo
 DROP PROCEDURE IF EXISTS `RecalculaSaldoCXP`$$
 CREATE PROCEDURE `RecalculaSaldoCXP`(IN p_IdFacCXP INT)
 BEGIN
   UPDATE `faccxp`
      SET `SaldoMoneda` = IF(IFNULL(`Estado`, '') = 'C', 0,
-                            IFNULL(`TotalMoneda`, 0) + IFNULL((SELECT SUM(IFNULL(m.`Signo`, 0) * IFNULL(m.`TotalDoc`, 0))
+                            IFNULL(`TotalMoneda`, 0) + IF(IFNULL(`Signo`, 0) < 0, -1, 1) * IFNULL((SELECT SUM(IFNULL(m.`Signo`, 0) * IFNULL(m.`TotalDoc`, 0))
                                                                   FROM `movsfaccxp` m
                                                                  WHERE m.`IdFacCXP` = p_IdFacCXP AND IFNULL(m.`Estado`, '') <> 'C'), 0))
    WHERE `IdFacCXP` = p_IdFacCXP;
@@ -2798,6 +2799,56 @@ BEGIN
     SET v_Id = p_IdArticulo;
   END IF;
   SET p_LastIdArticulo = v_Id;
+END$$
+
+DROP PROCEDURE IF EXISTS `ActualizaAutotransportes`$$
+CREATE PROCEDURE `ActualizaAutotransportes`(
+  IN p_TipoMov INT,
+  IN p_Descripcion TEXT,
+  IN p_PermisoSCT VARCHAR(255),
+  IN p_NumPermisoSCT VARCHAR(255),
+  IN p_ConfigTransporte VARCHAR(255),
+  IN p_Placas VARCHAR(255),
+  IN p_AnioVehiculo VARCHAR(255),
+  IN p_PesoBrutoVehicular DECIMAL(18,6),
+  IN p_AseguradoraRespCivil VARCHAR(255),
+  IN p_PolizaRespCivil VARCHAR(255),
+  IN p_AseguradoraMedAmbiente VARCHAR(255),
+  IN p_PolizaRespMedAmbiente VARCHAR(255),
+  IN p_AseguradoraCarga VARCHAR(255),
+  IN p_PolizaRespCarga VARCHAR(255),
+  IN p_PrimaSeguroCarga DECIMAL(18,6),
+  IN p_IdUsuario INT,
+  IN p_IdAutotransporte INT,
+  OUT p_LastIdAutotransporte INT)
+BEGIN
+  DECLARE v_Id INT DEFAULT 0;
+  IF p_TipoMov = 1 THEN
+    INSERT INTO `autotransportes` (`Descripcion`, `PermisoSCT`, `NumPermisoSCT`, `ConfigTransporte`, `Placas`, `AnioVehiculo`, `PesoBrutoVehicular`, `AseguradoraRespCivil`, `PolizaRespCivil`, `AseguradoraMedAmbiente`, `PolizaRespMedAmbiente`, `AseguradoraCarga`, `PolizaRespCarga`, `PrimaSeguroCarga`)
+    VALUES (IFNULL(p_Descripcion, ''), IFNULL(p_PermisoSCT, ''), IFNULL(p_NumPermisoSCT, ''), IFNULL(p_ConfigTransporte, ''), IFNULL(p_Placas, ''), IFNULL(p_AnioVehiculo, ''), IFNULL(p_PesoBrutoVehicular, 0), IFNULL(p_AseguradoraRespCivil, ''), IFNULL(p_PolizaRespCivil, ''), IFNULL(p_AseguradoraMedAmbiente, ''), IFNULL(p_PolizaRespMedAmbiente, ''), IFNULL(p_AseguradoraCarga, ''), IFNULL(p_PolizaRespCarga, ''), IFNULL(p_PrimaSeguroCarga, 0));
+    SET v_Id = LAST_INSERT_ID();
+  ELSEIF p_TipoMov = 3 THEN
+    DELETE FROM `autotransportes` WHERE `IdAutotransporte` = p_IdAutotransporte;
+    SET v_Id = p_IdAutotransporte;
+  ELSE
+    UPDATE `autotransportes` SET `Descripcion` = IFNULL(p_Descripcion, ''),
+           `PermisoSCT` = IFNULL(p_PermisoSCT, ''),
+           `NumPermisoSCT` = IFNULL(p_NumPermisoSCT, ''),
+           `ConfigTransporte` = IFNULL(p_ConfigTransporte, ''),
+           `Placas` = IFNULL(p_Placas, ''),
+           `AnioVehiculo` = IFNULL(p_AnioVehiculo, ''),
+           `PesoBrutoVehicular` = IFNULL(p_PesoBrutoVehicular, 0),
+           `AseguradoraRespCivil` = IFNULL(p_AseguradoraRespCivil, ''),
+           `PolizaRespCivil` = IFNULL(p_PolizaRespCivil, ''),
+           `AseguradoraMedAmbiente` = IFNULL(p_AseguradoraMedAmbiente, ''),
+           `PolizaRespMedAmbiente` = IFNULL(p_PolizaRespMedAmbiente, ''),
+           `AseguradoraCarga` = IFNULL(p_AseguradoraCarga, ''),
+           `PolizaRespCarga` = IFNULL(p_PolizaRespCarga, ''),
+           `PrimaSeguroCarga` = IFNULL(p_PrimaSeguroCarga, 0)
+     WHERE `IdAutotransporte` = p_IdAutotransporte;
+    SET v_Id = p_IdAutotransporte;
+  END IF;
+  SET p_LastIdAutotransporte = v_Id;
 END$$
 
 DROP PROCEDURE IF EXISTS `ActualizaCFDIBancos`$$
@@ -3315,8 +3366,8 @@ BEGIN
     ELSE
       SET v_Folio = v_FolioInterno;
     END IF;
-    INSERT INTO `compras` (`Evento`, `FolioInterno`, `IdFolio`, `Estado`, `Fecha`, `IdProveedor`, `Factura`, `Concepto`, `Moneda`, `TipoCambio`, `Descuento1`, `Descuento2`, `Descuento3`, `Descuento4`, `Signo`, `ImporteMoneda`, `ImportePesos`, `DescuentoMoneda`, `DescuentoPesos`, `SubtotalMoneda`, `SubTotalPesos`, `IEPSMoneda`, `IEPSPesos`, `IVAMoneda`, `IVAPesos`, `TotalMoneda`, `TotalPesos`, `TotalMonedaLetras`, `TotalPesosLetras`, `IdOrdenCompra`, `IdInventarios`, `IdFacCXP`, `IdAlmacen`, `MotivoCancelacion`, `IdUsuario`)
-    VALUES (IFNULL(p_Evento, ''), v_FolioInterno, IFNULL(p_IdFolio, 0), IFNULL(p_Estado, ''), NULLIF(TRIM(p_Fecha),''), IFNULL(p_IdProveedor, 0), IFNULL(p_Factura, ''), IFNULL(p_Concepto, ''), IFNULL(p_Moneda, ''), IFNULL(p_TipoCambio, 0), IFNULL(p_Descuento1, 0), IFNULL(p_Descuento2, 0), IFNULL(p_Descuento3, 0), IFNULL(p_Descuento4, 0), IFNULL(p_Signo, 0), IFNULL(p_ImporteMoneda, 0), IFNULL(p_ImportePesos, 0), IFNULL(p_DescuentoMoneda, 0), IFNULL(p_DescuentoPesos, 0), IFNULL(p_SubTotalMoneda, 0), IFNULL(p_SubTotalPesos, 0), IFNULL(p_IEPSMoneda, 0), IFNULL(p_IEPSPesos, 0), IFNULL(p_IVAMoneda, 0), IFNULL(p_IVAPesos, 0), IFNULL(p_TotalMoneda, 0), IFNULL(p_TotalPesos, 0), IFNULL(p_TotalMonedaLetras, ''), IFNULL(p_TotalPesosLetras, ''), IFNULL(p_IdOrdenCompra, 0), IFNULL(p_IdInventarios, 0), IFNULL(p_IdFacCXP, 0), IFNULL(p_IdAlmacen, 0), IFNULL(p_MotivoCancelacion, ''), IFNULL(p_IdUsuario, 0));
+    INSERT INTO `compras` (`Evento`, `FolioInterno`, `IdFolio`, `Estado`, `Fecha`, `IdProveedor`, `Factura`, `Concepto`, `Moneda`, `TipoCambio`, `Descuento1`, `Descuento2`, `Descuento3`, `Descuento4`, `Signo`, `ImporteMoneda`, `ImportePesos`, `DescuentoMoneda`, `DescuentoPesos`, `SubtotalMoneda`, `SubTotalPesos`, `IEPSMoneda`, `IEPSPesos`, `IVAMoneda`, `IVAPesos`, `TotalMoneda`, `TotalPesos`, `TotalMonedaLetras`, `TotalPesosLetras`, `IdOrdenCompra`, `IdInventario`, `IdInventarios`, `IdFacCXP`, `IdAlmacen`, `MotivoCancelacion`, `IdUsuario`)
+    VALUES (IFNULL(p_Evento, ''), v_FolioInterno, IFNULL(p_IdFolio, 0), IFNULL(p_Estado, ''), NULLIF(TRIM(p_Fecha),''), IFNULL(p_IdProveedor, 0), IFNULL(p_Factura, ''), IFNULL(p_Concepto, ''), IFNULL(p_Moneda, ''), IFNULL(p_TipoCambio, 0), IFNULL(p_Descuento1, 0), IFNULL(p_Descuento2, 0), IFNULL(p_Descuento3, 0), IFNULL(p_Descuento4, 0), IFNULL(p_Signo, 0), IFNULL(p_ImporteMoneda, 0), IFNULL(p_ImportePesos, 0), IFNULL(p_DescuentoMoneda, 0), IFNULL(p_DescuentoPesos, 0), IFNULL(p_SubTotalMoneda, 0), IFNULL(p_SubTotalPesos, 0), IFNULL(p_IEPSMoneda, 0), IFNULL(p_IEPSPesos, 0), IFNULL(p_IVAMoneda, 0), IFNULL(p_IVAPesos, 0), IFNULL(p_TotalMoneda, 0), IFNULL(p_TotalPesos, 0), IFNULL(p_TotalMonedaLetras, ''), IFNULL(p_TotalPesosLetras, ''), IFNULL(p_IdOrdenCompra, 0), IFNULL(p_IdInventarios, 0), IFNULL(p_IdInventarios, 0), IFNULL(p_IdFacCXP, 0), IFNULL(p_IdAlmacen, 0), IFNULL(p_MotivoCancelacion, ''), IFNULL(p_IdUsuario, 0));
     SET v_Id = LAST_INSERT_ID();
   ELSEIF p_TipoMov = 3 THEN
     DELETE FROM `compras` WHERE `IdCompra` = p_IdCompra;
@@ -3351,6 +3402,7 @@ BEGIN
            `TotalMonedaLetras` = IFNULL(p_TotalMonedaLetras, ''),
            `TotalPesosLetras` = IFNULL(p_TotalPesosLetras, ''),
            `IdOrdenCompra` = IFNULL(p_IdOrdenCompra, 0),
+           `IdInventario` = IFNULL(p_IdInventarios, 0),
            `IdInventarios` = IFNULL(p_IdInventarios, 0),
            `IdFacCXP` = IFNULL(p_IdFacCXP, 0),
            `IdAlmacen` = IFNULL(p_IdAlmacen, 0),
@@ -3463,6 +3515,46 @@ BEGIN
     SELECT IFNULL(`FolioInterno`,'') INTO v_FolioInterno FROM `cotizaciones` WHERE `IdCotizacion` = v_Id;
   END IF;
   SET p_LastIdCotizacion = v_Id;
+END$$
+
+-- La cuenta nueva empieza con su saldo final igual al inicial
+DROP PROCEDURE IF EXISTS `ActualizaCuentasBancarias`$$
+CREATE PROCEDURE `ActualizaCuentasBancarias`(
+  IN p_TipoMov INT,
+  IN p_Codigo VARCHAR(255),
+  IN p_Moneda VARCHAR(255),
+  IN p_EsCaja TINYINT(1),
+  IN p_Banco VARCHAR(255),
+  IN p_RFC VARCHAR(255),
+  IN p_Cuenta VARCHAR(255),
+  IN p_Clabe VARCHAR(255),
+  IN p_SaldoInicial DECIMAL(18,6),
+  IN p_IdUsuario INT,
+  IN p_IdCuentaBancaria INT,
+  OUT p_LastIdCuentaBancaria INT)
+BEGIN
+  DECLARE v_Id INT DEFAULT 0;
+  IF p_TipoMov = 1 THEN
+    INSERT INTO `cuentasbancarias` (`Codigo`, `Moneda`, `EsCaja`, `Banco`, `RFC`, `Cuenta`, `Clabe`, `SaldoInicial`, `IdUsuario`, `SaldoFinal`)
+    VALUES (IFNULL(p_Codigo, ''), IFNULL(p_Moneda, ''), IFNULL(p_EsCaja, 0), IFNULL(p_Banco, ''), IFNULL(p_RFC, ''), IFNULL(p_Cuenta, ''), IFNULL(p_Clabe, ''), IFNULL(p_SaldoInicial, 0), IFNULL(p_IdUsuario, 0), IFNULL(p_SaldoInicial, 0));
+    SET v_Id = LAST_INSERT_ID();
+  ELSEIF p_TipoMov = 3 THEN
+    DELETE FROM `cuentasbancarias` WHERE `IdCuentaBancaria` = p_IdCuentaBancaria;
+    SET v_Id = p_IdCuentaBancaria;
+  ELSE
+    UPDATE `cuentasbancarias` SET `Codigo` = IFNULL(p_Codigo, ''),
+           `Moneda` = IFNULL(p_Moneda, ''),
+           `EsCaja` = IFNULL(p_EsCaja, 0),
+           `Banco` = IFNULL(p_Banco, ''),
+           `RFC` = IFNULL(p_RFC, ''),
+           `Cuenta` = IFNULL(p_Cuenta, ''),
+           `Clabe` = IFNULL(p_Clabe, ''),
+           `SaldoInicial` = IFNULL(p_SaldoInicial, 0),
+           `IdUsuario` = IFNULL(p_IdUsuario, 0)
+     WHERE `IdCuentaBancaria` = p_IdCuentaBancaria;
+    SET v_Id = p_IdCuentaBancaria;
+  END IF;
+  SET p_LastIdCuentaBancaria = v_Id;
 END$$
 
 DROP PROCEDURE IF EXISTS `ActualizaDatosAduanas`$$
@@ -4404,6 +4496,67 @@ BEGIN
   SET p_LastFolioBanco = v_FolioInterno;
 END$$
 
+DROP PROCEDURE IF EXISTS `ActualizaInmuebles`$$
+CREATE PROCEDURE `ActualizaInmuebles`(
+  IN p_TipoMov INT,
+  IN p_Codigo VARCHAR(255),
+  IN p_TipoInmueble VARCHAR(255),
+  IN p_Direccion TEXT,
+  IN p_NumExt VARCHAR(255),
+  IN p_NumInt VARCHAR(255),
+  IN p_Colonia VARCHAR(255),
+  IN p_Municipio VARCHAR(255),
+  IN p_Estado VARCHAR(255),
+  IN p_Pais VARCHAR(255),
+  IN p_CodigoPostal VARCHAR(255),
+  IN p_NumInstrumentoNotarial INT,
+  IN p_FechaFirmaInstrumentoNotarial VARCHAR(30),
+  IN p_MontoTotal DECIMAL(18,6),
+  IN p_Subtotal DECIMAL(18,6),
+  IN p_Iva DECIMAL(18,6),
+  IN p_CURPNotario VARCHAR(255),
+  IN p_NumNotaria INT,
+  IN p_EstadoNotario VARCHAR(255),
+  IN p_Adscripcion VARCHAR(255),
+  IN p_IdUsuario INT,
+  IN p_IdInmueble INT,
+  OUT p_LastIdInmueble INT)
+BEGIN
+  DECLARE v_Id INT DEFAULT 0;
+  IF p_TipoMov = 1 THEN
+    INSERT INTO `inmuebles` (`Codigo`, `TipoInmueble`, `Direccion`, `NumExt`, `NumInt`, `Colonia`, `Municipio`, `Estado`, `Pais`, `CodigoPostal`, `NumInstrumentoNotarial`, `FechaFirmaInstrumentoNotarial`, `MontoTotal`, `Subtotal`, `Iva`, `CURPNotario`, `NumNotaria`, `EstadoNotario`, `Adscripcion`, `IdUsuario`)
+    VALUES (IFNULL(p_Codigo, ''), IFNULL(p_TipoInmueble, ''), IFNULL(p_Direccion, ''), IFNULL(p_NumExt, ''), IFNULL(p_NumInt, ''), IFNULL(p_Colonia, ''), IFNULL(p_Municipio, ''), IFNULL(p_Estado, ''), IFNULL(p_Pais, ''), IFNULL(p_CodigoPostal, ''), IFNULL(p_NumInstrumentoNotarial, 0), NULLIF(TRIM(p_FechaFirmaInstrumentoNotarial),''), IFNULL(p_MontoTotal, 0), IFNULL(p_Subtotal, 0), IFNULL(p_Iva, 0), IFNULL(p_CURPNotario, ''), IFNULL(p_NumNotaria, 0), IFNULL(p_EstadoNotario, ''), IFNULL(p_Adscripcion, ''), IFNULL(p_IdUsuario, 0));
+    SET v_Id = LAST_INSERT_ID();
+  ELSEIF p_TipoMov = 3 THEN
+    DELETE FROM `inmuebles` WHERE `IdInmueble` = p_IdInmueble;
+    SET v_Id = p_IdInmueble;
+  ELSE
+    UPDATE `inmuebles` SET `Codigo` = IFNULL(p_Codigo, ''),
+           `TipoInmueble` = IFNULL(p_TipoInmueble, ''),
+           `Direccion` = IFNULL(p_Direccion, ''),
+           `NumExt` = IFNULL(p_NumExt, ''),
+           `NumInt` = IFNULL(p_NumInt, ''),
+           `Colonia` = IFNULL(p_Colonia, ''),
+           `Municipio` = IFNULL(p_Municipio, ''),
+           `Estado` = IFNULL(p_Estado, ''),
+           `Pais` = IFNULL(p_Pais, ''),
+           `CodigoPostal` = IFNULL(p_CodigoPostal, ''),
+           `NumInstrumentoNotarial` = IFNULL(p_NumInstrumentoNotarial, 0),
+           `FechaFirmaInstrumentoNotarial` = NULLIF(TRIM(p_FechaFirmaInstrumentoNotarial),''),
+           `MontoTotal` = IFNULL(p_MontoTotal, 0),
+           `Subtotal` = IFNULL(p_Subtotal, 0),
+           `Iva` = IFNULL(p_Iva, 0),
+           `CURPNotario` = IFNULL(p_CURPNotario, ''),
+           `NumNotaria` = IFNULL(p_NumNotaria, 0),
+           `EstadoNotario` = IFNULL(p_EstadoNotario, ''),
+           `Adscripcion` = IFNULL(p_Adscripcion, ''),
+           `IdUsuario` = IFNULL(p_IdUsuario, 0)
+     WHERE `IdInmueble` = p_IdInmueble;
+    SET v_Id = p_IdInmueble;
+  END IF;
+  SET p_LastIdInmueble = v_Id;
+END$$
+
 DROP PROCEDURE IF EXISTS `ActualizaInventarios`$$
 CREATE PROCEDURE `ActualizaInventarios`(
   IN p_TipoMov INT,
@@ -4838,6 +4991,36 @@ BEGIN
   SET p_LastFolio = v_FolioInterno;
   SET p_Serie = v_Serie;
   SET p_Folio = v_Folio;
+END$$
+
+DROP PROCEDURE IF EXISTS `ActualizaOperadores`$$
+CREATE PROCEDURE `ActualizaOperadores`(
+  IN p_TipoMov INT,
+  IN p_Codigo VARCHAR(255),
+  IN p_RFC VARCHAR(255),
+  IN p_Nombre VARCHAR(255),
+  IN p_Licencia VARCHAR(255),
+  IN p_IdUsuario INT,
+  IN p_IdOperador INT,
+  OUT p_LastIdOperador INT)
+BEGIN
+  DECLARE v_Id INT DEFAULT 0;
+  IF p_TipoMov = 1 THEN
+    INSERT INTO `operadores` (`Codigo`, `RFC`, `Nombre`, `Licencia`)
+    VALUES (IFNULL(p_Codigo, ''), IFNULL(p_RFC, ''), IFNULL(p_Nombre, ''), IFNULL(p_Licencia, ''));
+    SET v_Id = LAST_INSERT_ID();
+  ELSEIF p_TipoMov = 3 THEN
+    DELETE FROM `operadores` WHERE `IdOperador` = p_IdOperador;
+    SET v_Id = p_IdOperador;
+  ELSE
+    UPDATE `operadores` SET `Codigo` = IFNULL(p_Codigo, ''),
+           `RFC` = IFNULL(p_RFC, ''),
+           `Nombre` = IFNULL(p_Nombre, ''),
+           `Licencia` = IFNULL(p_Licencia, '')
+     WHERE `IdOperador` = p_IdOperador;
+    SET v_Id = p_IdOperador;
+  END IF;
+  SET p_LastIdOperador = v_Id;
 END$$
 
 DROP PROCEDURE IF EXISTS `ActualizaOrdenesCompra`$$
@@ -6149,6 +6332,48 @@ BEGIN
     ON DUPLICATE KEY UPDATE `Altas` = VALUES(`Altas`), `Bajas` = VALUES(`Bajas`), `Cambios` = VALUES(`Cambios`), `Consulta` = VALUES(`Consulta`);
 END$$
 
+DROP PROCEDURE IF EXISTS `ActualizaPredios`$$
+CREATE PROCEDURE `ActualizaPredios`(
+  IN p_TipoMov INT,
+  IN p_Codigo VARCHAR(255),
+  IN p_Predial VARCHAR(255),
+  IN p_Direccion VARCHAR(255),
+  IN p_NumExt VARCHAR(255),
+  IN p_NumInt VARCHAR(255),
+  IN p_Colonia VARCHAR(255),
+  IN p_Municipio VARCHAR(255),
+  IN p_Estado VARCHAR(255),
+  IN p_Pais VARCHAR(255),
+  IN p_CodigoPostal VARCHAR(255),
+  IN p_IdUsuario INT,
+  IN p_IdPredio INT,
+  OUT p_LastIdPredio INT)
+BEGIN
+  DECLARE v_Id INT DEFAULT 0;
+  IF p_TipoMov = 1 THEN
+    INSERT INTO `predios` (`Codigo`, `Predial`, `Direccion`, `NumExt`, `NumInt`, `Colonia`, `Municipio`, `Estado`, `Pais`, `CodigoPostal`)
+    VALUES (IFNULL(p_Codigo, ''), IFNULL(p_Predial, ''), IFNULL(p_Direccion, ''), IFNULL(p_NumExt, ''), IFNULL(p_NumInt, ''), IFNULL(p_Colonia, ''), IFNULL(p_Municipio, ''), IFNULL(p_Estado, ''), IFNULL(p_Pais, ''), IFNULL(p_CodigoPostal, ''));
+    SET v_Id = LAST_INSERT_ID();
+  ELSEIF p_TipoMov = 3 THEN
+    DELETE FROM `predios` WHERE `IdPredio` = p_IdPredio;
+    SET v_Id = p_IdPredio;
+  ELSE
+    UPDATE `predios` SET `Codigo` = IFNULL(p_Codigo, ''),
+           `Predial` = IFNULL(p_Predial, ''),
+           `Direccion` = IFNULL(p_Direccion, ''),
+           `NumExt` = IFNULL(p_NumExt, ''),
+           `NumInt` = IFNULL(p_NumInt, ''),
+           `Colonia` = IFNULL(p_Colonia, ''),
+           `Municipio` = IFNULL(p_Municipio, ''),
+           `Estado` = IFNULL(p_Estado, ''),
+           `Pais` = IFNULL(p_Pais, ''),
+           `CodigoPostal` = IFNULL(p_CodigoPostal, '')
+     WHERE `IdPredio` = p_IdPredio;
+    SET v_Id = p_IdPredio;
+  END IF;
+  SET p_LastIdPredio = v_Id;
+END$$
+
 DROP PROCEDURE IF EXISTS `ActualizaProveedores`$$
 CREATE PROCEDURE `ActualizaProveedores`(
   IN p_TipoMov INT,
@@ -6345,6 +6570,34 @@ BEGIN
   SET p_LastIdRemision = v_Id;
 END$$
 
+DROP PROCEDURE IF EXISTS `ActualizaRemolques`$$
+CREATE PROCEDURE `ActualizaRemolques`(
+  IN p_TipoMov INT,
+  IN p_Codigo VARCHAR(255),
+  IN p_TipoRemolque VARCHAR(255),
+  IN p_Placas VARCHAR(255),
+  IN p_IdUsuario INT,
+  IN p_IdRemolque INT,
+  OUT p_LastIdRemolque INT)
+BEGIN
+  DECLARE v_Id INT DEFAULT 0;
+  IF p_TipoMov = 1 THEN
+    INSERT INTO `remolques` (`Codigo`, `TipoRemolque`, `Placas`)
+    VALUES (IFNULL(p_Codigo, ''), IFNULL(p_TipoRemolque, ''), IFNULL(p_Placas, ''));
+    SET v_Id = LAST_INSERT_ID();
+  ELSEIF p_TipoMov = 3 THEN
+    DELETE FROM `remolques` WHERE `IdRemolque` = p_IdRemolque;
+    SET v_Id = p_IdRemolque;
+  ELSE
+    UPDATE `remolques` SET `Codigo` = IFNULL(p_Codigo, ''),
+           `TipoRemolque` = IFNULL(p_TipoRemolque, ''),
+           `Placas` = IFNULL(p_Placas, '')
+     WHERE `IdRemolque` = p_IdRemolque;
+    SET v_Id = p_IdRemolque;
+  END IF;
+  SET p_LastIdRemolque = v_Id;
+END$$
+
 DROP PROCEDURE IF EXISTS `ActualizaRoles`$$
 CREATE PROCEDURE `ActualizaRoles`(
   IN p_TipoMov INT,
@@ -6369,6 +6622,47 @@ BEGIN
     SET v_Id = p_IdRol;
   END IF;
   SET p_LastIdRol = v_Id;
+END$$
+
+DROP PROCEDURE IF EXISTS `ActualizaSeguros`$$
+CREATE PROCEDURE `ActualizaSeguros`(
+  IN p_TipoMov INT,
+  IN p_Codigo VARCHAR(255),
+  IN p_Descripcion TEXT,
+  IN p_AseguradoraRespCivil VARCHAR(255),
+  IN p_PolizaRespCivil VARCHAR(255),
+  IN p_AseguradoraMedAmbiente VARCHAR(255),
+  IN p_PolizaRespMedAmbiente VARCHAR(255),
+  IN p_AseguradoraCarga VARCHAR(255),
+  IN p_PolizaRespCarga VARCHAR(255),
+  IN p_PrimaSeguroCarga DECIMAL(18,6),
+  IN p_IdUsuario INT,
+  IN p_IdSeguro INT,
+  OUT p_LastIdSeguro INT)
+BEGIN
+  DECLARE v_Id INT DEFAULT 0;
+  IF p_TipoMov = 1 THEN
+    INSERT INTO `seguros` (`Codigo`, `Descripcion`, `AseguradoraRespCivil`, `PolizaRespCivil`, `AseguradoraMedAmbiente`, `PolizaRespMedAmbiente`, `AseguradoraCarga`, `PolizaRespCarga`, `PrimaSeguroCarga`, `IdUsuario`)
+    VALUES (IFNULL(p_Codigo, ''), IFNULL(p_Descripcion, ''), IFNULL(p_AseguradoraRespCivil, ''), IFNULL(p_PolizaRespCivil, ''), IFNULL(p_AseguradoraMedAmbiente, ''), IFNULL(p_PolizaRespMedAmbiente, ''), IFNULL(p_AseguradoraCarga, ''), IFNULL(p_PolizaRespCarga, ''), IFNULL(p_PrimaSeguroCarga, 0), IFNULL(p_IdUsuario, 0));
+    SET v_Id = LAST_INSERT_ID();
+  ELSEIF p_TipoMov = 3 THEN
+    DELETE FROM `seguros` WHERE `IdSeguro` = p_IdSeguro;
+    SET v_Id = p_IdSeguro;
+  ELSE
+    UPDATE `seguros` SET `Codigo` = IFNULL(p_Codigo, ''),
+           `Descripcion` = IFNULL(p_Descripcion, ''),
+           `AseguradoraRespCivil` = IFNULL(p_AseguradoraRespCivil, ''),
+           `PolizaRespCivil` = IFNULL(p_PolizaRespCivil, ''),
+           `AseguradoraMedAmbiente` = IFNULL(p_AseguradoraMedAmbiente, ''),
+           `PolizaRespMedAmbiente` = IFNULL(p_PolizaRespMedAmbiente, ''),
+           `AseguradoraCarga` = IFNULL(p_AseguradoraCarga, ''),
+           `PolizaRespCarga` = IFNULL(p_PolizaRespCarga, ''),
+           `PrimaSeguroCarga` = IFNULL(p_PrimaSeguroCarga, 0),
+           `IdUsuario` = IFNULL(p_IdUsuario, 0)
+     WHERE `IdSeguro` = p_IdSeguro;
+    SET v_Id = p_IdSeguro;
+  END IF;
+  SET p_LastIdSeguro = v_Id;
 END$$
 
 DROP PROCEDURE IF EXISTS `ActualizaTiposGasto`$$
@@ -6451,6 +6745,35 @@ BEGIN
     SELECT IFNULL(`FolioInterno`,''), IFNULL(`Serie`,''), IFNULL(`Folio`,'') INTO v_FolioInterno, v_Serie, v_Folio FROM `traslados` WHERE `IdTraslado` = v_Id;
   END IF;
   SET p_LastIdTraslado = v_Id;
+END$$
+
+DROP PROCEDURE IF EXISTS `ActualizaUbicaciones`$$
+CREATE PROCEDURE `ActualizaUbicaciones`(
+  IN p_TipoMov INT,
+  IN p_Codigo VARCHAR(255),
+  IN p_Descripcion TEXT,
+  IN p_Ubicacion LONGBLOB,
+  IN p_IdUsuario INT,
+  IN p_IdUbicacion INT,
+  OUT p_LastIdUbicacion INT)
+BEGIN
+  DECLARE v_Id INT DEFAULT 0;
+  IF p_TipoMov = 1 THEN
+    INSERT INTO `ubicaciones` (`Codigo`, `Descripcion`, `Ubicacion`, `IdUsuario`)
+    VALUES (IFNULL(p_Codigo, ''), IFNULL(p_Descripcion, ''), p_Ubicacion, IFNULL(p_IdUsuario, 0));
+    SET v_Id = LAST_INSERT_ID();
+  ELSEIF p_TipoMov = 3 THEN
+    DELETE FROM `ubicaciones` WHERE `IdUbicacion` = p_IdUbicacion;
+    SET v_Id = p_IdUbicacion;
+  ELSE
+    UPDATE `ubicaciones` SET `Codigo` = IFNULL(p_Codigo, ''),
+           `Descripcion` = IFNULL(p_Descripcion, ''),
+           `Ubicacion` = p_Ubicacion,
+           `IdUsuario` = IFNULL(p_IdUsuario, 0)
+     WHERE `IdUbicacion` = p_IdUbicacion;
+    SET v_Id = p_IdUbicacion;
+  END IF;
+  SET p_LastIdUbicacion = v_Id;
 END$$
 
 DROP PROCEDURE IF EXISTS `ActualizaUsuarios`$$

@@ -1031,7 +1031,7 @@ public class prFacV33
         {
             fac33.P08GenerarSelloDigital();
             RespuestaTimbrado respuesta = fac33.P09TimbrarDocumento(false, "");
-            if (respuesta.OperacionExitosa)
+            if (respuesta != null && respuesta.OperacionExitosa)
             {
                 // On success, a preview left by an earlier rejected attempt is deleted, so only
                 // the stamped file remains.

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
@@ -586,8 +587,11 @@ public class xBasic
 
     public static void LimpiaErrores(System.Windows.Forms.Control Page, ErrorProvider errorProv)
     {
-        foreach (Control ctrl in Page.Controls)
+        // Bajo Mono el ErrorProvider agrega al contenedor una ventana (ErrorWindow) por control: se
+        // recorre una copia de la lista y se omiten esas ventanas, que no son controles de la forma
+        foreach (Control ctrl in new List<Control>(Page.Controls.Cast<Control>()))
         {
+            if (ctrl.GetType().Name == "ErrorWindow") continue;
             errorProv.SetError(ctrl, string.Empty);
             if (ctrl.HasChildren)
             {
@@ -1352,7 +1356,7 @@ public class xBasic
         }
         else if (entero < 1000000)
         {
-            resultado = asignaLetras(Math.Truncate(entero / 1000)) + " MIL";
+            resultado = apocopaUno(asignaLetras(Math.Truncate(entero / 1000))) + " MIL";
 
             if (entero % 1000 > 0)
                 resultado = resultado + " " + asignaLetras(entero % 1000);
@@ -1367,7 +1371,7 @@ public class xBasic
         }
         else if (entero < 1000000000000)
         {
-            resultado = asignaLetras(Math.Truncate(entero / 1000000)) + " MILLONES ";
+            resultado = apocopaUno(asignaLetras(Math.Truncate(entero / 1000000))) + " MILLONES";
             if ((entero - (Math.Truncate(entero / 1000000) * 1000000)) > 0)
                 resultado = resultado + " " + asignaLetras(entero - (Math.Truncate(entero / 1000000) * 1000000));
         }
@@ -1381,11 +1385,17 @@ public class xBasic
         }
         else
         {
-            resultado = asignaLetras(Math.Truncate(entero / 1000000000000)) + " BILLONES";
+            resultado = apocopaUno(asignaLetras(Math.Truncate(entero / 1000000000000))) + " BILLONES";
             if ((entero - (Math.Truncate(entero / 1000000000000) * 1000000000000)) > 0)
                 resultado = resultado + " " + asignaLetras(entero - (Math.Truncate(entero / 1000000000000) * 1000000000000));
         }
         return resultado;
+    }
+
+    // Delante de MIL, MILLONES, BILLONES o de la moneda, UNO se dice UN (VEINTIUN MIL, CIENTO UN PESOS)
+    static private string apocopaUno(string letras)
+    {
+        return letras.EndsWith("UNO") ? letras.Substring(0, letras.Length - 1) : letras;
     }
 
     static public string numeroALetra(string Moneda, string TipoMoneda,string valor,bool parentesis = false)
@@ -1395,15 +1405,15 @@ public class xBasic
 
         string[] s = valor.Split('.');
 
-        double DBL_ParteEntera = Convert.ToInt32(s[0]);
+        double DBL_ParteEntera = Convert.ToInt64(s[0]);
         string Entero = s[1].PadRight(2, '0');
 
         if (parentesis)
         {
-            return string.Format("( {0} {1} {2}/100 {3} )", asignaLetras(DBL_ParteEntera), Moneda, Entero.Substring(0, 2), TipoMoneda);
+            return string.Format("( {0} {1} {2}/100 {3} )", apocopaUno(asignaLetras(DBL_ParteEntera)), Moneda, Entero.Substring(0, 2), TipoMoneda);
         }
 
-        return string.Format("{0} {1} {2}/100 {3}", asignaLetras(DBL_ParteEntera), Moneda, Entero.Substring(0,2), TipoMoneda);
+        return string.Format("{0} {1} {2}/100 {3}", apocopaUno(asignaLetras(DBL_ParteEntera)), Moneda, Entero.Substring(0,2), TipoMoneda);
     }
 
     static public bool validaArranqueFormas(out string aviso)
@@ -1926,7 +1936,7 @@ public class xBasic
     {
         bool result = false;
 
-        Regex re = new Regex(@"[^(?!.*\s)-]{6,7}");
+        Regex re = new Regex(@"^[^(?!.*\s)-]{5,7}$");
 
         if (re.IsMatch(Placa))
         {

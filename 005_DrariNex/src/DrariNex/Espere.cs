@@ -72,7 +72,7 @@ namespace DrariNex
                 _input.Version = Application.ProductVersion;
 
                 _ws.Timeout = 180000;
-                _ws.Url = "https://ws.updates.example/wsUpdates.asmx";
+                _ws.Url = Properties.Settings.Default.Drarinex_wsEsyUpdates_wsEsyUpdates;
 
                 _stopwatch.Start();
 

@@ -49,6 +49,22 @@ namespace MyConfig
         public string ProviderName { get; set; }
     }
 
+    [XmlRoot(ElementName = "appSettings")]
+    public class AppSettings
+    {
+        [XmlElement(ElementName = "add")]
+        public List<AppSetting> Add { get; set; }
+    }
+
+    [XmlRoot(ElementName = "add")]
+    public class AppSetting
+    {
+        [XmlAttribute(AttributeName = "key")]
+        public string Key { get; set; }
+        [XmlAttribute(AttributeName = "value")]
+        public string Value { get; set; }
+    }
+
     [XmlRoot(ElementName = "setting")]
     public class Setting
     {

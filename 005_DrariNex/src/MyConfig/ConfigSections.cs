@@ -74,6 +74,8 @@ namespace MyConfig
         public Startup Startup { get; set; }
         [XmlElement(ElementName = "connectionStrings")]
         public ConnectionStrings ConnectionStrings { get; set; }
+        [XmlElement(ElementName = "appSettings")]
+        public AppSettings AppSettings { get; set; }
         [XmlElement(ElementName = "applicationSettings")]
         public ApplicationSettings ApplicationSettings { get; set; }
         [XmlElement(ElementName = "runtime")]

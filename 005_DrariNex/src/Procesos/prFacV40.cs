@@ -688,7 +688,7 @@ namespace Procesos {
 			try {
 				fac40.P09GenerarSelloDigital();
 				QuasaRo.WebServices.TimbradoCfdi.WsPacs.RespuestaTimbrado respuesta = fac40.P10TimbrarDocumento(false, "");
-				if (respuesta.OperacionExitosa) {
+				if (respuesta != null && respuesta.OperacionExitosa) {
 					// A preview from an earlier failed attempt is deleted so it is not mistaken
 					// for the stamped result.
 					string rutaPrevio = Path.Combine(csGlobal.rutaDocs, NombreXML + "_Previo.xml");

@@ -23,6 +23,10 @@ namespace DrariNex.Capturas
       this.txtCodigo = new JALRATO.txtBox();
       this.lblNombre = new System.Windows.Forms.Label();
       this.txtNombre = new JALRATO.txtBox();
+      this.lblNombreSAT = new System.Windows.Forms.Label();
+      this.txtNombreSAT = new JALRATO.txtBox();
+      this.lblRegimenFiscal = new System.Windows.Forms.Label();
+      this.luRegimenFiscal = new DevExpress.XtraEditors.LookUpEdit();
       this.lblRFC = new System.Windows.Forms.Label();
       this.txtRFC = new JALRATO.txtBox();
       this.lblCURP = new System.Windows.Forms.Label();
@@ -86,6 +90,7 @@ namespace DrariNex.Capturas
       this.rpgAccion = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
       this.ribbonStatusBar1 = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
       ((System.ComponentModel.ISupportInitialize)(this.errorProv)).BeginInit();
+      ((System.ComponentModel.ISupportInitialize)(this.luRegimenFiscal.Properties)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.ribbonCtrl)).BeginInit();
       this.SuspendLayout();
       // 
@@ -133,10 +138,46 @@ namespace DrariNex.Capturas
       this.txtNombre.Valor = "";
       this.txtNombre.Validating += new System.ComponentModel.CancelEventHandler(this.txtNombre_Validating);
       // 
+      // lblNombreSAT
+      // 
+      this.lblNombreSAT.AutoSize = true;
+      this.lblNombreSAT.Location = new System.Drawing.Point(20, 227);
+      this.lblNombreSAT.Name = "lblNombreSAT";
+      this.lblNombreSAT.Text = "Nombre fiscal (SAT)";
+      // 
+      // txtNombreSAT
+      // 
+      this.txtNombreSAT.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+      this.txtNombreSAT.Decimales = 0;
+      this.txtNombreSAT.Location = new System.Drawing.Point(150, 224);
+      this.txtNombreSAT.MaxLength = 255;
+      this.txtNombreSAT.Name = "txtNombreSAT";
+      this.txtNombreSAT.Size = new System.Drawing.Size(270, 21);
+      this.txtNombreSAT.TabIndex = 3;
+      this.txtNombreSAT.TipoDato = "S";
+      this.txtNombreSAT.Valor = "";
+      // 
+      // lblRegimenFiscal
+      // 
+      this.lblRegimenFiscal.AutoSize = true;
+      this.lblRegimenFiscal.Location = new System.Drawing.Point(20, 253);
+      this.lblRegimenFiscal.Name = "lblRegimenFiscal";
+      this.lblRegimenFiscal.Text = "Régimen fiscal";
+      // 
+      // luRegimenFiscal
+      // 
+      this.luRegimenFiscal.Location = new System.Drawing.Point(150, 250);
+      this.luRegimenFiscal.Name = "luRegimenFiscal";
+      this.luRegimenFiscal.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+      this.luRegimenFiscal.Properties.NullText = "";
+      this.luRegimenFiscal.Size = new System.Drawing.Size(270, 20);
+      this.luRegimenFiscal.TabIndex = 4;
+      // 
       // lblRFC
       // 
       this.lblRFC.AutoSize = true;
-      this.lblRFC.Location = new System.Drawing.Point(20, 227);
+      this.lblRFC.Location = new System.Drawing.Point(20, 279);
       this.lblRFC.Name = "lblRFC";
       this.lblRFC.Text = "RFC";
       // 
@@ -144,11 +185,11 @@ namespace DrariNex.Capturas
       // 
       this.txtRFC.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtRFC.Decimales = 0;
-      this.txtRFC.Location = new System.Drawing.Point(150, 224);
+      this.txtRFC.Location = new System.Drawing.Point(150, 276);
       this.txtRFC.MaxLength = 13;
       this.txtRFC.Name = "txtRFC";
       this.txtRFC.Size = new System.Drawing.Size(270, 21);
-      this.txtRFC.TabIndex = 3;
+      this.txtRFC.TabIndex = 5;
       this.txtRFC.TipoDato = "S";
       this.txtRFC.Valor = "";
       this.txtRFC.Validating += new System.ComponentModel.CancelEventHandler(this.txtRFC_Validating);
@@ -156,7 +197,7 @@ namespace DrariNex.Capturas
       // lblCURP
       // 
       this.lblCURP.AutoSize = true;
-      this.lblCURP.Location = new System.Drawing.Point(20, 253);
+      this.lblCURP.Location = new System.Drawing.Point(20, 305);
       this.lblCURP.Name = "lblCURP";
       this.lblCURP.Text = "CURP";
       // 
@@ -164,36 +205,36 @@ namespace DrariNex.Capturas
       // 
       this.txtCURP.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtCURP.Decimales = 0;
-      this.txtCURP.Location = new System.Drawing.Point(150, 250);
+      this.txtCURP.Location = new System.Drawing.Point(150, 302);
       this.txtCURP.MaxLength = 18;
       this.txtCURP.Name = "txtCURP";
       this.txtCURP.Size = new System.Drawing.Size(270, 21);
-      this.txtCURP.TabIndex = 4;
+      this.txtCURP.TabIndex = 6;
       this.txtCURP.TipoDato = "S";
       this.txtCURP.Valor = "";
       // 
       // chkPersonaFisica
       // 
       this.chkPersonaFisica.AutoSize = true;
-      this.chkPersonaFisica.Location = new System.Drawing.Point(150, 278);
+      this.chkPersonaFisica.Location = new System.Drawing.Point(150, 330);
       this.chkPersonaFisica.Name = "chkPersonaFisica";
-      this.chkPersonaFisica.TabIndex = 5;
+      this.chkPersonaFisica.TabIndex = 7;
       this.chkPersonaFisica.Text = "Persona física";
       this.chkPersonaFisica.UseVisualStyleBackColor = true;
       // 
       // chkExtranjero
       // 
       this.chkExtranjero.AutoSize = true;
-      this.chkExtranjero.Location = new System.Drawing.Point(150, 304);
+      this.chkExtranjero.Location = new System.Drawing.Point(150, 356);
       this.chkExtranjero.Name = "chkExtranjero";
-      this.chkExtranjero.TabIndex = 6;
+      this.chkExtranjero.TabIndex = 8;
       this.chkExtranjero.Text = "Extranjero";
       this.chkExtranjero.UseVisualStyleBackColor = true;
       // 
       // lblIdFiscal
       // 
       this.lblIdFiscal.AutoSize = true;
-      this.lblIdFiscal.Location = new System.Drawing.Point(20, 331);
+      this.lblIdFiscal.Location = new System.Drawing.Point(20, 383);
       this.lblIdFiscal.Name = "lblIdFiscal";
       this.lblIdFiscal.Text = "Id fiscal (extranjero)";
       // 
@@ -201,27 +242,27 @@ namespace DrariNex.Capturas
       // 
       this.txtIdFiscal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtIdFiscal.Decimales = 0;
-      this.txtIdFiscal.Location = new System.Drawing.Point(150, 328);
+      this.txtIdFiscal.Location = new System.Drawing.Point(150, 380);
       this.txtIdFiscal.MaxLength = 255;
       this.txtIdFiscal.Name = "txtIdFiscal";
       this.txtIdFiscal.Size = new System.Drawing.Size(270, 21);
-      this.txtIdFiscal.TabIndex = 7;
+      this.txtIdFiscal.TabIndex = 9;
       this.txtIdFiscal.TipoDato = "S";
       this.txtIdFiscal.Valor = "";
       // 
       // chkSuspendido
       // 
       this.chkSuspendido.AutoSize = true;
-      this.chkSuspendido.Location = new System.Drawing.Point(150, 356);
+      this.chkSuspendido.Location = new System.Drawing.Point(150, 408);
       this.chkSuspendido.Name = "chkSuspendido";
-      this.chkSuspendido.TabIndex = 8;
+      this.chkSuspendido.TabIndex = 10;
       this.chkSuspendido.Text = "Suspendido";
       this.chkSuspendido.UseVisualStyleBackColor = true;
       // 
       // lblDireccion
       // 
       this.lblDireccion.AutoSize = true;
-      this.lblDireccion.Location = new System.Drawing.Point(20, 383);
+      this.lblDireccion.Location = new System.Drawing.Point(20, 435);
       this.lblDireccion.Name = "lblDireccion";
       this.lblDireccion.Text = "Calle";
       // 
@@ -229,18 +270,18 @@ namespace DrariNex.Capturas
       // 
       this.txtDireccion.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtDireccion.Decimales = 0;
-      this.txtDireccion.Location = new System.Drawing.Point(150, 380);
+      this.txtDireccion.Location = new System.Drawing.Point(150, 432);
       this.txtDireccion.MaxLength = 255;
       this.txtDireccion.Name = "txtDireccion";
       this.txtDireccion.Size = new System.Drawing.Size(270, 21);
-      this.txtDireccion.TabIndex = 9;
+      this.txtDireccion.TabIndex = 11;
       this.txtDireccion.TipoDato = "S";
       this.txtDireccion.Valor = "";
       // 
       // lblNumExt
       // 
       this.lblNumExt.AutoSize = true;
-      this.lblNumExt.Location = new System.Drawing.Point(20, 409);
+      this.lblNumExt.Location = new System.Drawing.Point(20, 461);
       this.lblNumExt.Name = "lblNumExt";
       this.lblNumExt.Text = "Núm. exterior";
       // 
@@ -248,18 +289,18 @@ namespace DrariNex.Capturas
       // 
       this.txtNumExt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtNumExt.Decimales = 0;
-      this.txtNumExt.Location = new System.Drawing.Point(150, 406);
+      this.txtNumExt.Location = new System.Drawing.Point(150, 458);
       this.txtNumExt.MaxLength = 45;
       this.txtNumExt.Name = "txtNumExt";
       this.txtNumExt.Size = new System.Drawing.Size(270, 21);
-      this.txtNumExt.TabIndex = 10;
+      this.txtNumExt.TabIndex = 12;
       this.txtNumExt.TipoDato = "S";
       this.txtNumExt.Valor = "";
       // 
       // lblNumInt
       // 
       this.lblNumInt.AutoSize = true;
-      this.lblNumInt.Location = new System.Drawing.Point(20, 435);
+      this.lblNumInt.Location = new System.Drawing.Point(20, 487);
       this.lblNumInt.Name = "lblNumInt";
       this.lblNumInt.Text = "Núm. interior";
       // 
@@ -267,18 +308,18 @@ namespace DrariNex.Capturas
       // 
       this.txtNumInt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtNumInt.Decimales = 0;
-      this.txtNumInt.Location = new System.Drawing.Point(150, 432);
+      this.txtNumInt.Location = new System.Drawing.Point(150, 484);
       this.txtNumInt.MaxLength = 45;
       this.txtNumInt.Name = "txtNumInt";
       this.txtNumInt.Size = new System.Drawing.Size(270, 21);
-      this.txtNumInt.TabIndex = 11;
+      this.txtNumInt.TabIndex = 13;
       this.txtNumInt.TipoDato = "S";
       this.txtNumInt.Valor = "";
       // 
       // lblColonia
       // 
       this.lblColonia.AutoSize = true;
-      this.lblColonia.Location = new System.Drawing.Point(20, 461);
+      this.lblColonia.Location = new System.Drawing.Point(20, 513);
       this.lblColonia.Name = "lblColonia";
       this.lblColonia.Text = "Colonia";
       // 
@@ -286,18 +327,18 @@ namespace DrariNex.Capturas
       // 
       this.txtColonia.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtColonia.Decimales = 0;
-      this.txtColonia.Location = new System.Drawing.Point(150, 458);
+      this.txtColonia.Location = new System.Drawing.Point(150, 510);
       this.txtColonia.MaxLength = 255;
       this.txtColonia.Name = "txtColonia";
       this.txtColonia.Size = new System.Drawing.Size(270, 21);
-      this.txtColonia.TabIndex = 12;
+      this.txtColonia.TabIndex = 14;
       this.txtColonia.TipoDato = "S";
       this.txtColonia.Valor = "";
       // 
       // lblMunicipio
       // 
       this.lblMunicipio.AutoSize = true;
-      this.lblMunicipio.Location = new System.Drawing.Point(20, 487);
+      this.lblMunicipio.Location = new System.Drawing.Point(20, 539);
       this.lblMunicipio.Name = "lblMunicipio";
       this.lblMunicipio.Text = "Municipio";
       // 
@@ -305,18 +346,18 @@ namespace DrariNex.Capturas
       // 
       this.txtMunicipio.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtMunicipio.Decimales = 0;
-      this.txtMunicipio.Location = new System.Drawing.Point(150, 484);
+      this.txtMunicipio.Location = new System.Drawing.Point(150, 536);
       this.txtMunicipio.MaxLength = 255;
       this.txtMunicipio.Name = "txtMunicipio";
       this.txtMunicipio.Size = new System.Drawing.Size(270, 21);
-      this.txtMunicipio.TabIndex = 13;
+      this.txtMunicipio.TabIndex = 15;
       this.txtMunicipio.TipoDato = "S";
       this.txtMunicipio.Valor = "";
       // 
       // lblEstado
       // 
       this.lblEstado.AutoSize = true;
-      this.lblEstado.Location = new System.Drawing.Point(20, 513);
+      this.lblEstado.Location = new System.Drawing.Point(20, 565);
       this.lblEstado.Name = "lblEstado";
       this.lblEstado.Text = "Estado";
       // 
@@ -324,18 +365,18 @@ namespace DrariNex.Capturas
       // 
       this.txtEstado.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtEstado.Decimales = 0;
-      this.txtEstado.Location = new System.Drawing.Point(150, 510);
+      this.txtEstado.Location = new System.Drawing.Point(150, 562);
       this.txtEstado.MaxLength = 255;
       this.txtEstado.Name = "txtEstado";
       this.txtEstado.Size = new System.Drawing.Size(270, 21);
-      this.txtEstado.TabIndex = 14;
+      this.txtEstado.TabIndex = 16;
       this.txtEstado.TipoDato = "S";
       this.txtEstado.Valor = "";
       // 
       // lblPais
       // 
       this.lblPais.AutoSize = true;
-      this.lblPais.Location = new System.Drawing.Point(20, 539);
+      this.lblPais.Location = new System.Drawing.Point(20, 591);
       this.lblPais.Name = "lblPais";
       this.lblPais.Text = "País";
       // 
@@ -343,18 +384,18 @@ namespace DrariNex.Capturas
       // 
       this.txtPais.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtPais.Decimales = 0;
-      this.txtPais.Location = new System.Drawing.Point(150, 536);
+      this.txtPais.Location = new System.Drawing.Point(150, 588);
       this.txtPais.MaxLength = 255;
       this.txtPais.Name = "txtPais";
       this.txtPais.Size = new System.Drawing.Size(270, 21);
-      this.txtPais.TabIndex = 15;
+      this.txtPais.TabIndex = 17;
       this.txtPais.TipoDato = "S";
       this.txtPais.Valor = "";
       // 
       // lblCodigoPostal
       // 
       this.lblCodigoPostal.AutoSize = true;
-      this.lblCodigoPostal.Location = new System.Drawing.Point(20, 565);
+      this.lblCodigoPostal.Location = new System.Drawing.Point(460, 175);
       this.lblCodigoPostal.Name = "lblCodigoPostal";
       this.lblCodigoPostal.Text = "Código postal";
       // 
@@ -362,18 +403,18 @@ namespace DrariNex.Capturas
       // 
       this.txtCodigoPostal.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtCodigoPostal.Decimales = 0;
-      this.txtCodigoPostal.Location = new System.Drawing.Point(150, 562);
+      this.txtCodigoPostal.Location = new System.Drawing.Point(590, 172);
       this.txtCodigoPostal.MaxLength = 10;
       this.txtCodigoPostal.Name = "txtCodigoPostal";
       this.txtCodigoPostal.Size = new System.Drawing.Size(270, 21);
-      this.txtCodigoPostal.TabIndex = 16;
+      this.txtCodigoPostal.TabIndex = 18;
       this.txtCodigoPostal.TipoDato = "S";
       this.txtCodigoPostal.Valor = "";
       // 
       // lblReferencias
       // 
       this.lblReferencias.AutoSize = true;
-      this.lblReferencias.Location = new System.Drawing.Point(460, 175);
+      this.lblReferencias.Location = new System.Drawing.Point(460, 201);
       this.lblReferencias.Name = "lblReferencias";
       this.lblReferencias.Text = "Referencias";
       // 
@@ -381,18 +422,18 @@ namespace DrariNex.Capturas
       // 
       this.txtReferencias.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtReferencias.Decimales = 0;
-      this.txtReferencias.Location = new System.Drawing.Point(590, 172);
+      this.txtReferencias.Location = new System.Drawing.Point(590, 198);
       this.txtReferencias.MaxLength = 255;
       this.txtReferencias.Name = "txtReferencias";
       this.txtReferencias.Size = new System.Drawing.Size(270, 21);
-      this.txtReferencias.TabIndex = 17;
+      this.txtReferencias.TabIndex = 19;
       this.txtReferencias.TipoDato = "S";
       this.txtReferencias.Valor = "";
       // 
       // lblContactos
       // 
       this.lblContactos.AutoSize = true;
-      this.lblContactos.Location = new System.Drawing.Point(460, 201);
+      this.lblContactos.Location = new System.Drawing.Point(460, 227);
       this.lblContactos.Name = "lblContactos";
       this.lblContactos.Text = "Contactos";
       // 
@@ -400,18 +441,18 @@ namespace DrariNex.Capturas
       // 
       this.txtContactos.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtContactos.Decimales = 0;
-      this.txtContactos.Location = new System.Drawing.Point(590, 198);
+      this.txtContactos.Location = new System.Drawing.Point(590, 224);
       this.txtContactos.MaxLength = 255;
       this.txtContactos.Name = "txtContactos";
       this.txtContactos.Size = new System.Drawing.Size(270, 21);
-      this.txtContactos.TabIndex = 18;
+      this.txtContactos.TabIndex = 20;
       this.txtContactos.TipoDato = "S";
       this.txtContactos.Valor = "";
       // 
       // lblCorreoCFDI
       // 
       this.lblCorreoCFDI.AutoSize = true;
-      this.lblCorreoCFDI.Location = new System.Drawing.Point(460, 227);
+      this.lblCorreoCFDI.Location = new System.Drawing.Point(460, 253);
       this.lblCorreoCFDI.Name = "lblCorreoCFDI";
       this.lblCorreoCFDI.Text = "Correo CFDI";
       // 
@@ -419,42 +460,42 @@ namespace DrariNex.Capturas
       // 
       this.txtCorreoCFDI.CharacterCasing = System.Windows.Forms.CharacterCasing.Lower;
       this.txtCorreoCFDI.Decimales = 0;
-      this.txtCorreoCFDI.Location = new System.Drawing.Point(590, 224);
+      this.txtCorreoCFDI.Location = new System.Drawing.Point(590, 250);
       this.txtCorreoCFDI.MaxLength = 255;
       this.txtCorreoCFDI.Name = "txtCorreoCFDI";
       this.txtCorreoCFDI.Size = new System.Drawing.Size(270, 21);
-      this.txtCorreoCFDI.TabIndex = 19;
+      this.txtCorreoCFDI.TabIndex = 21;
       this.txtCorreoCFDI.TipoDato = "S";
       this.txtCorreoCFDI.Valor = "";
       // 
       // lblFechaIngreso
       // 
       this.lblFechaIngreso.AutoSize = true;
-      this.lblFechaIngreso.Location = new System.Drawing.Point(460, 253);
+      this.lblFechaIngreso.Location = new System.Drawing.Point(460, 279);
       this.lblFechaIngreso.Name = "lblFechaIngreso";
       this.lblFechaIngreso.Text = "Fecha de ingreso";
       // 
       // dtFechaIngreso
       // 
       this.dtFechaIngreso.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-      this.dtFechaIngreso.Location = new System.Drawing.Point(590, 250);
+      this.dtFechaIngreso.Location = new System.Drawing.Point(590, 276);
       this.dtFechaIngreso.Name = "dtFechaIngreso";
       this.dtFechaIngreso.Size = new System.Drawing.Size(120, 21);
-      this.dtFechaIngreso.TabIndex = 20;
+      this.dtFechaIngreso.TabIndex = 22;
       // 
       // chkUsaImpuestoLocal
       // 
       this.chkUsaImpuestoLocal.AutoSize = true;
-      this.chkUsaImpuestoLocal.Location = new System.Drawing.Point(590, 278);
+      this.chkUsaImpuestoLocal.Location = new System.Drawing.Point(590, 304);
       this.chkUsaImpuestoLocal.Name = "chkUsaImpuestoLocal";
-      this.chkUsaImpuestoLocal.TabIndex = 21;
+      this.chkUsaImpuestoLocal.TabIndex = 23;
       this.chkUsaImpuestoLocal.Text = "Usa impuesto local";
       this.chkUsaImpuestoLocal.UseVisualStyleBackColor = true;
       // 
       // lblDiasRevision
       // 
       this.lblDiasRevision.AutoSize = true;
-      this.lblDiasRevision.Location = new System.Drawing.Point(460, 305);
+      this.lblDiasRevision.Location = new System.Drawing.Point(460, 331);
       this.lblDiasRevision.Name = "lblDiasRevision";
       this.lblDiasRevision.Text = "Días revisión";
       // 
@@ -462,18 +503,18 @@ namespace DrariNex.Capturas
       // 
       this.txtDiasRevision.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtDiasRevision.Decimales = 0;
-      this.txtDiasRevision.Location = new System.Drawing.Point(590, 302);
+      this.txtDiasRevision.Location = new System.Drawing.Point(590, 328);
       this.txtDiasRevision.MaxLength = 255;
       this.txtDiasRevision.Name = "txtDiasRevision";
       this.txtDiasRevision.Size = new System.Drawing.Size(120, 21);
-      this.txtDiasRevision.TabIndex = 22;
+      this.txtDiasRevision.TabIndex = 24;
       this.txtDiasRevision.TipoDato = "I";
       this.txtDiasRevision.Valor = "";
       // 
       // lblHoraRevision
       // 
       this.lblHoraRevision.AutoSize = true;
-      this.lblHoraRevision.Location = new System.Drawing.Point(460, 331);
+      this.lblHoraRevision.Location = new System.Drawing.Point(460, 357);
       this.lblHoraRevision.Name = "lblHoraRevision";
       this.lblHoraRevision.Text = "Hora revisión";
       // 
@@ -481,18 +522,18 @@ namespace DrariNex.Capturas
       // 
       this.txtHoraRevision.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtHoraRevision.Decimales = 0;
-      this.txtHoraRevision.Location = new System.Drawing.Point(590, 328);
+      this.txtHoraRevision.Location = new System.Drawing.Point(590, 354);
       this.txtHoraRevision.MaxLength = 45;
       this.txtHoraRevision.Name = "txtHoraRevision";
       this.txtHoraRevision.Size = new System.Drawing.Size(270, 21);
-      this.txtHoraRevision.TabIndex = 23;
+      this.txtHoraRevision.TabIndex = 25;
       this.txtHoraRevision.TipoDato = "S";
       this.txtHoraRevision.Valor = "";
       // 
       // lblDiasCredito
       // 
       this.lblDiasCredito.AutoSize = true;
-      this.lblDiasCredito.Location = new System.Drawing.Point(460, 357);
+      this.lblDiasCredito.Location = new System.Drawing.Point(460, 383);
       this.lblDiasCredito.Name = "lblDiasCredito";
       this.lblDiasCredito.Text = "Días crédito";
       // 
@@ -500,18 +541,18 @@ namespace DrariNex.Capturas
       // 
       this.txtDiasCredito.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtDiasCredito.Decimales = 0;
-      this.txtDiasCredito.Location = new System.Drawing.Point(590, 354);
+      this.txtDiasCredito.Location = new System.Drawing.Point(590, 380);
       this.txtDiasCredito.MaxLength = 255;
       this.txtDiasCredito.Name = "txtDiasCredito";
       this.txtDiasCredito.Size = new System.Drawing.Size(120, 21);
-      this.txtDiasCredito.TabIndex = 24;
+      this.txtDiasCredito.TabIndex = 26;
       this.txtDiasCredito.TipoDato = "I";
       this.txtDiasCredito.Valor = "";
       // 
       // lblDiasPago
       // 
       this.lblDiasPago.AutoSize = true;
-      this.lblDiasPago.Location = new System.Drawing.Point(460, 383);
+      this.lblDiasPago.Location = new System.Drawing.Point(460, 409);
       this.lblDiasPago.Name = "lblDiasPago";
       this.lblDiasPago.Text = "Días pago";
       // 
@@ -519,18 +560,18 @@ namespace DrariNex.Capturas
       // 
       this.txtDiasPago.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtDiasPago.Decimales = 0;
-      this.txtDiasPago.Location = new System.Drawing.Point(590, 380);
+      this.txtDiasPago.Location = new System.Drawing.Point(590, 406);
       this.txtDiasPago.MaxLength = 255;
       this.txtDiasPago.Name = "txtDiasPago";
       this.txtDiasPago.Size = new System.Drawing.Size(120, 21);
-      this.txtDiasPago.TabIndex = 25;
+      this.txtDiasPago.TabIndex = 27;
       this.txtDiasPago.TipoDato = "I";
       this.txtDiasPago.Valor = "";
       // 
       // lblHoraPago
       // 
       this.lblHoraPago.AutoSize = true;
-      this.lblHoraPago.Location = new System.Drawing.Point(460, 409);
+      this.lblHoraPago.Location = new System.Drawing.Point(460, 435);
       this.lblHoraPago.Name = "lblHoraPago";
       this.lblHoraPago.Text = "Hora pago";
       // 
@@ -538,18 +579,18 @@ namespace DrariNex.Capturas
       // 
       this.txtHoraPago.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtHoraPago.Decimales = 0;
-      this.txtHoraPago.Location = new System.Drawing.Point(590, 406);
+      this.txtHoraPago.Location = new System.Drawing.Point(590, 432);
       this.txtHoraPago.MaxLength = 45;
       this.txtHoraPago.Name = "txtHoraPago";
       this.txtHoraPago.Size = new System.Drawing.Size(270, 21);
-      this.txtHoraPago.TabIndex = 26;
+      this.txtHoraPago.TabIndex = 28;
       this.txtHoraPago.TipoDato = "S";
       this.txtHoraPago.Valor = "";
       // 
       // lblLimiteCredito
       // 
       this.lblLimiteCredito.AutoSize = true;
-      this.lblLimiteCredito.Location = new System.Drawing.Point(460, 435);
+      this.lblLimiteCredito.Location = new System.Drawing.Point(460, 461);
       this.lblLimiteCredito.Name = "lblLimiteCredito";
       this.lblLimiteCredito.Text = "Límite de crédito";
       // 
@@ -557,18 +598,18 @@ namespace DrariNex.Capturas
       // 
       this.txtLimiteCredito.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtLimiteCredito.Decimales = 2;
-      this.txtLimiteCredito.Location = new System.Drawing.Point(590, 432);
+      this.txtLimiteCredito.Location = new System.Drawing.Point(590, 458);
       this.txtLimiteCredito.MaxLength = 255;
       this.txtLimiteCredito.Name = "txtLimiteCredito";
       this.txtLimiteCredito.Size = new System.Drawing.Size(120, 21);
-      this.txtLimiteCredito.TabIndex = 27;
+      this.txtLimiteCredito.TabIndex = 29;
       this.txtLimiteCredito.TipoDato = "D";
       this.txtLimiteCredito.Valor = "";
       // 
       // lblFormaPago
       // 
       this.lblFormaPago.AutoSize = true;
-      this.lblFormaPago.Location = new System.Drawing.Point(460, 461);
+      this.lblFormaPago.Location = new System.Drawing.Point(460, 487);
       this.lblFormaPago.Name = "lblFormaPago";
       this.lblFormaPago.Text = "Forma de pago";
       // 
@@ -576,18 +617,18 @@ namespace DrariNex.Capturas
       // 
       this.txtFormaPago.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtFormaPago.Decimales = 0;
-      this.txtFormaPago.Location = new System.Drawing.Point(590, 458);
+      this.txtFormaPago.Location = new System.Drawing.Point(590, 484);
       this.txtFormaPago.MaxLength = 45;
       this.txtFormaPago.Name = "txtFormaPago";
       this.txtFormaPago.Size = new System.Drawing.Size(270, 21);
-      this.txtFormaPago.TabIndex = 28;
+      this.txtFormaPago.TabIndex = 30;
       this.txtFormaPago.TipoDato = "S";
       this.txtFormaPago.Valor = "";
       // 
       // lblMetodoPago
       // 
       this.lblMetodoPago.AutoSize = true;
-      this.lblMetodoPago.Location = new System.Drawing.Point(460, 487);
+      this.lblMetodoPago.Location = new System.Drawing.Point(460, 513);
       this.lblMetodoPago.Name = "lblMetodoPago";
       this.lblMetodoPago.Text = "Método de pago";
       // 
@@ -595,18 +636,18 @@ namespace DrariNex.Capturas
       // 
       this.txtMetodoPago.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtMetodoPago.Decimales = 0;
-      this.txtMetodoPago.Location = new System.Drawing.Point(590, 484);
+      this.txtMetodoPago.Location = new System.Drawing.Point(590, 510);
       this.txtMetodoPago.MaxLength = 45;
       this.txtMetodoPago.Name = "txtMetodoPago";
       this.txtMetodoPago.Size = new System.Drawing.Size(270, 21);
-      this.txtMetodoPago.TabIndex = 29;
+      this.txtMetodoPago.TabIndex = 31;
       this.txtMetodoPago.TipoDato = "S";
       this.txtMetodoPago.Valor = "";
       // 
       // lblCondicionesPago
       // 
       this.lblCondicionesPago.AutoSize = true;
-      this.lblCondicionesPago.Location = new System.Drawing.Point(460, 513);
+      this.lblCondicionesPago.Location = new System.Drawing.Point(460, 539);
       this.lblCondicionesPago.Name = "lblCondicionesPago";
       this.lblCondicionesPago.Text = "Condiciones de pago";
       // 
@@ -614,35 +655,35 @@ namespace DrariNex.Capturas
       // 
       this.txtCondicionesPago.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.txtCondicionesPago.Decimales = 0;
-      this.txtCondicionesPago.Location = new System.Drawing.Point(590, 510);
+      this.txtCondicionesPago.Location = new System.Drawing.Point(590, 536);
       this.txtCondicionesPago.MaxLength = 255;
       this.txtCondicionesPago.Name = "txtCondicionesPago";
       this.txtCondicionesPago.Size = new System.Drawing.Size(270, 21);
-      this.txtCondicionesPago.TabIndex = 30;
+      this.txtCondicionesPago.TabIndex = 32;
       this.txtCondicionesPago.TipoDato = "S";
       this.txtCondicionesPago.Valor = "";
       // 
       // lblAddendas
       // 
       this.lblAddendas.AutoSize = true;
-      this.lblAddendas.Location = new System.Drawing.Point(460, 536);
+      this.lblAddendas.Location = new System.Drawing.Point(460, 562);
       this.lblAddendas.Name = "lblAddendas";
       this.lblAddendas.Text = "Addenda";
       // 
       // cmbAddendas
       // 
-      this.cmbAddendas.Location = new System.Drawing.Point(590, 536);
+      this.cmbAddendas.Location = new System.Drawing.Point(590, 562);
       this.cmbAddendas.Name = "cmbAddendas";
       this.cmbAddendas.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
       this.cmbAddendas.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
       this.cmbAddendas.Size = new System.Drawing.Size(180, 20);
-      this.cmbAddendas.TabIndex = 31;
+      this.cmbAddendas.TabIndex = 33;
       this.cmbAddendas.SelectedIndexChanged += new System.EventHandler(this.cmbAddendas_SelectedIndexChanged);
       // 
       // btnConfigAddenda
       // 
-      this.btnConfigAddenda.Location = new System.Drawing.Point(590 + 186, 536 - 1);
+      this.btnConfigAddenda.Location = new System.Drawing.Point(590 + 186, 562 - 1);
       this.btnConfigAddenda.Name = "btnConfigAddenda";
       this.btnConfigAddenda.Size = new System.Drawing.Size(84, 22);
       this.btnConfigAddenda.Text = "Configurar";
@@ -718,7 +759,7 @@ namespace DrariNex.Capturas
       // 
       // ribbonStatusBar1
       // 
-      this.ribbonStatusBar1.Location = new System.Drawing.Point(0, 608);
+      this.ribbonStatusBar1.Location = new System.Drawing.Point(0, 634);
       this.ribbonStatusBar1.Name = "ribbonStatusBar1";
       this.ribbonStatusBar1.Ribbon = this.ribbonCtrl;
       this.ribbonStatusBar1.Size = new System.Drawing.Size(900, 24);
@@ -727,11 +768,15 @@ namespace DrariNex.Capturas
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.ClientSize = new System.Drawing.Size(900, 632);
+      this.ClientSize = new System.Drawing.Size(900, 658);
       this.Controls.Add(this.txtCodigo);
       this.Controls.Add(this.lblCodigo);
       this.Controls.Add(this.txtNombre);
       this.Controls.Add(this.lblNombre);
+      this.Controls.Add(this.txtNombreSAT);
+      this.Controls.Add(this.lblNombreSAT);
+      this.Controls.Add(this.luRegimenFiscal);
+      this.Controls.Add(this.lblRegimenFiscal);
       this.Controls.Add(this.txtRFC);
       this.Controls.Add(this.lblRFC);
       this.Controls.Add(this.txtCURP);
@@ -796,6 +841,7 @@ namespace DrariNex.Capturas
       this.Text = "Clientes";
       this.Load += new System.EventHandler(this.Clientes_Load);
       ((System.ComponentModel.ISupportInitialize)(this.errorProv)).EndInit();
+      ((System.ComponentModel.ISupportInitialize)(this.luRegimenFiscal.Properties)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.ribbonCtrl)).EndInit();
       this.ResumeLayout(false);
       this.PerformLayout();
@@ -807,6 +853,10 @@ namespace DrariNex.Capturas
     private JALRATO.txtBox txtCodigo;
     private System.Windows.Forms.Label lblNombre;
     private JALRATO.txtBox txtNombre;
+    private System.Windows.Forms.Label lblNombreSAT;
+    private JALRATO.txtBox txtNombreSAT;
+    private System.Windows.Forms.Label lblRegimenFiscal;
+    private DevExpress.XtraEditors.LookUpEdit luRegimenFiscal;
     private System.Windows.Forms.Label lblRFC;
     private JALRATO.txtBox txtRFC;
     private System.Windows.Forms.Label lblCURP;

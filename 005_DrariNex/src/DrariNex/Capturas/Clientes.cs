@@ -162,6 +162,11 @@ namespace DrariNex.Capturas
 
     private void cargaAuxiliares()
     {
+      csqlSAT qSAT = new csqlSAT();
+      luRegimenFiscal.Properties.DataSource = qSAT.LeeSATRegimenFiscal();
+      luRegimenFiscal.Properties.ValueMember = "Codigo";
+      luRegimenFiscal.Properties.DisplayMember = "Descripcion";
+
       // Item 0 means no addenda; the others carry the IdAddenda of the general catalog.
       cmbAddendas.Properties.Items.Clear();
       cmbAddendas.Properties.Items.Add(new csComboBoxItem() { Value = 0, Text = "NINGUNA" });
@@ -187,6 +192,8 @@ namespace DrariNex.Capturas
 
             txtCodigo.Text = xBasic.AsignaCampo(row, "Codigo", txtCodigo);
             txtNombre.Text = xBasic.AsignaCampo(row, "Nombre", txtNombre);
+            txtNombreSAT.Text = xBasic.AsignaCampo(row, "NombreSAT", txtNombreSAT);
+            luRegimenFiscal.EditValue = xBasic.AsignaCampo(row, "RegimenFiscal", null);
             txtRFC.Text = xBasic.AsignaCampo(row, "RFC", txtRFC);
             txtCURP.Text = xBasic.AsignaCampo(row, "CURP", txtCURP);
             chkPersonaFisica.Checked = esVerdadero(xBasic.AsignaCampo(row, "PersonaFisica", null));
@@ -249,6 +256,8 @@ namespace DrariNex.Capturas
         xBasic.AsignaParams("p_TipoMov", TipoMovimiento, "Input", lstParams);
         xBasic.AsignaParams("p_Codigo", txtCodigo, "Input", lstParams);
         xBasic.AsignaParams("p_Nombre", txtNombre, "Input", lstParams);
+        xBasic.AsignaParams("p_NombreSAT", txtNombreSAT, "Input", lstParams);
+        xBasic.AsignaParams("p_RegimenFiscal", Convert.ToString(luRegimenFiscal.EditValue), "Input", lstParams);
         xBasic.AsignaParams("p_RFC", txtRFC, "Input", lstParams);
         xBasic.AsignaParams("p_CURP", txtCURP, "Input", lstParams);
         xBasic.AsignaParams("p_PersonaFisica", chkPersonaFisica, "Input", lstParams);

@@ -144,6 +144,12 @@ namespace DrariNex.Capturas
                 pdatos.Moneda = luMoneda.Text;
                 pdatos.TipoCambio = aDecimal(txtTipoCambio.Text);
                 pdatos.TipoCambioMXN = aDecimal(txtTipoCambio.Text);
+                // One rate: TipoCambio converts the balance's currency to MXN.
+                csTipoCambio tc = new csTipoCambio();
+                tc.DeMoneda = luMoneda.Text;
+                tc.AMoneda = "MXN";
+                tc.TipoCambio = aDecimal(txtTipoCambio.Text);
+                pdatos.LstTiposCambio.Add(tc);
                 // An opening balance raises what is owed.
                 pdatos.Signo = 1;
                 pdatos.ImporteMoneda = aDecimal(txtSubtotal.Text);

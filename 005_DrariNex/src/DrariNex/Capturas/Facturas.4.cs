@@ -32,6 +32,7 @@ namespace DrariNex.Capturas
                 factura.DBVentas = DB;
                 factura.TipoMovimiento = TipoMovimiento;
                 factura.TipoDoc = "FAC";
+                factura.Aduanas = Aduanas;
                 factura.IdFactura = Id;
                 factura.IdCotizacion = _idCotizacion;
                 factura.IdRemision = _idRemision;

@@ -108,17 +108,18 @@ namespace DrariNex.Capturas
             _contado = true;
             dtArticulos = new DataTable();
             dtClientes = new DataTable();
-            permiso = new csPermiso();
             lstArticulos = new BindingList<csArticulo>();
             InitializeComponent();
             DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = csGlobal.skin;
             Icon = xBasic.setIcon();
+            Autenticacion au = new Autenticacion();
+            au.ShowDialog();
+            // La empresa y el usuario se conocen hasta después del acceso
+            permiso = new csPermiso();
             Text = csGlobal.nomEmpresa + " - " + System.DateTime.Now.ToShortDateString()
                 + xBasic.JALRATO(20) + "USUARIO: " + csGlobal.nomUsuario + xBasic.JALRATO(20)
                 + "VER. " + System.Windows.Forms.Application.ProductVersion;
             Refresh();
-            Autenticacion au = new Autenticacion();
-            au.ShowDialog();
             csParametro.CargaParametros();
         }
 

@@ -9,8 +9,8 @@ using Dbase;
 namespace DrariNex.Capturas
 {
   /// <summary>
-  /// User catalog. The password is stored as xBasic.Encrypt(clave, "ENCRYPTION_KEY_PLACEHOLDER"),
-  /// the key the login compares with. When editing, an empty password keeps the stored one.
+  /// User catalog. The password is stored as xBasic.Encrypt(clave), what Autenticacion compares
+  /// the typed password with. When editing, an empty password keeps the stored one.
   /// In ActualizaUsuarios p_IdUsuario is the user being saved, not the one saving.
   /// </summary>
   public partial class Usuarios : DevExpress.XtraBars.Ribbon.RibbonForm
@@ -195,7 +195,7 @@ namespace DrariNex.Capturas
         xBasic.AsignaParams("p_Correo", txtCorreo, "Input", lstParams);
         xBasic.AsignaParams("p_IdRol", Convert.ToInt32(luRol.EditValue), "Input", lstParams);
         // An edit with no new password keeps the stored (already encrypted) one.
-        xBasic.AsignaParams("p_Clave", txtClave.Text == string.Empty ? _claveGuardada : xBasic.Encrypt(txtClave.Text, "ENCRYPTION_KEY_PLACEHOLDER"), "Input", lstParams);
+        xBasic.AsignaParams("p_Clave", txtClave.Text == string.Empty ? _claveGuardada : xBasic.Encrypt(txtClave.Text), "Input", lstParams);
         xBasic.AsignaParams("p_IdUsuario", Id, "Input", lstParams);
         xBasic.AsignaParams("p_LastIdUsuario", Id, "Output", lstParams);
 

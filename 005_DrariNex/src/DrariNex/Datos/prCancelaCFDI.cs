@@ -155,8 +155,8 @@ namespace DrariNex.Datos
 
         private void CargaReceptor()
         {
-            // Transfer documents use the generic RFC instead of a client's; every other type
-            // requires IdCliente to resolve to an existing client row.
+            // A transfer document is stamped with the issuer as its receiver (CargaEmisor runs
+            // first); every other type requires IdCliente to resolve to an existing client row.
             if (TipoDocumento != "TRASLADO")
             {
                 csqlClientes cliente = new csqlClientes();
@@ -169,7 +169,7 @@ namespace DrariNex.Datos
             else
             {
 
-                rfcReceptor = "XAXX010101000";
+                rfcReceptor = rfcEmisor;
             }
 
         }

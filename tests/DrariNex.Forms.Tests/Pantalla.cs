@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+
+// WinForms under Mono: one form-driving test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DrariNex.Forms.Tests
+{
+    // Opens the new forms the way Principal does and works them through their own controls: the
+    // fields are set, the ribbon buttons clicked, and the modal dialogs the form raises (message
+    // boxes, the cancellation reason box) answered by a watcher.
+    static class Pantalla
+    {
+        public static string Conexion
+        {
+            get { return ConfigurationManager.ConnectionStrings["dbConnection"].ConnectionString; }
+        }
+
+        public static void Inicia()
+        {
+            csGlobal.connEmpresa = Conexion;
+            csGlobal.esquema = "drarinex";
+            csGlobal.idEmpresa = 1;
+            csGlobal.usuarioProg = 1;
+            csGlobal.nomUsuario = "ADMINISTRADOR";
+            csGlobal.idRol = 1;
+        }
+
+        // WinForms needs an STA thread; a failure inside is rethrown on the test thread.
+        public static void EnSTA(Action cuerpo)
+        {
+            Exception falla = null;
+            Thread hilo = new Thread(() =>
+            {
+                try { cuerpo(); }
+                catch (Exception ex) { falla = ex; }
+            });
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.IsBackground = true;
+            hilo.Start();
+            // A form stuck in its own loop fails the test instead of holding the whole run.
+            if (!hilo.Join(TimeSpan.FromMinutes(2)))
+                throw new TimeoutException("La forma no terminó en 2 minutos");
+            if (falla != null)
+                throw new Exception(falla.Message, falla);
+        }
+
+        // Shows the form (Load runs) and lets it paint.
+        public static T Abre<T>(T forma) where T : Form
+        {
+            forma.Show();
+            Application.DoEvents();
+            return forma;
+        }
+
+        public static object Campo(object forma, string nombre)
+        {
+            for (Type t = forma.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (fi != null) return fi.GetValue(forma);
+            }
+            throw new ArgumentException("La forma no tiene el campo " + nombre);
+        }
+
+        public static void Texto(Form forma, string control, string valor)
+        {
+            ((Control)Campo(forma, control)).Text = valor;
+        }
+
+        public static void Valor(Form forma, string control, object valor)
+        {
+            ((DevExpress.XtraEditors.BaseEdit)Campo(forma, control)).EditValue = valor;
+            Application.DoEvents();
+        }
+
+        public static void Clic(Form forma, string boton)
+        {
+            ((DevExpress.XtraBars.BarItem)Campo(forma, boton)).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static string Error(Form forma, string control)
+        {
+            ErrorProvider errores = (ErrorProvider)Campo(forma, "errorProv");
+            return errores.GetError((Control)Campo(forma, control));
+        }
+
+        public static object Escalar(string sql, params MySqlParameter[] parametros)
+        {
+            using (MySqlConnection cn = new MySqlConnection(Conexion))
+            {
+                cn.Open();
+                MySqlCommand cmd = new MySqlCommand(sql, cn);
+                cmd.Parameters.AddRange(parametros);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public static long Inserta(string sql, params MySqlParameter[] parametros)
+        {
+            using (MySqlConnection cn = new MySqlConnection(Conexion))
+            {
+                cn.Open();
+                MySqlCommand cmd = new MySqlCommand(sql, cn);
+                cmd.Parameters.AddRange(parametros);
+                cmd.ExecuteNonQuery();
+                return cmd.LastInsertedId;
+            }
+        }
+
+        public static MySqlParameter P(string nombre, object valor)
+        {
+            return new MySqlParameter(nombre, valor);
+        }
+    }
+
+    // Answers the modal dialogs opened while it lives: a box with a text field gets Respuesta and
+    // OK; a message box gets Yes (or OK). Every dialog's text is kept in Mensajes.
+    sealed class Vigia : IDisposable
+    {
+        readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly HashSet<Form> _atendidas = new HashSet<Form>();
+        public readonly List<string> Mensajes = new List<string>();
+        public string Respuesta = "PRUEBA DE CANCELACION";
+
+        public Vigia()
+        {
+            _timer.Tick += (s, e) =>
+            {
+                List<Form> abiertas = new List<Form>();
+                foreach (Form f in Application.OpenForms) abiertas.Add(f);
+                foreach (Form f in abiertas)
+                {
+                    if (!f.Modal || !_atendidas.Add(f)) continue;
+                    Mensajes.Add(TextoDe(f));
+                    foreach (Control c in Todos(f))
+                        if (c is TextBoxBase && !((TextBoxBase)c).ReadOnly) c.Text = Respuesta;
+                    Button boton = null;
+                    foreach (Control c in Todos(f))
+                    {
+                        Button b = c as Button;
+                        if (b == null) continue;
+                        if (b.DialogResult == DialogResult.Yes || b.Text.Replace("&", "") == "Yes" || b.Text.Replace("&", "") == "Sí") { boton = b; break; }
+                        if (b.DialogResult == DialogResult.OK || b.Text == "OK" || b.Text == "Aceptar") boton = b;
+                    }
+                    // The answer is posted, so a dialog it opens in turn does not run inside this tick.
+                    Form dialogo = f;
+                    if (boton != null) dialogo.BeginInvoke((Action)(() => boton.PerformClick()));
+                    else dialogo.BeginInvoke((Action)(() => { dialogo.DialogResult = DialogResult.Yes; dialogo.Close(); }));
+                }
+            };
+            _timer.Start();
+        }
+
+        static IEnumerable<Control> Todos(Control padre)
+        {
+            foreach (Control c in padre.Controls)
+            {
+                yield return c;
+                foreach (Control h in Todos(c)) yield return h;
+            }
+        }
+
+        static string TextoDe(Form f)
+        {
+            string texto = f.Text;
+            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (fi != null) texto += " " + fi.GetValue(f);
+            foreach (Control c in Todos(f))
+                if (!string.IsNullOrEmpty(c.Text)) texto += " " + c.Text;
+            return texto;
+        }
+
+        public void Dispose()
+        {
+            _timer.Stop();
+            _timer.Dispose();
+        }
+    }
+}
