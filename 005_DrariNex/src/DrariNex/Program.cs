@@ -26,7 +26,8 @@ namespace DrariNex
             using (Espere espere = new Espere())
             {
                 espere.ShowDialog();
-                if (espere.NuevaVersion)
+                // Una configuración o versión nueva reinicia; un error de la revisión deja continuar.
+                if (espere.NuevaVersion && espere.Error == string.Empty)
                 {
                     Application.Restart();
                     return;
