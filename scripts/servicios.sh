@@ -25,6 +25,11 @@ DBDIR="$RUN/mariadb"
 SOCK="$RUN/mariadb.sock"
 MYSQL=(mariadb --no-defaults -uroot --socket="$SOCK")
 if ! "${MYSQL[@]}" -e 'SELECT 1' >/dev/null 2>&1; then
+  # A server that the package's installation may have started holds the port: stop it.
+  if (exec 3<>/dev/tcp/127.0.0.1/3306) 2>/dev/null; then
+    service mariadb stop >/dev/null 2>&1 || pkill -x mariadbd || true
+    sleep 2
+  fi
   if [ ! -d "$DBDIR/mysql" ]; then
     mariadb-install-db --no-defaults --datadir="$DBDIR" --user=root --lower-case-table-names=1 \
       --auth-root-authentication-method=socket >"$RUN/mariadb-install.log" 2>&1
