@@ -439,6 +439,7 @@ public class prRemisionFactura
             xBasic.AsignaParams("p_Estado", Estado, "Input", lstParams);
             xBasic.AsignaParams("p_Fecha", Fecha.ToString("yyyyMMdd"), "Input", lstParams);
             xBasic.AsignaParams("p_UsaRetencion", UsaRetencion, "Input", lstParams);
+            xBasic.AsignaParams("p_Contado", false, "Input", lstParams);
             xBasic.AsignaParams("p_IdCliente", IdCliente, "Input", lstParams);
             xBasic.AsignaParams("p_DiasCredito", DiasCredito, "Input", lstParams);
             xBasic.AsignaParams("p_FechaVencimiento", FechaVencimiento.ToString("yyyyMMdd"), "Input", lstParams);
@@ -452,6 +453,15 @@ public class prRemisionFactura
             xBasic.AsignaParams("p_MetodoPago", MetodoPago, "Input", lstParams);
             xBasic.AsignaParams("p_CondicionPago", CondicionPago, "Input", lstParams);
             xBasic.AsignaParams("p_UsoCFDI", UsoCFDI, "Input", lstParams);
+            xBasic.AsignaParams("p_UsaRelacionado", false, "Input", lstParams);
+            xBasic.AsignaParams("p_TipoRelacion", string.Empty, "Input", lstParams);
+            xBasic.AsignaParams("p_EsGlobal", false, "Input", lstParams);
+            xBasic.AsignaParams("p_EsAnticipo", false, "Input", lstParams);
+            xBasic.AsignaParams("p_UsaImpLocal", false, "Input", lstParams);
+            xBasic.AsignaParams("p_ImpLocalRetMoneda", 0, "Input", lstParams);
+            xBasic.AsignaParams("p_ImpLocalRetPesos", 0, "Input", lstParams);
+            xBasic.AsignaParams("p_ImpLocalTrasMoneda", 0, "Input", lstParams);
+            xBasic.AsignaParams("p_ImpLocalTrasPesos", 0, "Input", lstParams);
 
             // monedaValor and pesosValor are reused for every total, so each MultiMoneda call must
             // come right before the two parameters that take its results.
@@ -482,13 +492,26 @@ public class prRemisionFactura
             xBasic.AsignaParams("p_TotalMonedaLetras", granTotalEnLetras, "Input", lstParams);
             xBasic.AsignaParams("p_TotalPesosLetras", granTotalEnLetrasPesos, "Input", lstParams);
             xBasic.AsignaParams("p_MotivoCancelacion", MotivoCancelacion, "Input", lstParams);
+            xBasic.AsignaParams("p_MotivoCancelacionSAT", string.Empty, "Input", lstParams);
+            xBasic.AsignaParams("p_Sustitucion", string.Empty, "Input", lstParams);
             xBasic.AsignaParams("p_Observaciones", Observaciones, "Input", lstParams);
-            // The stored procedure's p_IdCotizacion receives IdDocumento.
-            xBasic.AsignaParams("p_IdCotizacion", IdDocumento, "Input", lstParams);
+            // IdDocumento is the delivery note the invoice comes from.
+            xBasic.AsignaParams("p_IdCotizacion", 0, "Input", lstParams);
+            xBasic.AsignaParams("p_IdRemision", IdDocumento, "Input", lstParams);
             xBasic.AsignaParams("p_IdFacCxC", IdFacCxC, "Input", lstParams);
             xBasic.AsignaParams("p_IdInventarios", IdInventarios, "Input", lstParams);
+            xBasic.AsignaParams("p_IdBancos", 0, "Input", lstParams);
+            xBasic.AsignaParams("p_IdMovFacCxC", 0, "Input", lstParams);
+            xBasic.AsignaParams("p_IdFacturaGlobal", 0, "Input", lstParams);
             xBasic.AsignaParams("p_IdUsuario", csGlobal.usuarioProg, "Input", lstParams);
             xBasic.AsignaParams("p_IdFactura", IdFactura, "Input", lstParams);
+            xBasic.AsignaParams("p_UsaAddenda", false, "Input", lstParams);
+            xBasic.AsignaParams("p_IdAddenda", 0, "Input", lstParams);
+            xBasic.AsignaParams("p_IdInmueble", 0, "Input", lstParams);
+            xBasic.AsignaParams("p_IdAlmacen", 0, "Input", lstParams);
+            xBasic.AsignaParams("p_UsaCartaPorte", false, "Input", lstParams);
+            xBasic.AsignaParams("p_UsaIEDU", false, "Input", lstParams);
+            xBasic.AsignaParams("p_UsaINE", false, "Input", lstParams);
 
             // The output parameters must stay last and in this order (IdFactura, LastFolio, Serie,
             // Folio), because the results are read back by counting from the end of lstParams.
@@ -578,6 +601,7 @@ public class prRemisionFactura
                     xBasic.AsignaParams("p_IEPSMoneda", monedaValor, "Input", lstParams);
                     xBasic.AsignaParams("p_IEPSPesos", pesosValor, "Input", lstParams);
                     xBasic.MultiMoneda(art.IVA, Moneda, Moneda, TipoCambio, TipoCambio, out monedaValor, out pesosValor);
+                    xBasic.AsignaParams("p_ExentoIVA", art.ExentoIVA, "Input", lstParams);
                     xBasic.AsignaParams("p_TasaIVA", art.TasaIVA, "Input", lstParams);
                     xBasic.AsignaParams("p_IVAMoneda", monedaValor, "Input", lstParams);
                     xBasic.AsignaParams("p_IVAPesos", pesosValor, "Input", lstParams);
@@ -596,15 +620,35 @@ public class prRemisionFactura
 
                     xBasic.AsignaParams("p_AfectaInventarios", art.AfectaInventarios, "Input", lstParams);
                     xBasic.AsignaParams("p_IdPartInventario", art.IdPartInventario, "Input", lstParams);
+                    xBasic.AsignaParams("p_UsaLotes", art.UsaLotes, "Input", lstParams);
+                    xBasic.AsignaParams("p_Lote", art.Lote, "Input", lstParams);
+                    xBasic.AsignaParams("p_UsaPedimentos", art.UsaPedimentos, "Input", lstParams);
                     xBasic.AsignaParams("p_Pedimento", art.Pedimento, "Input", lstParams);
                     xBasic.AsignaParams("p_Observaciones", art.Observaciones, "Input", lstParams);
 
                     xBasic.AsignaParams("p_CodigoSAT", art.CodigoSAT, "Input", lstParams);
                     xBasic.AsignaParams("p_UnidadSAT", art.UnidadSAT, "Input", lstParams);
+                    xBasic.AsignaParams("p_ObjetoImp", art.ObjetoImp, "Input", lstParams);
+                    xBasic.AsignaParams("p_IdPredio", art.IdPredio, "Input", lstParams);
+                    xBasic.AsignaParams("p_Predial", art.Predial, "Input", lstParams);
+                    xBasic.AsignaParams("p_DescripcionPredio", art.DescripcionPredio, "Input", lstParams);
+                    xBasic.AsignaParams("p_UnidadMedidaAduana", art.UnidadMedidaAduana, "Input", lstParams);
+                    xBasic.AsignaParams("p_FraccionArancelaria", art.FraccionArancelaria, "Input", lstParams);
+                    xBasic.AsignaParams("p_CantidadAduana", art.CantidadAduana, "Input", lstParams);
+                    xBasic.AsignaParams("p_PrecioUnitarioAduana", art.PrecioUnitarioAduana, "Input", lstParams);
+                    xBasic.AsignaParams("p_ImporteAduana", art.ImporteAduana, "Input", lstParams);
+                    xBasic.AsignaParams("p_PartidaDallavo", art.PartidaDallavo, "Input", lstParams);
+                    xBasic.AsignaParams("p_NombreAlumno", art.NombreAlumno, "Input", lstParams);
+                    xBasic.AsignaParams("p_CURPAlumno", art.CurpAlumno, "Input", lstParams);
+                    xBasic.AsignaParams("p_NivelEducativoAlumno", art.NivelEducativoAlumno, "Input", lstParams);
+                    xBasic.AsignaParams("p_MatriculaAlumno", art.MatriculaAlumno, "Input", lstParams);
+                    xBasic.AsignaParams("p_GrupoAlumno", art.GrupoAlumno, "Input", lstParams);
+                    xBasic.AsignaParams("p_RVOEAlumno", art.RVOEAlumno, "Input", lstParams);
 
                     xBasic.AsignaParams("p_IdUsuario", csGlobal.usuarioProg, "Input", lstParams);
                     // p_IdPartFactura receives the article's IdDocumento.
                     xBasic.AsignaParams("p_IdPartFactura", art.IdDocumento, "Input", lstParams);
+                    xBasic.AsignaParams("p_LastIdPartFactura", 0, "Output", lstParams);
 
                     DBFactura.ComandosDB.Ejecuta("SP", "ActualizaPartFacturas", lstParams.ToArray(), false);
                 }
@@ -635,6 +679,7 @@ public class prRemisionFactura
             xBasic.AsignaParams("p_TipoMov", TipoMovimiento, "Input", lstParams);
             xBasic.AsignaParams("p_Estado", estadoFinal, "Input", lstParams);
             xBasic.AsignaParams("p_IdFactura", IdFactura, "Input", lstParams);
+            xBasic.AsignaParams("p_Version", "3.3", "Input", lstParams);
             if (TipoMovimiento == 1)
             {
                 xBasic.AsignaParams("p_UUID", facV33.UUID, "Input", lstParams);
@@ -664,6 +709,8 @@ public class prRemisionFactura
                 xBasic.AsignaParams("p_NombreXML", string.Empty, "Input", lstParams);
             }
             xBasic.AsignaParams("p_IdUsuario", csGlobal.usuarioProg, "Input", lstParams);
+            xBasic.AsignaParams("p_TipoRelacion", string.Empty, "Input", lstParams);
+            xBasic.AsignaParams("p_EsGlobal", false, "Input", lstParams);
             DBFactura.ComandosDB.Ejecuta("SP", "ActualizaCFDIFacturas", lstParams.ToArray(), false);
 
             // The XML blob is written in a separate statement. It runs on the same connection and
@@ -715,12 +762,22 @@ public class prRemisionFactura
         {
             guardarEncabezado();
             guardarPartidas();
+            // The delivery note the invoice comes from is sold (V), so it is not invoiced again.
+            if (TipoMovimiento == 1)
+            {
+                List<SqlParameter> lstParams = new List<SqlParameter>();
+                xBasic.AsignaParams("@IdUsuario", csGlobal.usuarioProg, "Input", lstParams);
+                xBasic.AsignaParams("@IdRemision", IdDocumento, "Input", lstParams);
+                DBFactura.ComandosDB.Ejecuta("SQL", "UPDATE remisiones SET Estado = 'V', IdUsuario = @IdUsuario WHERE IdRemision = @IdRemision", lstParams.ToArray(), false);
+            }
             // Stamping is only requested for TipoMovimiento 1; facV33 must hold the stamp data
-            // before actualizaCFDIFactura reads it.
+            // before actualizaCFDIFactura reads it. Without a stamp (UUID) nothing is recorded:
+            // the form stamps the saved invoice itself.
             if (TipoMovimiento == 1)
                 timbraFactura();
 
-            actualizaCFDIFactura();
+            if (TipoMovimiento != 1 || facV33.UUID != string.Empty)
+                actualizaCFDIFactura();
 
             // For TipoMovimiento 2, the invoice's XML and its PDF of the same name are removed
             // from csGlobal.rutaDocs after the database updates. A file that is already gone is

@@ -352,9 +352,18 @@ namespace DevExpress.XtraEditors
 
         private void Caja_TextChanged(object sender, EventArgs e)
         {
-            if (!actualizandoVista) TextoCapturado(caja.Text);
+            if (!actualizandoVista)
+            {
+                string antes = caja.Text;
+                TextoCapturado(antes);
+                // Un cambio hecho por código (sin foco) ya se mostró con formato y avisó TextChanged con el texto nuevo.
+                if (caja.Text != antes) return;
+            }
             OnTextChanged(e);
         }
+
+        /// <summary>Si el texto capturado se vuelve a mostrar con formato en seguida (cuando no lo está tecleando el usuario).</summary>
+        protected bool ReformatearAlCapturar { get { return !caja.Focused; } }
 
         /// <summary>El usuario (o el código con Text) cambió el texto: se convierte a EditValue.</summary>
         protected virtual void TextoCapturado(string texto)
@@ -362,7 +371,7 @@ namespace DevExpress.XtraEditors
             object v = Properties.ParseEditText(texto);
             if (v == null && !string.IsNullOrEmpty(texto) && Properties.EsNumerico) return;
             if (v == null && !Properties.EsNumerico && !(Properties is RepositoryItemLookUpEditBase)) v = texto;
-            CambiarValor(v, false);
+            CambiarValor(v, ReformatearAlCapturar);
         }
 
         protected override void ActualizarVista()
@@ -668,8 +677,8 @@ namespace DevExpress.XtraEditors
         {
             int i = -1;
             for (int k = 0; k < Properties.Items.Count; k++) if (Convert.ToString(Properties.Items[k]) == texto) { i = k; break; }
-            if (i >= 0) CambiarValor(Properties.Items[i], false);
-            else CambiarValor(string.IsNullOrEmpty(texto) ? null : texto, false);
+            if (i >= 0) CambiarValor(Properties.Items[i], ReformatearAlCapturar);
+            else CambiarValor(string.IsNullOrEmpty(texto) ? null : texto, ReformatearAlCapturar);
         }
 
         protected override void OnEditValueChanged(EventArgs e)
@@ -830,7 +839,7 @@ namespace DevExpress.XtraEditors
         {
             object v = Properties.ParseEditText(texto);
             if (v == null) return;
-            CambiarValor(v, false);
+            CambiarValor(v, ReformatearAlCapturar);
         }
 
         protected override void Girar(int sentido)
@@ -862,7 +871,7 @@ namespace DevExpress.XtraEditors
         protected override void TextoCapturado(string texto)
         {
             DateTime f;
-            if (DateTime.TryParse(texto, out f)) CambiarValor(DateTime.Today.Add(f.TimeOfDay), false);
+            if (DateTime.TryParse(texto, out f)) CambiarValor(DateTime.Today.Add(f.TimeOfDay), ReformatearAlCapturar);
         }
 
         protected override void Girar(int sentido) { Time = Time.AddMinutes(sentido); }
@@ -917,7 +926,7 @@ namespace DevExpress.XtraEditors
         {
             object v = Properties.ParseEditText(texto);
             if (v == null && !string.IsNullOrWhiteSpace(texto)) return;
-            CambiarValor(v, false);
+            CambiarValor(v, ReformatearAlCapturar);
         }
 
         protected override Control CrearContenidoPopup(Form ventana)

@@ -234,7 +234,7 @@ namespace QuasaRo.WebServices.TimbradoCfdi
                     // endpoint. Before it, the proxy's default Url is used.
                     if (DateTime.Today >= new DateTime(2025, 2, 1))
                     {
-                        cli.Url = WebServices.DireccionesServicios.Url("QuasaRo.talverio.cfd.DigiFact", "https://ws.talverio.com.mx/TalverioWS33/Digifact.asmx");
+                        cli.Url = WebServices.DireccionesServicios.Url("QuasaRo.talverio.cfd.DigiFact", "http://127.0.0.1:8181/DigiFact.asmx");
                     }
 
                     switch (Version)

@@ -57,7 +57,7 @@ namespace DrariNex.Capturas
             }
         }
 
-        private void GuardarDatos()  //alta o modificación de remisión
+        protected virtual void GuardarDatos()  //alta o modificación de remisión
         {
             try
             {

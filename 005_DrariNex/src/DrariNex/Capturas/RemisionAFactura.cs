@@ -20,12 +20,12 @@ namespace DrariNex.Capturas
     public partial class RemisionAFactura : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         #region Variables y Objetos
-        private Dbase.DefineBase DB;
+        protected Dbase.DefineBase DB;
         private csPermiso permiso;
         private csFolio _fol;
         private int _tipoMovimiento;
         private int _id;
-        private int _idRemision;
+        protected int _idRemision;
 
         private string _btnAltasCaption;
         private string _btnCancelarCaption;
@@ -33,7 +33,7 @@ namespace DrariNex.Capturas
         private bool _btnCancelarVisible;
         private bool _botonesProg;
 
-        private BindingList<csArticulo> lstArticulos;
+        protected BindingList<csArticulo> lstArticulos;
 
         private string _motivoCancelacion;
         private string _estadoCancelacion;
