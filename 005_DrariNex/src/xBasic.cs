@@ -588,11 +588,12 @@ public class xBasic
     public static void LimpiaErrores(System.Windows.Forms.Control Page, ErrorProvider errorProv)
     {
         // Bajo Mono el ErrorProvider agrega al contenedor una ventana (ErrorWindow) por control: se
-        // recorre una copia de la lista y se omiten esas ventanas, que no son controles de la forma
+        // recorre una copia de la lista y se omiten esas ventanas, que no son controles de la forma;
+        // a una página de pestañas no se le marca error (Mono no puede poner la ventana en el TabControl)
         foreach (Control ctrl in new List<Control>(Page.Controls.Cast<Control>()))
         {
             if (ctrl.GetType().Name == "ErrorWindow") continue;
-            errorProv.SetError(ctrl, string.Empty);
+            if (!(ctrl is TabPage)) errorProv.SetError(ctrl, string.Empty);
             if (ctrl.HasChildren)
             {
                 LimpiaErrores(ctrl, errorProv);
