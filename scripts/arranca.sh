@@ -25,6 +25,16 @@ arranca_standin stubs/SmtpStandIn/bin/Debug/net48/SmtpStandIn.exe 2525 "$RAIZ/.r
 sleep 2
 export MONO_IOMAP=all
 cd 005_DrariNex/bin/Debug/net48
+# Optional first argument: the main window, PUNTOVENTA (the default setting) or PRINCIPAL.
+if [ -n "${1:-}" ]; then
+  python3 - "$1" <<'PY'
+import re, sys
+p = "DrariNex.exe.config"; s = open(p, encoding="utf-8").read()
+s = re.sub(r'(<setting name="Modo" serializeAs="String">\s*<value>)[^<]*(</value>)', r"\g<1>" + sys.argv[1] + r"\g<2>", s)
+open(p, "w", encoding="utf-8").write(s)
+PY
+  shift
+fi
 if [ -n "${DISPLAY:-}" ]; then
   exec mono DrariNex.exe "$@"
 else
