@@ -6918,7 +6918,7 @@ INSERT IGNORE INTO `parametros` (`Grupo`, `Campo`, `Dato`) VALUES
  ('MQ', 'TIPOMQ', 'EMISOR'),
  ('MQ', 'HOST', '127.0.0.1'),
  ('MQ', 'USUARIO', 'guest'),
- ('MQ', 'PASSWORD', ''),
+ ('MQ', 'PASSWORD', 'YnBvTcY3aRs='),
  ('MQ', 'PUERTO', '5672'),
  ('MQ', 'MQCATALOGOS', 'drarinex.catalogos'),
  ('MQ', 'MQREMISIONES', 'drarinex.remisiones'),
