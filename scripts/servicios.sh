@@ -59,7 +59,12 @@ export RABBITMQ_NODENAME="rabbit@localhost" RABBITMQ_NODE_IP_ADDRESS=127.0.0.1 R
   RABBITMQ_PID_FILE="$RUN/rabbitmq/rabbit.pid" RABBITMQ_ENABLED_PLUGINS_FILE="$RUN/rabbitmq/enabled_plugins" \
   RABBITMQ_DIST_PORT=25672
 RMQ=/usr/lib/rabbitmq/bin
-if ! (exec 3<>/dev/tcp/127.0.0.1/5672) 2>/dev/null; then
+if ! "$RMQ/rabbitmqctl" -q status >/dev/null 2>&1; then
+  # A server that the package's installation may have started holds the port: stop it.
+  if (exec 3<>/dev/tcp/127.0.0.1/5672) 2>/dev/null; then
+    service rabbitmq-server stop >/dev/null 2>&1 || true
+    sleep 2
+  fi
   mkdir -p "$RUN/rabbitmq/log"
   [ -f "$RUN/rabbitmq/enabled_plugins" ] || echo '[].' > "$RUN/rabbitmq/enabled_plugins"
   nohup "$RMQ/rabbitmq-server" >"$RUN/rabbitmq.log" 2>&1 &
@@ -69,4 +74,10 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/5672) 2>/dev/null; then
   done
   (exec 3<>/dev/tcp/127.0.0.1/5672) 2>/dev/null || { tail -30 "$RUN/rabbitmq.log"; echo "RabbitMQ no arrancó"; exit 1; }
 fi
+# Este broker hace las veces del servidor de timbres (prTimbresZalneren.cs): su cuenta, con la
+# contraseña que el código trae, y la cola a la que publica.
+"$RMQ/rabbitmqctl" -q list_users | grep '^mq_user\s' >/dev/null || "$RMQ/rabbitmqctl" -q add_user mq_user '<MQ_PASSWORD>'
+"$RMQ/rabbitmqctl" -q set_permissions -p / mq_user '.*' '.*' '.*'
+echo '{"queues":[{"name":"MQTIMBRES2","vhost":"/","durable":true,"auto_delete":false,"arguments":{}}]}' \
+  | "$RMQ/rabbitmqctl" -q import_definitions
 echo "servicios listos: MariaDB 127.0.0.1:3306, RabbitMQ 127.0.0.1:5672"

@@ -268,6 +268,7 @@ namespace Drarinex_Escritorio
             {
                 ConfiguraMQ();
                 mq.AbreConexion();
+                mq.CrearQueue(csGlobal.MQRemisiones);
                 mq.PreparaPush();
 
                 bool cola_vacia = false;
@@ -318,6 +319,7 @@ namespace Drarinex_Escritorio
             {
                 ConfiguraMQ();
                 mq.AbreConexion();
+                mq.CrearQueue(csGlobal.MQCatalogos);
                 
                 byte[] eBytes = xBasic.SerializaEncabezadoMQ(Encabezado);
                 mq.EnviaMensaje(eBytes, csGlobal.MQCatalogos);                
@@ -342,6 +344,7 @@ namespace Drarinex_Escritorio
             {
                 ConfiguraMQ();
                 mq.AbreConexion();
+                mq.CrearQueue(csGlobal.MQCatalogos);
                 mq.PreparaPush();
 
                 bool cola_vacia = false;
@@ -401,6 +404,7 @@ namespace Drarinex_Escritorio
                 
                 //Lee las remisiones del tipo a sincronizar
                 mq.AbreConexion();
+                mq.CrearQueue(csGlobal.MQRemisiones);
                 csqlRemisiones dbRemisiones = new csqlRemisiones();
                 using (DataTable DT = dbRemisiones.LeeRemisionesMQ())
                 {
