@@ -37,7 +37,7 @@ namespace DrariNex.Tests
             BaseDatos.Ejecuta("INSERT INTO articulos(Codigo, Descripcion, UnidadMedida, AfectaInventarios, TasaIVA, IdUsuario) " +
                               "VALUES(@Codigo, 'ARTICULO DE PRUEBA MQ', 'PZA', 0, 0.16, 1)", new MySqlParameter("@Codigo", codigo));
             _idArticulo = Convert.ToInt32(BaseDatos.Dato("SELECT IdArticulo FROM articulos WHERE Codigo = @Codigo", new MySqlParameter("@Codigo", codigo)));
-            // Sólo la remisión de la prueba queda pendiente de enviar, y no hay mensajes viejos por aplicar
+            // Sólo las remisiones de la prueba quedan pendientes de enviar, y no hay mensajes viejos por aplicar
             BaseDatos.Ejecuta("UPDATE remisiones SET SincronizaMQ = 1 WHERE SincronizaMQ = 0");
             BaseDatos.Ejecuta("DELETE FROM remisionesmq");
         }
