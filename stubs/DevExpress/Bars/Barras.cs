@@ -179,14 +179,32 @@ namespace DevExpress.XtraBars
         protected internal virtual void ActualizarVista(ToolStripItem v)
         {
             BarItemLink link = v.Tag as BarItemLink;
-            if (!(v is ToolStripControlHost)) v.Text = _caption;
             v.Enabled = _enabled && (link == null || link.GrupoHabilitado);
             v.Visible = IsVisible && (link == null || link.Visible);
             string ayuda = _superTip != null ? _superTip.ToString() : _hint;
             v.ToolTipText = string.IsNullOrEmpty(ayuda) ? _caption : ayuda;
             Image img = v.TextImageRelation == TextImageRelation.ImageAboveText ? (ImageOptions.LargeImage ?? ImageOptions.Image) : (ImageOptions.Image ?? ImageOptions.LargeImage);
-            if (!(v is ToolStripControlHost)) v.Image = img;
+            // El arte que falta es un marcador en blanco: el elemento se muestra como uno sin imagen, con su título
+            // (o su ayuda, si no tiene título), para que no quede como un cuadro vacío.
+            bool marcador = EnBlanco(img);
+            if (marcador) img = null;
+            if (!(v is ToolStripControlHost))
+            {
+                v.Text = marcador && _caption.Length == 0 ? ayuda : _caption;
+                v.Image = img;
+            }
             v.DisplayStyle = img != null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
+        }
+
+        /// <summary>Dice si la imagen es un marcador en blanco (todos sus puntos transparentes).</summary>
+        private static bool EnBlanco(Image img)
+        {
+            Bitmap b = img as Bitmap;
+            if (b == null) return false;
+            for (int y = 0; y < b.Height; y++)
+                for (int x = 0; x < b.Width; x++)
+                    if (b.GetPixel(x, y).A != 0) return false;
+            return true;
         }
 
         /// <summary>Ligas o estructura cambiaron: la cinta dueña se reconstruye.</summary>

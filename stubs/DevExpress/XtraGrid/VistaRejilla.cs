@@ -1477,10 +1477,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!OptionsView.ColumnAutoWidth)
             {
                 _dgv.AutoResizeColumns(fast ? DataGridViewAutoSizeColumnsMode.ColumnHeader : DataGridViewAutoSizeColumnsMode.DisplayedCells);
+                // Cada ancho vuelve a armar las columnas de la DataGridView: se pasan todos y se arman una vez.
+                BeginUpdate();
                 foreach (KeyValuePair<GridColumn, DataGridViewColumn> p in _mapa)
                 {
                     p.Key.Width = p.Value.Width;
                 }
+                EndUpdate();
             }
         }
 
