@@ -338,7 +338,7 @@ namespace DrariNex.Capturas
                         luCuenta.EditValue = Convert.ToInt32(xBasic.AsignaCampo(dr, "IdCuentaBancaria"));
                         rgTipoReferencia.SelectedIndex = Convert.ToInt32(xBasic.AsignaCampo(dr, "TipoReferencia"));
                         txtReferencia.Text = xBasic.AsignaCampo(dr, "Referencia", txtReferencia);
-                        luProveedor.EditValue = Convert.ToInt32(xBasic.AsignaCampo(dr, "IdTipoGasto"));
+                        luProveedor.EditValue = Convert.ToInt32(xBasic.AsignaCampo(dr, "IdProveedor"));
                         luMoneda.EditValue = Convert.ToInt32(xBasic.AsignaCampo(dr, "IdMoneda"));
                         txtConcepto.Text = xBasic.AsignaCampo(dr, "Concepto", txtConcepto);
                         txtBeneficiario.Text = xBasic.AsignaCampo(dr, "Beneficiario", txtBeneficiario);

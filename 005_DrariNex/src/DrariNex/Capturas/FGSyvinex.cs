@@ -324,6 +324,9 @@ namespace DrariNex.Capturas
                                 {
                                     _remisionNoUso = lstRemisionesSinUso.Find(x => x.IdRemision == _idRem);
                                 }
+                                // Each note also carries the sum of its taxes: the invoice adds up
+                                // the notes, not their tax rows.
+                                csRemisionGlobal _nota = _remision ?? _remisionNoUso;
                                 // One tax row can produce up to four child nodes: IEPS, an IVA
                                 // variant, ISR retention and IVA retention. Each is added only
                                 // when its own condition holds.
@@ -347,6 +350,7 @@ namespace DrariNex.Capturas
                                     _row.Impuesto = "IEPS";
                                     _row.Tasa = Convert.ToDecimal(xBasic.AsignaCampo(dr, "TasaIEPS"));
                                     _row.TotalImpuesto = Convert.ToDecimal(xBasic.AsignaCampo(dr, "IEPSMoneda"));
+                                    _nota.IEPS += _row.TotalImpuesto;
                                     _row.BaseImpuesto = Convert.ToDecimal(xBasic.AsignaCampo(dr, "ImporteMoneda"));
                                     if (_remision != null)
                                     {
@@ -379,6 +383,7 @@ namespace DrariNex.Capturas
                                     _row.ExentoIVA = Convert.ToBoolean(xBasic.AsignaCampo(dr, "ExentoIVA"));
                                     _row.Tasa = Convert.ToDecimal(xBasic.AsignaCampo(dr, "TasaIVA"));
                                     _row.TotalImpuesto = Convert.ToDecimal(xBasic.AsignaCampo(dr, "IVAMoneda"));
+                                    _nota.IVA += _row.TotalImpuesto;
                                     _row.BaseImpuesto = Convert.ToDecimal(xBasic.AsignaCampo(dr, "SubTotalMoneda"));
                                     // The label is chosen in a fixed order: exempt first, then a
                                     // zero rate, then ordinary IVA. Stamping later matches on the
@@ -432,6 +437,7 @@ namespace DrariNex.Capturas
                                         _row.Impuesto = "RET ISR";
                                         _row.Tasa = Convert.ToDecimal(xBasic.AsignaCampo(dr, "TasaRetISR"));
                                         _row.TotalImpuesto = Convert.ToDecimal(xBasic.AsignaCampo(dr, "RetISRMoneda"));
+                                        _nota.RetISR += _row.TotalImpuesto;
                                         _row.BaseImpuesto = Convert.ToDecimal(xBasic.AsignaCampo(dr, "SubTotalMoneda"));
                                         if (_remision != null)
                                         {
@@ -462,6 +468,7 @@ namespace DrariNex.Capturas
                                         _row.Impuesto = "RET IVA";
                                         _row.Tasa = Convert.ToDecimal(xBasic.AsignaCampo(dr, "TasaRetIVA"));
                                         _row.TotalImpuesto = Convert.ToDecimal(xBasic.AsignaCampo(dr, "RetIVAMoneda"));
+                                        _nota.RetIVA += _row.TotalImpuesto;
                                         _row.BaseImpuesto = Convert.ToDecimal(xBasic.AsignaCampo(dr, "SubTotalMoneda"));
                                         if (_remision != null)
                                         {

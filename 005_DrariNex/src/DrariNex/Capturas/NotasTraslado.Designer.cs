@@ -848,7 +848,7 @@ namespace DrariNex.Capturas
             this.tableLayoutPanel31.Controls.Add(this.txtCP_Anio, 2, 2);
             this.txtCP_Anio.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.label170.Name = "label170";
-            this.label170.Text = "label170";
+            this.label170.Text = "Autotransporte";
             this.tableLayoutPanel31.Controls.Add(this.label170, 3, 2);
             this.label170.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label170.AutoSize = true;

@@ -130,8 +130,9 @@ namespace DrariNex.Capturas
             //VALIDA CONFIGURACIÓN DE LISTAS DE PRECIOS
             csqlListasPrecios lqlListasPrecios = new csqlListasPrecios();
 
-            // The index matches the radio order: 0 means no lists, 1 means per-customer lists, 2
-            // means per-volume lists. Any other index saves without a price-list check.
+            // The index matches the radio order: 0 means no lists, 1 means per-volume lists, 2
+            // means per-customer lists. Choosing one kind warns when lists of the other kind exist.
+            // Any other index saves without a price-list check.
             switch (rgListasPrecios.SelectedIndex)
             {
                 case 0: // NO USA LISTAS DE PRECIOS
@@ -149,7 +150,7 @@ namespace DrariNex.Capturas
                         }
                     }
                     break;
-                case 1: // LISTAS POR CLIENTE
+                case 1: // LISTAS POR VOLUMEN
                     using (DataTable ldtDatos = lqlListasPrecios.LeeListaPreciosXCliente())
                     {
                         if (Convert.ToInt32(xBasic.AsignaCampo(ldtDatos.Rows[0], "Lista")) > 0)
@@ -161,7 +162,7 @@ namespace DrariNex.Capturas
                         }
                     }
                     break;
-                case 2: // LISTAS POR VOLUMEN
+                case 2: // LISTAS POR CLIENTE
                     using (DataTable ldtDatos = lqlListasPrecios.LeeListaPreciosXVolumen())
                     {
                         if (Convert.ToInt32(xBasic.AsignaCampo(ldtDatos.Rows[0], "Lista")) > 0)

@@ -209,7 +209,7 @@ namespace DrariNex.Capturas
             this.tableLayoutPanel1.Controls.Add(this.sePrecioUnitario, 0, 1);
             this.sePrecioUnitario.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.label2.Name = "label2";
-            this.label2.Text = "label2";
+            this.label2.Text = "Precio unitario";
             this.tableLayoutPanel1.Controls.Add(this.label2, 1, 1);
             this.label2.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label2.AutoSize = true;
@@ -267,7 +267,7 @@ namespace DrariNex.Capturas
             this.txtAutorizacion.Dock = System.Windows.Forms.DockStyle.Top;
             this.txtAutorizacion.BringToFront();
             this.label5.Name = "label5";
-            this.label5.Text = "label5";
+            this.label5.Text = "Fecha de autorización";
             this.gbDonatarias.Controls.Add(this.label5);
             this.label5.Dock = System.Windows.Forms.DockStyle.Top;
             this.label5.BringToFront();
@@ -374,12 +374,12 @@ namespace DrariNex.Capturas
             this.tableLayoutPanel4.Controls.Add(this.txtAppName, 1, 0);
             this.txtAppName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.label9.Name = "label9";
-            this.label9.Text = "label9";
+            this.label9.Text = "Nombre de la aplicación";
             this.tableLayoutPanel4.Controls.Add(this.label9, 2, 0);
             this.label9.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label9.AutoSize = true;
             this.label10.Name = "label10";
-            this.label10.Text = "label10";
+            this.label10.Text = "Tipo de correo";
             this.tableLayoutPanel4.Controls.Add(this.label10, 3, 0);
             this.label10.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label10.AutoSize = true;
@@ -399,7 +399,7 @@ namespace DrariNex.Capturas
             this.tableLayoutPanel5.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.AddRows;
             this.tableLayoutPanel5.AutoScroll = true;
             this.label11.Name = "label11";
-            this.label11.Text = "label11";
+            this.label11.Text = "Token";
             this.tableLayoutPanel5.Controls.Add(this.label11, 0, 0);
             this.label11.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label11.AutoSize = true;
@@ -456,6 +456,7 @@ namespace DrariNex.Capturas
             this.navControl.Controls.Add(this.PagVentasMQ);
             this.navControl.Pages.Add(this.PagVentasMQ);
             this.PagVentasMQ.Caption = "Pag Ventas MQ";
+            this.PagVentasMQ.PageVisible = false;
             this.tableLayoutPanel7.Name = "tableLayoutPanel7";
             this.PagVentasMQ.Controls.Add(this.tableLayoutPanel7);
             this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -610,8 +611,8 @@ namespace DrariNex.Capturas
             new DevExpress.XtraEditors.Controls.CheckedListBoxItem("CARTAPORTE", "Carta porte")});
             this.rgListasPrecios.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "No usa listas de precios"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Listas por cliente"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Listas por volumen")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Listas por volumen"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Listas por cliente")});
             this.rgTipoMail.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Correo tradicional"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Gmail")});

@@ -275,7 +275,7 @@ namespace DrariNex.Capturas
             csqlArticulos sqlArticulos = new csqlArticulos();
             this.dtArticulos = sqlArticulos.LeeArticulosLookUpConImpuestosCosto();
             this.luArticulo.Properties.DataSource = this.dtArticulos;
-            this.luArticulo.Properties.ValueMember = "Id";
+            this.luArticulo.Properties.ValueMember = "IdArticulo";
             this.luArticulo.Properties.DisplayMember = "Codigo";
         }
 

@@ -1,0 +1,285 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DrariNex.Capturas;
+using Xunit;
+using ZalnerenStandIn;
+using static DrariNex.Forms.Tests.Pantalla;
+
+namespace DrariNex.Forms.Tests
+{
+    // The jobs joined from Principal: menu items by role, supplier advances, the point of sale,
+    // Parámetros, the global invoice and credit notes. The screens that stamp open only with a
+    // stamp balance, which the test sets on its own stand-in of the balance service.
+    public class UnionesTests : IDisposable
+    {
+        readonly string _clave = "UNI" + DateTime.Now.Ticks.ToString().Substring(10);
+        readonly ServidorZalneren _saldos = new ServidorZalneren(18195);
+
+        public UnionesTests()
+        {
+            Inicia();
+            typeof(RemisionAFacturaInmobiliariaTests).GetMethod("ConservaConfiguracion", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            SettingsBase settings = (SettingsBase)typeof(csGlobal).Assembly.GetType("DrariNex.Properties.Settings", true)
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["Drarinex_WSZalneren_ServiciosZalneren"] = "http://127.0.0.1:18195/ServiciosZalneren.asmx";
+            _saldos.Inicia();
+            _saldos.AsignaSaldoTimbres(csGlobal.rfcEmpresa, 100);
+            csGlobal.sinCertificadoSAT = false;
+            csGlobal.certificadoExpirado = false;
+        }
+
+        public void Dispose()
+        {
+            _saldos.Dispose();
+        }
+
+        // Principal and the point of sale open the access dialog (and, with no certificate, a
+        // notice) inside their constructors: both are closed, as after an access accepted behind
+        // the licence check, whose session the test sets itself.
+        static T TrasElAcceso<T>(Func<T> crea) where T : Form
+        {
+            Timer cierra = new Timer { Interval = 50 };
+            cierra.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+            cierra.Start();
+            try { return Abre(crea()); }
+            finally { cierra.Stop(); cierra.Dispose(); }
+        }
+
+        static void Pulsa(Form forma, string boton)
+        {
+            ((Button)Campo(forma, boton)).PerformClick();
+            Application.DoEvents();
+        }
+
+        static void Sale(Form forma, string control)
+        {
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Campo(forma, control), new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        long Articulo(decimal existencia)
+        {
+            long id = Inserta("INSERT INTO articulos (Codigo, Descripcion, AfectaInventarios, TasaIVA, PrecioBase, CodigoSAT, UnidadMedidaSAT, ObjetoImp) " +
+                              "VALUES (@c, 'ARTICULO DE PRUEBA', 1, 16, 10, '01010101', 'H87', '02')", P("@c", _clave + existencia));
+            Inserta("INSERT INTO existencias (IdArticulo, IdAlmacen, Lote, Pedimento, Existencia) VALUES (@a, 0, '', '', @e)", P("@a", id), P("@e", existencia));
+            return id;
+        }
+
+        [Fact]
+        public void Permisos_ElUsuarioDeUnRolVeSoloSusOpciones()
+        {
+            long rol = Inserta("INSERT INTO roles (Descripcion) VALUES (@d)", P("@d", _clave));
+            foreach (int menu in new[] { 82, 83, 85 })
+                Inserta("INSERT INTO permisos (IdRol, IdMenu, Altas, Bajas, Cambios, Consulta) VALUES (@r, @m, 1, 1, 1, 1)", P("@r", rol), P("@m", menu));
+            csGlobal.idRol = (int)rol;
+            csGlobal.usuarioProg = (int)Inserta("INSERT INTO usuarios (Codigo, Nombre, IdRol) VALUES (@c, @c, @r)", P("@c", _clave), P("@r", rol));
+            try
+            {
+                EnSTA(() =>
+                {
+                    Principal principal = TrasElAcceso(() => new Principal(new SplashForm()));
+                    Assert.True(((BarItem)Campo(principal, "rbtnRemisiones")).IsVisible);
+                    Assert.False(((BarItem)Campo(principal, "rbtnArticulos")).IsVisible);
+                    Assert.True(((RibbonPage)Campo(principal, "rPageVentas")).Visible);
+                    Assert.False(((RibbonPage)Campo(principal, "rPageArchivo")).Visible);
+                    Assert.False(((BackstageViewItemBase)Campo(principal, "bsvBtnParametros")).Visible);
+                    // Of the personal buttons only the role's Remisiones shows.
+                    foreach (BarButtonItem boton in principal.LstBotones)
+                        Assert.Equal(boton.Caption == "Remisiones", boton.IsVisible);
+                    principal.Close();
+                });
+            }
+            finally
+            {
+                Inicia();
+            }
+        }
+
+        [Fact]
+        public void AnticipoProveedores_AlCancelarConservaAlProveedor()
+        {
+            long idProv = Inserta("INSERT INTO proveedores (Codigo, Nombre, RFC) VALUES (@c, @c, 'XAXX010101000')", P("@c", _clave));
+            if (xBasic.buscaIdFolio("ANTICIPO PROVEEDORES") <= 0)
+                xBasic.creaFolio("ANTICIPO PROVEEDORES", true, "ANTICIPO A PROVEEDORES", "AP");
+            Func<int, int, AnticipoProveedores> comoPrincipal = (tipo, id) => new AnticipoProveedores()
+            {
+                Permiso = new csPermiso().GetPermiso("61"),
+                Folio = new csFolio().obtenFolio("ANTICIPO PROVEEDORES"),
+                TipoMovimiento = tipo,
+                BtnCancelarCaption = tipo == 1 ? "Limpiar" : "Cancelar",
+                Id = id
+            };
+            EnSTA(() =>
+            {
+                using (new Vigia())
+                {
+                    AnticipoProveedores alta = Abre(comoPrincipal(1, 0));
+                    Valor(alta, "luCuenta", 1);
+                    Sale(alta, "luMoneda");
+                    Valor(alta, "luProveedor", (int)idProv);
+                    Valor(alta, "txtReferencia", _clave);
+                    Texto(alta, "txtConcepto", "ANTICIPO " + _clave);
+                    Texto(alta, "txtBeneficiario", _clave);
+                    Valor(alta, "txtImporte", 500m);
+                    Clic(alta, "rbtnAceptar");
+                    alta.Close();
+
+                    object id = Escalar("SELECT IdBanco FROM bancos WHERE Referencia = @r", P("@r", _clave));
+                    Assert.NotNull(id);
+                    AnticipoProveedores cancela = Abre(comoPrincipal(2, Convert.ToInt32(id)));
+                    Clic(cancela, "rbtnCancelar");
+                    cancela.Close();
+                }
+            });
+            DataRow anticipo = new csqlBancos().LeeBancosxId(Convert.ToInt32(Escalar("SELECT IdBanco FROM bancos WHERE Referencia = @r", P("@r", _clave)))).Rows[0];
+            Assert.Equal("C", anticipo["Estado"]);
+            Assert.Equal(idProv, Convert.ToInt64(anticipo["IdProveedor"]));
+            Assert.Equal(idProv, Convert.ToInt64(Escalar("SELECT IdProveedor FROM faccxp WHERE IdFacCXP = @f", P("@f", anticipo["IdFacCxP"]))));
+        }
+
+        [Fact]
+        public void PuntoVenta_UnaVentaDeDosArticulosGuardaDosPartidas()
+        {
+            long artA = Articulo(10), artB = Articulo(20);
+            EnSTA(() =>
+            {
+                using (new Vigia())
+                {
+                    PuntoVenta venta = TrasElAcceso(() => new PuntoVenta());
+                    foreach (object[] partida in new[] { new object[] { (int)artA, 2m }, new object[] { (int)artB, 3m } })
+                    {
+                        Valor(venta, "luArticulo", partida[0]);
+                        Valor(venta, "txtCantidad", partida[1]);
+                        Pulsa(venta, "btnAdd");
+                    }
+                    Valor(venta, "txtPago", 1000m);
+                    Clic(venta, "rbtnContado");
+                    venta.Close();
+                }
+            });
+            DataTable partidas = new DataTable();
+            using (var cn = new MySql.Data.MySqlClient.MySqlConnection(Conexion))
+                new MySql.Data.MySqlClient.MySqlDataAdapter(new MySql.Data.MySqlClient.MySqlCommand(
+                    "SELECT IdArticulo, Cantidad FROM partremisiones WHERE IdArticulo IN (@a, @b) ORDER BY IdArticulo", cn)
+                    { Parameters = { P("@a", artA), P("@b", artB) } }).Fill(partidas);
+            Assert.Equal(2, partidas.Rows.Count);
+            Assert.Equal(2m, Convert.ToDecimal(partidas.Rows[0]["Cantidad"]));
+            Assert.Equal(3m, Convert.ToDecimal(partidas.Rows[1]["Cantidad"]));
+        }
+
+        [Fact]
+        public void Parametros_AlGuardarPasaLaRevisionDeMQYLlegaAlCifradoDelCorreo()
+        {
+            EnSTA(() =>
+            {
+                using (Vigia vigia = new Vigia())
+                {
+                    Parametros parametros = Abre(new Parametros() { BotonesProg = true, BtnAltasVisible = true, BtnCancelarVisible = false });
+                    Clic(parametros, "rbtnAceptar");
+                    parametros.Close();
+                    Assert.DoesNotContain(vigia.Mensajes, m => m.Contains("emisores de MQ"));
+                    Assert.Contains(vigia.Mensajes, m => m.Contains("al intentar guardar los datos: Error al encriptar"));
+                }
+            });
+        }
+
+        [Fact]
+        public void FGSyvinex_LaFacturaGlobalSeListaMarcaSusRemisionesYLlevaSuIVA()
+        {
+            // Two delivery notes of a day no other global invoice covers: 116 and 290, IVA 16 and 40.
+            DateTime dia = new DateTime(2001, 1, 1).AddDays(Convert.ToInt32(_clave.Substring(3)) % 3000);
+            long idArt = Articulo(0);
+            long[] remisiones = new long[2];
+            for (int i = 0; i < 2; i++)
+            {
+                decimal subTotal = i == 0 ? 100 : 250;
+                remisiones[i] = Inserta("INSERT INTO remisiones (FolioInterno, Estado, Fecha, IdCliente, Moneda, TipoCambio, ImporteMoneda, SubTotalMoneda, IVAMoneda, TotalMoneda) " +
+                                        "VALUES (@f, 'A', @d, 1, 'MXN', 1, @s, @s, @i, @t)", P("@f", _clave + i), P("@d", dia), P("@s", subTotal), P("@i", subTotal * 0.16m), P("@t", subTotal * 1.16m));
+                Inserta("INSERT INTO partremisiones (IdRemision, IdArticulo, Cantidad, ImporteMoneda, SubTotalMoneda, TasaIva, IVAMoneda, TotalMoneda) VALUES (@r, @a, 1, @s, @s, 16, @i, @t)",
+                        P("@r", remisiones[i]), P("@a", idArt), P("@s", subTotal), P("@i", subTotal * 0.16m), P("@t", subTotal * 1.16m));
+            }
+            if (xBasic.buscaIdFolio("FACTURAS GLOBALES") <= 0)
+                xBasic.creaFolio("FACTURAS GLOBALES", true, "FACTURAS GLOBALES", "FG");
+            EnSTA(() =>
+            {
+                using (new Vigia())
+                {
+                    FGSyvinex global = Abre(new FGSyvinex()
+                    {
+                        Permiso = new csPermiso().GetPermiso("98"),
+                        Folio = new csFolio().obtenFolio("FACTURAS GLOBALES"),
+                        TipoMovimiento = 1,
+                        BotonesProg = true,
+                        BtnAltasVisible = false,
+                        BtnCancelarVisible = true,
+                        BtnCancelarCaption = "Limpiar"
+                    });
+                    ((DateTimePicker)Campo(global, "dtFechaInicial")).Value = dia;
+                    ((DateTimePicker)Campo(global, "dtFechaFinal")).Value = dia;
+                    Pulsa(global, "btnCargarVentas");
+                    Pulsa(global, "btnConfirmarTotal");
+                    ((ComboBox)Campo(global, "cmbPeriodo")).SelectedIndex = 0;
+                    ((ComboBox)Campo(global, "cmbMes")).SelectedIndex = dia.Month - 1;
+                    Valor(global, "dtAnio", dia);
+                    Pulsa(global, "btnFacturar");
+                    global.Close();
+                }
+            });
+            // Listed by the browser of Principal, with its invoice.
+            object idFactura = Escalar("SELECT fac.IdFactura FROM facturasglobales fg INNER JOIN facturas fac ON fac.IdFactura = fg.IdFactura WHERE fg.FechaInicial = @d", P("@d", dia));
+            Assert.NotNull(idFactura);
+            DataRow factura = new csqlFacturas().LeeFacturaxID(Convert.ToInt32(idFactura)).Rows[0];
+            Assert.Equal(56m, Convert.ToDecimal(factura["IVAMoneda"]));
+            Assert.Equal(406m, Convert.ToDecimal(factura["TotalMoneda"]));
+            foreach (long r in remisiones)
+                Assert.Equal(Convert.ToInt32(factura["IdFacturaGlobal"]), Convert.ToInt32(Escalar("SELECT IdFacturaGlobal FROM remisiones WHERE IdRemision = @r", P("@r", r))));
+        }
+
+        [Fact]
+        public void NotasCredito_ConSuTipoDeRelacionTomaUnaPartida()
+        {
+            long idCli = Inserta("INSERT INTO clientes (Codigo, Nombre, RFC, FormaPago) VALUES (@c, @c, 'XAXX010101000', '99')", P("@c", _clave));
+            long idCxc = Inserta("INSERT INTO faccxc (Factura, Estado, Fecha, Moneda, TipoCambio, SubtotalMoneda, IVAMoneda, TotalMoneda, SaldoMoneda, IdCliente, Origen, Signo) " +
+                                 "VALUES (@f, 'A', CURDATE(), 'MXN', 1, 100, 16, 116, 116, @c, 'FACTURAS', 1)", P("@f", _clave), P("@c", idCli));
+            long idFac = Inserta("INSERT INTO facturas (FolioInterno, Estado, Fecha, IdCliente, Moneda, TipoCambio, ImporteMoneda, SubTotalMoneda, IVAMoneda, TotalMoneda, IdFacCxC) " +
+                                 "VALUES (@f, 'T', CURDATE(), @c, 'MXN', 1, 100, 100, 16, 116, @x)", P("@f", _clave), P("@c", idCli), P("@x", idCxc));
+            Inserta("INSERT INTO partfacturas (IdFactura, IdArticulo, Cantidad, ImporteMoneda, SubTotalMoneda, TasaIVA, IVAMoneda, TotalMoneda) VALUES (@f, @a, 10, 100, 100, 16, 16, 116)",
+                    P("@f", idFac), P("@a", Articulo(0)));
+            if (xBasic.buscaIdFolio("NOTAS CREDITO") <= 0)
+                xBasic.creaFolio("NOTAS CREDITO", true, "NOTAS DE CREDITO", "NC");
+            EnSTA(() =>
+            {
+                using (Vigia vigia = new Vigia())
+                {
+                    NotasCredito nota = Abre(new NotasCredito()
+                    {
+                        Permiso = new csPermiso().GetPermiso("100"),
+                        Folio = new csFolio().obtenFolio("NOTAS CREDITO"),
+                        TipoMovimiento = 1,
+                        BtnCancelarCaption = "Limpiar"
+                    });
+                    Valor(nota, "luCliente", (int)idCli);
+                    // The relation is chosen on the general page, from the SAT codes the note reads.
+                    ComboBox relacion = (ComboBox)Campo(nota, "cmbTipoRelacion");
+                    Assert.True(relacion.Visible);
+                    relacion.SelectedIndex = relacion.FindString("01 ");
+                    DevExpress.XtraGrid.Views.Grid.GridView partidas = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvPartidas");
+                    partidas.AddNewRow();
+                    partidas.SetFocusedRowCellValue("IdFactura", (int)idFac);
+                    partidas.SetFocusedRowCellValue("TotalPartida", 58m);
+                    Application.DoEvents();
+                    csFacturasNotaCredito partida = (csFacturasNotaCredito)partidas.GetRow(partidas.FocusedRowHandle);
+                    Assert.Equal(8m, partida.IVAPartida);
+                    Assert.Equal(50m, partida.SubTotalPartida);
+                    Assert.Empty(vigia.Mensajes);
+                    nota.Close();
+                }
+            });
+        }
+    }
+}
