@@ -268,8 +268,9 @@ namespace DrariNex.Forms.Tests
                     ComboBox relacion = (ComboBox)Campo(nota, "cmbTipoRelacion");
                     Assert.True(relacion.Visible);
                     relacion.SelectedIndex = relacion.FindString("01 ");
+                    DevExpress.XtraEditors.ControlNavigator navegador = (DevExpress.XtraEditors.ControlNavigator)Campo(nota, "navFacturas");
+                    navegador.PulsarBoton(navegador.Buttons.Append);
                     DevExpress.XtraGrid.Views.Grid.GridView partidas = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvPartidas");
-                    partidas.AddNewRow();
                     partidas.SetFocusedRowCellValue("IdFactura", (int)idFac);
                     partidas.SetFocusedRowCellValue("TotalPartida", 58m);
                     Application.DoEvents();

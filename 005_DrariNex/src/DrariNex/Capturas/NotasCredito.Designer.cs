@@ -528,6 +528,7 @@ namespace DrariNex.Capturas
             this.txtRFC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.navFacturas.Name = "navFacturas";
             this.tableLayoutPanel2.Controls.Add(this.navFacturas, 1, 3);
+            this.navFacturas.NavigatableControl = this.gPartidas;
             this.navFacturas.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.label9.Name = "label9";
             this.label9.Text = "Observacion";
