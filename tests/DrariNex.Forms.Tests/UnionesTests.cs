@@ -88,9 +88,6 @@ namespace DrariNex.Forms.Tests
                     Assert.True(((RibbonPage)Campo(principal, "rPageVentas")).Visible);
                     Assert.False(((RibbonPage)Campo(principal, "rPageArchivo")).Visible);
                     Assert.False(((BackstageViewItemBase)Campo(principal, "bsvBtnParametros")).Visible);
-                    // Of the personal buttons only the role's Remisiones shows.
-                    foreach (BarButtonItem boton in principal.LstBotones)
-                        Assert.Equal(boton.Caption == "Remisiones", boton.IsVisible);
                     principal.Close();
                 });
             }

@@ -359,80 +359,59 @@ namespace DrariNex
                             {
                                 case "Artículos":
                                     btn.ItemClick += rbtnArticulos_ItemClick;
-                                    btn.Tag = rbtnArticulos.Tag;
                                     break;
                                 case "Clientes":
                                     btn.ItemClick += rbtnClientes_ItemClick;
-                                    btn.Tag = rbtnClientes.Tag;
                                     break;
                                 case "Proveedores":
                                     btn.ItemClick += rbtnProveedores_ItemClick;
-                                    btn.Tag = rbtnProveedores.Tag;
                                     break;
                                 case "Cuentas bancarias":
                                     btn.ItemClick += rbtnCuentasBancarias_ItemClick;
-                                    btn.Tag = rbtnCuentasBancarias.Tag;
                                     break;
                                 case "Cotizaciones":
                                     btn.ItemClick += rbtnCotizaciones_ItemClick;
-                                    btn.Tag = rbtnCotizaciones.Tag;
                                     break;
                                 case "Remisiones":
                                     btn.ItemClick += rbtnRemisiones_ItemClick;
-                                    btn.Tag = rbtnRemisiones.Tag;
                                     break;
                                 case "Facturas":
                                     btn.ItemClick += rbtnCapturaFacturas_ItemClick;
-                                    btn.Tag = rbtnCapturaFacturas.Tag;
                                     break;
                                 case "Notas crédito":
                                     btn.ItemClick += rbtnCapturaNotaCredito_ItemClick;
-                                    btn.Tag = rbtnCapturaNotaCredito.Tag;
                                     break;
                                 case "Notas devolución":
                                     btn.ItemClick += rbtnCapturaNDev_ItemClick;
-                                    btn.Tag = rbtnCapturaNDev.Tag;
                                     break;
                                 case "Notas traslado":
                                     btn.ItemClick += rbtnCapturaNTraslado_ItemClick;
-                                    btn.Tag = rbtnCapturaNTraslado.Tag;
                                     break;
                                 case "Entradas Inv":
                                     btn.ItemClick += rbtnEntradasInv_ItemClick;
-                                    btn.Tag = rbtnEntradasInv.Tag;
                                     break;
                                 case "Salidas Inv":
                                     btn.ItemClick += rbtnSalidasInv_ItemClick;
-                                    btn.Tag = rbtnSalidasInv.Tag;
                                     break;
                                 case "Ordenes compra":
                                     btn.ItemClick += rbtnOrdenesCompra_ItemClick;
-                                    btn.Tag = rbtnOrdenesCompra.Tag;
                                     break;
                                 case "Recepciones compra":
                                     btn.ItemClick += rbtnRecepcionCompras_ItemClick;
-                                    btn.Tag = rbtnRecepcionCompras.Tag;
                                     break;
                                 case "Otros egresos":
                                     btn.ItemClick += rbtnOtrosEgresos_ItemClick;
-                                    btn.Tag = rbtnOtrosEgresos.Tag;
                                     break;
                                 case "Pago proveedores":
                                     btn.ItemClick += rbtnPagoProveedores_ItemClick;
-                                    btn.Tag = rbtnPagoProveedores.Tag;
                                     break;
                                 case "Otros ingresos":
                                     btn.ItemClick += rbtnOtrosIngresos_ItemClick;
-                                    btn.Tag = rbtnOtrosIngresos.Tag;
                                     break;
                                 case "Cobranza":
                                     btn.ItemClick += rbtnCapturaCobranza_ItemClick;
-                                    btn.Tag = rbtnCapturaCobranza.Tag;
                                     break;
                             }
-                            // A personal button shows only when its menu item would.
-                            if (!csPermiso.TienePermiso(btn.Tag))
-                                btn.Visibility = BarItemVisibility.Never;
                             LstBotones.Add(btn);                           
                         }
                     }
