@@ -245,8 +245,10 @@ namespace DrariNex
                 }
             }
 
-            // The order matters: the personal buttons are built first, then new notices are shown,
-            // then the CFDI version question comes last.
+            // The order matters: the menu items are shown by permission first, then the personal
+            // buttons are built, then new notices are shown, then the CFDI version question comes
+            // last.
+            CargaPermisos();
             CargaBotones();
             ChecaAvisos();
             ChecaVersionCFDI();
@@ -295,6 +297,36 @@ namespace DrariNex
                     MessageBox.Show("No se localizó el certificado de sellos del SAT, las funcionalidades del sistema asociadas a los procesos de timbrado no se podrán utilizar hasta que se cargue un certificado válido", csGlobal.nomApp,
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Hides every ribbon page, group and item and every backstage item whose Tag (the IdMenu
+        /// of table menus) the company's setup or the user's role does not allow
+        /// (csPermiso.TienePermiso). Items with no Tag or Tag "0" stay visible.
+        /// </summary>
+        private void CargaPermisos()
+        {
+            try
+            {
+                foreach (BarItem item in RibbonCtrl.Items)
+                    if (!csPermiso.TienePermiso(item.Tag)) item.Visibility = BarItemVisibility.Never;
+                foreach (RibbonPage pagina in RibbonCtrl.Pages)
+                {
+                    if (!csPermiso.TienePermiso(pagina.Tag)) pagina.Visible = false;
+                    foreach (RibbonPageGroup grupo in pagina.Groups)
+                        if (!csPermiso.TienePermiso(grupo.Tag)) grupo.Visible = false;
+                }
+                if (!csPermiso.TienePermiso(bsvHerramientas.Tag))
+                    RibbonCtrl.ShowApplicationButton = DevExpress.Utils.DefaultBoolean.False;
+                foreach (BackstageViewControl vista in new[] { bsvHerramientas, bsvPersonalizar, bsvUtilerias })
+                    foreach (BackstageViewItemBase item in vista.Items)
+                        if (!csPermiso.TienePermiso(item.Tag)) item.Visible = false;
+                RibbonCtrl.Refresh();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Se presentó el siguiente problema al cargar los permisos del menú: " + ex.Message, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -309,10 +309,14 @@ namespace DrariNex.Capturas
             this.colFPSAT_Descripcion.Visible = true;
             this.gridView3.Columns.Add(this.colFPSAT_Descripcion);
             this.label4.Name = "label4";
-            this.label4.Text = "label4";
+            this.label4.Text = "Tipo de relación";
             this.tableLayoutPanel1.Controls.Add(this.label4, 2, 2);
             this.label4.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label4.AutoSize = true;
+            this.cmbTipoRelacion.Name = "cmbTipoRelacion";
+            this.tableLayoutPanel1.Controls.Add(this.cmbTipoRelacion, 3, 2);
+            this.cmbTipoRelacion.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmbTipoRelacion.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.gPartidas.Name = "gPartidas";
             this.tableLayoutPanel1.Controls.Add(this.gPartidas, 0, 3);
             this.tableLayoutPanel1.SetColumnSpan(this.gPartidas, 4);
@@ -524,6 +528,7 @@ namespace DrariNex.Capturas
             this.txtRFC.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.navFacturas.Name = "navFacturas";
             this.tableLayoutPanel2.Controls.Add(this.navFacturas, 1, 3);
+            this.navFacturas.NavigatableControl = this.gPartidas;
             this.navFacturas.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.label9.Name = "label9";
             this.label9.Text = "Observacion";
@@ -680,12 +685,8 @@ namespace DrariNex.Capturas
             this.rgAmazon_TipoNota.Name = "rgAmazon_TipoNota";
             this.gbAmazon_TipoNota.Controls.Add(this.rgAmazon_TipoNota);
             this.rgAmazon_TipoNota.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.cmbTipoRelacion.Name = "cmbTipoRelacion";
-            this.gbAmazon_TipoNota.Controls.Add(this.cmbTipoRelacion);
-            this.cmbTipoRelacion.Dock = System.Windows.Forms.DockStyle.Top;
-            this.cmbTipoRelacion.BringToFront();
             this.label18.Name = "label18";
-            this.label18.Text = "label18";
+            this.label18.Text = "Tipo de nota";
             this.gbAmazon_TipoNota.Controls.Add(this.label18);
             this.label18.Dock = System.Windows.Forms.DockStyle.Top;
             this.label18.BringToFront();
