@@ -84,18 +84,18 @@ CREATE TABLE IF NOT EXISTS `addendaspartfacturas` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
 
 CREATE TABLE IF NOT EXISTS `almacenes` (
+  `IdAlmacen` INT NOT NULL AUTO_INCREMENT,
   `Codigo` VARCHAR(255) NOT NULL DEFAULT '',
   `Descripcion` TEXT NOT NULL DEFAULT '',
   `IdUsuario` INT NOT NULL DEFAULT 0,
-  `IdAlmacen` INT NOT NULL AUTO_INCREMENT,
   `FechaCreacion` DATETIME NULL DEFAULT CURRENT_TIMESTAMP,
   `FechaActualizacion` DATETIME NULL DEFAULT CURRENT_TIMESTAMP ON UPDATE CURRENT_TIMESTAMP,
   PRIMARY KEY (`IdAlmacen`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
 
 CREATE TABLE IF NOT EXISTS `aplicaanticiposcxp` (
-  `Moneda` VARCHAR(3) NOT NULL DEFAULT '',
   `IdAplicacion` INT NOT NULL AUTO_INCREMENT,
+  `Moneda` VARCHAR(3) NOT NULL DEFAULT '',
   `FolioInterno` VARCHAR(255) NOT NULL DEFAULT '',
   `IdFolio` INT NOT NULL DEFAULT 0,
   `Estado` VARCHAR(255) NOT NULL DEFAULT '',
@@ -3197,6 +3197,8 @@ CREATE PROCEDURE `ActualizaClientes`(
   IN p_PersonaFisica TINYINT(1),
   IN p_Extranjero TINYINT(1),
   IN p_Nombre VARCHAR(255),
+  IN p_NombreSAT VARCHAR(255),
+  IN p_RegimenFiscal VARCHAR(255),
   IN p_RFC VARCHAR(255),
   IN p_CURP VARCHAR(255),
   IN p_IdFiscal VARCHAR(255),
@@ -3230,8 +3232,8 @@ BEGIN
   DECLARE v_SinFila INT DEFAULT 0;
   DECLARE CONTINUE HANDLER FOR NOT FOUND SET v_SinFila = 1;
   IF p_TipoMov = 1 THEN
-    INSERT INTO `clientes` (`Codigo`, `Suspendido`, `PersonaFisica`, `Extranjero`, `Nombre`, `RFC`, `CURP`, `IdFiscal`, `Direccion`, `NumExt`, `NumInt`, `Colonia`, `Municipio`, `Estado`, `Pais`, `CodigoPostal`, `Referencias`, `Contactos`, `FechaIngreso`, `UsaImpuestoLocal`, `DiasRevision`, `HoraRevision`, `DiasCredito`, `DiasPago`, `HoraPago`, `LimiteCredito`, `FormaPago`, `MetodoPago`, `CondicionesPago`, `CorreoCFDI`, `IdUsuario`)
-    VALUES (IFNULL(p_Codigo, ''), IFNULL(p_Suspendido, 0), IFNULL(p_PersonaFisica, 0), IFNULL(p_Extranjero, 0), IFNULL(p_Nombre, ''), IFNULL(p_RFC, ''), IFNULL(p_CURP, ''), IFNULL(p_IdFiscal, ''), IFNULL(p_Direccion, ''), IFNULL(p_NumExt, ''), IFNULL(p_NumInt, ''), IFNULL(p_Colonia, ''), IFNULL(p_Municipio, ''), IFNULL(p_Estado, ''), IFNULL(p_Pais, ''), IFNULL(p_CodigoPostal, ''), IFNULL(p_Referencias, ''), IFNULL(p_Contactos, ''), NULLIF(TRIM(p_FechaIngreso),''), IFNULL(p_UsaImpuestoLocal, 0), CAST(IFNULL(NULLIF(TRIM(p_DiasRevision),''),'0') AS SIGNED), IFNULL(p_HoraRevision, ''), CAST(IFNULL(NULLIF(TRIM(p_DiasCredito),''),'0') AS SIGNED), CAST(IFNULL(NULLIF(TRIM(p_DiasPago),''),'0') AS SIGNED), IFNULL(p_HoraPago, ''), CAST(IFNULL(NULLIF(REPLACE(TRIM(p_LimiteCredito),',',''),''),'0') AS DECIMAL(18,6)), IFNULL(p_FormaPago, ''), IFNULL(p_MetodoPago, ''), IFNULL(p_CondicionesPago, ''), IFNULL(p_CorreoCFDI, ''), IFNULL(p_IdUsuario, 0));
+    INSERT INTO `clientes` (`Codigo`, `Suspendido`, `PersonaFisica`, `Extranjero`, `Nombre`, `NombreSAT`, `RegimenFiscal`, `RFC`, `CURP`, `IdFiscal`, `Direccion`, `NumExt`, `NumInt`, `Colonia`, `Municipio`, `Estado`, `Pais`, `CodigoPostal`, `Referencias`, `Contactos`, `FechaIngreso`, `UsaImpuestoLocal`, `DiasRevision`, `HoraRevision`, `DiasCredito`, `DiasPago`, `HoraPago`, `LimiteCredito`, `FormaPago`, `MetodoPago`, `CondicionesPago`, `CorreoCFDI`, `IdUsuario`)
+    VALUES (IFNULL(p_Codigo, ''), IFNULL(p_Suspendido, 0), IFNULL(p_PersonaFisica, 0), IFNULL(p_Extranjero, 0), IFNULL(p_Nombre, ''), IFNULL(p_NombreSAT, ''), IFNULL(p_RegimenFiscal, ''), IFNULL(p_RFC, ''), IFNULL(p_CURP, ''), IFNULL(p_IdFiscal, ''), IFNULL(p_Direccion, ''), IFNULL(p_NumExt, ''), IFNULL(p_NumInt, ''), IFNULL(p_Colonia, ''), IFNULL(p_Municipio, ''), IFNULL(p_Estado, ''), IFNULL(p_Pais, ''), IFNULL(p_CodigoPostal, ''), IFNULL(p_Referencias, ''), IFNULL(p_Contactos, ''), NULLIF(TRIM(p_FechaIngreso),''), IFNULL(p_UsaImpuestoLocal, 0), CAST(IFNULL(NULLIF(TRIM(p_DiasRevision),''),'0') AS SIGNED), IFNULL(p_HoraRevision, ''), CAST(IFNULL(NULLIF(TRIM(p_DiasCredito),''),'0') AS SIGNED), CAST(IFNULL(NULLIF(TRIM(p_DiasPago),''),'0') AS SIGNED), IFNULL(p_HoraPago, ''), CAST(IFNULL(NULLIF(REPLACE(TRIM(p_LimiteCredito),',',''),''),'0') AS DECIMAL(18,6)), IFNULL(p_FormaPago, ''), IFNULL(p_MetodoPago, ''), IFNULL(p_CondicionesPago, ''), IFNULL(p_CorreoCFDI, ''), IFNULL(p_IdUsuario, 0));
     SET v_Id = LAST_INSERT_ID();
   ELSEIF p_TipoMov = 3 THEN
     DELETE FROM `clientes` WHERE `IdCliente` = p_IdCliente;
@@ -3242,6 +3244,8 @@ BEGIN
            `PersonaFisica` = IFNULL(p_PersonaFisica, 0),
            `Extranjero` = IFNULL(p_Extranjero, 0),
            `Nombre` = IFNULL(p_Nombre, ''),
+           `NombreSAT` = IFNULL(p_NombreSAT, ''),
+           `RegimenFiscal` = IFNULL(p_RegimenFiscal, ''),
            `RFC` = IFNULL(p_RFC, ''),
            `CURP` = IFNULL(p_CURP, ''),
            `IdFiscal` = IFNULL(p_IdFiscal, ''),
@@ -3416,6 +3420,7 @@ BEGIN
   SET p_LastIdCompra = v_Id;
 END$$
 
+-- Cotizaciones cancela con p_TipoMov 3 (Baja): la cotización se guarda con el estado C y el motivo que manda
 DROP PROCEDURE IF EXISTS `ActualizaCotizaciones`$$
 CREATE PROCEDURE `ActualizaCotizaciones`(
   IN p_TipoMov INT,
@@ -3472,9 +3477,6 @@ BEGIN
     INSERT INTO `cotizaciones` (`FolioInterno`, `IdFolio`, `Estado`, `Fecha`, `UsaRetencion`, `IdCliente`, `DiasCredito`, `FechaVencimiento`, `Moneda`, `TipoCambio`, `Descuento1`, `Descuento2`, `Descuento3`, `Descuento4`, `ImporteMoneda`, `ImportePesos`, `DescuentoMoneda`, `DescuentoPesos`, `IEPSMoneda`, `IEPSPesos`, `SubTotalMoneda`, `SubTotalPesos`, `IVAMoneda`, `IVAPesos`, `RetISRMoneda`, `RetISRPesos`, `RetIVAMoneda`, `RetIVAPesos`, `TotalMoneda`, `TotalPesos`, `TotalMonedaLetras`, `TotalPesosLetras`, `MotivoCancelacion`, `IdUsuario`)
     VALUES (v_FolioInterno, IFNULL(p_IdFolio, 0), IFNULL(p_Estado, ''), NULLIF(TRIM(p_Fecha),''), IFNULL(p_UsaRetencion, 0), IFNULL(p_IdCliente, 0), IFNULL(p_DiasCredito, 0), NULLIF(TRIM(p_FechaVencimiento),''), IFNULL(p_Moneda, ''), IFNULL(p_TipoCambio, 0), IFNULL(p_Descuento1, 0), IFNULL(p_Descuento2, 0), IFNULL(p_Descuento3, 0), IFNULL(p_Descuento4, 0), IFNULL(p_ImporteMoneda, 0), IFNULL(p_ImportePesos, 0), IFNULL(p_DescuentoMoneda, 0), IFNULL(p_DescuentoPesos, 0), IFNULL(p_IEPSMoneda, 0), IFNULL(p_IEPSPesos, 0), IFNULL(p_SubTotalMoneda, 0), IFNULL(p_SubTotalPesos, 0), IFNULL(p_IVAMoneda, 0), IFNULL(p_IVAPesos, 0), IFNULL(p_RetISRMoneda, 0), IFNULL(p_RetISRPesos, 0), IFNULL(p_RetIVAMoneda, 0), IFNULL(p_RetIVAPesos, 0), IFNULL(p_TotalMoneda, 0), IFNULL(p_TotalPesos, 0), IFNULL(p_TotalMonedaLetras, ''), IFNULL(p_TotalPesosLetras, ''), IFNULL(p_MotivoCancelacion, ''), IFNULL(p_IdUsuario, 0));
     SET v_Id = LAST_INSERT_ID();
-  ELSEIF p_TipoMov = 3 THEN
-    DELETE FROM `cotizaciones` WHERE `IdCotizacion` = p_IdCotizacion;
-    SET v_Id = p_IdCotizacion;
   ELSE
     UPDATE `cotizaciones` SET `IdFolio` = IFNULL(p_IdFolio, 0),
            `Estado` = IFNULL(p_Estado, ''),
@@ -5461,10 +5463,7 @@ BEGIN
   DECLARE v_Id INT DEFAULT 0;
   DECLARE v_SinFila INT DEFAULT 0;
   DECLARE CONTINUE HANDLER FOR NOT FOUND SET v_SinFila = 1;
-  IF p_TipoMov = 3 THEN
-    DELETE FROM `partcotizaciones` WHERE `IdPartCotizacion` = p_IdPartCotizacion;
-    SET v_Id = p_IdPartCotizacion;
-  ELSEIF p_TipoMov = 1 OR IFNULL(p_IdPartCotizacion, 0) = 0 THEN
+  IF p_TipoMov = 1 OR IFNULL(p_IdPartCotizacion, 0) = 0 THEN
     INSERT INTO `partcotizaciones` (`Idcotizacion`, `IdArticulo`, `Descripcion`, `UnidadMedida`, `Cantidad`, `PrecioUnitarioMoneda`, `PrecioUnitarioPesos`, `ImporteMoneda`, `ImportePesos`, `DescuentoMoneda`, `DescuentoPesos`, `SubTotalMoneda`, `SubTotalPesos`, `UsaIEPS`, `TasaIEPS`, `IEPSMoneda`, `IEPSPesos`, `TasaIVA`, `IVAMoneda`, `IVAPesos`, `UsaRetencion`, `TasaRetISR`, `RetISRMoneda`, `RetISRPesos`, `TasaRetIVA`, `RetIVAMoneda`, `RetIVAPesos`, `TotalMoneda`, `TotalPesos`, `AfectaInventarios`, `Pedimento`, `Observaciones`, `IdPredio`, `Predial`, `DescripcionPredio`, `IdUsuario`)
     VALUES (IFNULL(p_idCotizacion, 0), IFNULL(p_IdArticulo, 0), IFNULL(p_Descripcion, ''), IFNULL(p_UnidadMedida, ''), IFNULL(p_Cantidad, 0), IFNULL(p_PrecioUnitarioMoneda, 0), IFNULL(p_PrecioUnitarioPesos, 0), IFNULL(p_ImporteMoneda, 0), IFNULL(p_ImportePesos, 0), IFNULL(p_DescuentoMoneda, 0), IFNULL(p_DescuentoPesos, 0), IFNULL(p_SubTotalMoneda, 0), IFNULL(p_SubTotalPesos, 0), IFNULL(p_UsaIEPS, 0), IFNULL(p_TasaIEPS, 0), IFNULL(p_IEPSMoneda, 0), IFNULL(p_IEPSPesos, 0), IFNULL(p_TasaIVA, 0), IFNULL(p_IVAMoneda, 0), IFNULL(p_IVAPesos, 0), IFNULL(p_UsaRetencion, 0), IFNULL(p_TasaRetISR, 0), IFNULL(p_RetISRMoneda, 0), IFNULL(p_RetISRPesos, 0), IFNULL(p_TasaRetIVA, 0), IFNULL(p_RetIVAMoneda, 0), IFNULL(p_RetIVAPesos, 0), IFNULL(p_TotalMoneda, 0), IFNULL(p_TotalPesos, 0), IFNULL(p_AfectaInventarios, 0), IFNULL(p_Pedimento, ''), IFNULL(p_Observaciones, ''), IFNULL(p_IdPredio, 0), IFNULL(p_Predial, ''), IFNULL(p_DescripcionPredio, ''), IFNULL(p_IdUsuario, 0));
     SET v_Id = LAST_INSERT_ID();
@@ -5615,6 +5614,7 @@ BEGIN
   END IF;
 END$$
 
+-- Facturas manda p_TipoMov 3 al regrabar solo los datos de comercio exterior de las partidas (prFactura.ActualizaComercioExt)
 DROP PROCEDURE IF EXISTS `ActualizaPartFacturas`$$
 CREATE PROCEDURE `ActualizaPartFacturas`(
   IN p_TipoMov INT,
@@ -5681,7 +5681,12 @@ BEGIN
   DECLARE v_SinFila INT DEFAULT 0;
   DECLARE CONTINUE HANDLER FOR NOT FOUND SET v_SinFila = 1;
   IF p_TipoMov = 3 THEN
-    DELETE FROM `partfacturas` WHERE `IdPartFactura` = p_IdPartFactura;
+    UPDATE `partfacturas` SET `UnidadMedidaAduana` = IFNULL(p_UnidadMedidaAduana, ''),
+           `FraccionArancelaria` = IFNULL(p_FraccionArancelaria, ''),
+           `CantidadAduana` = IFNULL(p_CantidadAduana, 0),
+           `PrecioUnitarioAduana` = IFNULL(p_PrecioUnitarioAduana, 0),
+           `ImporteAduana` = IFNULL(p_ImporteAduana, 0)
+     WHERE `IdPartFactura` = p_IdPartFactura;
     SET v_Id = p_IdPartFactura;
   ELSEIF p_TipoMov = 1 OR IFNULL(p_IdPartFactura, 0) = 0 THEN
     INSERT INTO `partfacturas` (`IdFactura`, `IdArticulo`, `Descripcion`, `UnidadMedida`, `Cantidad`, `PrecioUnitarioMoneda`, `PrecioUnitarioPesos`, `ImporteMoneda`, `ImportePesos`, `DescuentoMoneda`, `DescuentoPesos`, `SubTotalMoneda`, `SubTotalPesos`, `UsaIEPS`, `TasaIEPS`, `IEPSMoneda`, `IEPSPesos`, `ExentoIVA`, `TasaIVA`, `IVAMoneda`, `IVAPesos`, `UsaRetencion`, `TasaRetISR`, `RetISRMoneda`, `RetISRPesos`, `TasaRetIVA`, `RetIVAMoneda`, `RetIVAPesos`, `TotalMoneda`, `TotalPesos`, `AfectaInventarios`, `IdPartInventario`, `UsaLotes`, `Lote`, `UsaPedimentos`, `Pedimento`, `Observaciones`, `CodigoSAT`, `UnidadSAT`, `ObjetoImp`, `IdPredio`, `Predial`, `DescripcionPredio`, `UnidadMedidaAduana`, `FraccionArancelaria`, `CantidadAduana`, `PrecioUnitarioAduana`, `ImporteAduana`, `PartidaDallavo`, `NombreAlumno`, `CURPAlumno`, `NivelEducativoAlumno`, `MatriculaAlumno`, `GrupoAlumno`, `RVOEAlumno`, `IdUsuario`)
@@ -6813,6 +6818,322 @@ BEGIN
   SET p_LastIdUsuario = v_Id;
 END$$
 
+-- Procedimientos de los reportes (orígenes que csDatosReportes ofrece al diseñador de reportes).
+-- Un rango de códigos vacío no filtra; los documentos y movimientos cancelados no cuentan
+
+-- Formatos: el movimiento de inventario p_IdDocumento con sus partidas
+DROP PROCEDURE IF EXISTS `GetInventarios`$$
+CREATE PROCEDURE `GetInventarios`(
+  IN p_IdDocumento INT)
+BEGIN
+  SELECT inv.`IdInventario`, inv.`FolioInterno`, inv.`evento` AS `Evento`, inv.`Estado`, inv.`Fecha`, inv.`Referencia`,
+         CASE inv.`Origen` WHEN 0 THEN IFNULL(cli.`Nombre`, inv.`Nombre`) WHEN 1 THEN IFNULL(pro.`Nombre`, inv.`Nombre`) ELSE inv.`Nombre` END AS `NombreOrigen`,
+         inv.`Concepto`, inv.`Signo`, inv.`TotalCantidad`, inv.`Moneda`, inv.`TipoCambio`,
+         inv.`TotalCostoMoneda`, inv.`TotalCostoPesos`, inv.`TotalCostoMonedaLetras`, inv.`TotalCostoPesosLetras`, inv.`MotivoCancelacion`,
+         art.`Codigo`, art.`Descripcion`, art.`UnidadMedida`, IFNULL(alm.`Codigo`, '') AS `Almacen`,
+         pi.`Cantidad`, pi.`CostoUnitarioMoneda`, pi.`CostoUnitarioPesos`,
+         pi.`TotalCostoMoneda` AS `CostoMoneda`, pi.`TotalCostoPesos` AS `CostoPesos`, pi.`Lote`, pi.`Pedimento`
+    FROM `inventarios` inv
+    LEFT JOIN `partinventarios` pi ON pi.`IdInventario` = inv.`IdInventario`
+    LEFT JOIN `articulos` art ON art.`IdArticulo` = pi.`IdArticulo`
+    LEFT JOIN `almacenes` alm ON alm.`IdAlmacen` = pi.`IdAlmacen`
+    LEFT JOIN `clientes` cli ON cli.`IdCliente` = inv.`IdOrigen`
+    LEFT JOIN `proveedores` pro ON pro.`IdProveedor` = inv.`IdOrigen`
+   WHERE inv.`IdInventario` = p_IdDocumento
+   ORDER BY pi.`IdPartInventario`;
+END$$
+
+-- Cardex: las entradas y salidas de cada artículo entre las fechas, con el saldo anterior y el que deja cada movimiento
+DROP PROCEDURE IF EXISTS `GetMovimientosInventarios`$$
+CREATE PROCEDURE `GetMovimientosInventarios`(
+  IN p_FechaIni DATE,
+  IN p_FechaFin DATE,
+  IN p_ArtIni VARCHAR(255),
+  IN p_ArtFin VARCHAR(255))
+BEGIN
+  SELECT mov.`Codigo`, mov.`Descripcion`, mov.`UnidadMedida`, mov.`Fecha`, mov.`FolioInterno`, mov.`Evento`, mov.`Referencia`,
+         mov.`Concepto`, mov.`Almacen`, mov.`SaldoAnterior`,
+         IF(mov.`Cantidad` > 0, mov.`Cantidad`, 0) AS `Entradas`,
+         IF(mov.`Cantidad` < 0, -mov.`Cantidad`, 0) AS `Salidas`,
+         mov.`CostoUnitarioPesos`, mov.`TotalCostoPesos`,
+         mov.`SaldoAnterior` + SUM(mov.`Cantidad`) OVER (PARTITION BY mov.`IdArticulo` ORDER BY mov.`Fecha`, mov.`IdPartInventario`) AS `Saldo`
+    FROM (SELECT art.`IdArticulo`, art.`Codigo`, art.`Descripcion`, art.`UnidadMedida`, inv.`Fecha`, inv.`FolioInterno`,
+                 inv.`evento` AS `Evento`, inv.`Referencia`, inv.`Concepto`, IFNULL(alm.`Codigo`, '') AS `Almacen`,
+                 pi.`IdPartInventario`, pi.`Signo` * pi.`Cantidad` AS `Cantidad`, pi.`CostoUnitarioPesos`, pi.`TotalCostoPesos`,
+                 IFNULL((SELECT SUM(ant.`Signo` * ant.`Cantidad`)
+                           FROM `partinventarios` ant
+                          INNER JOIN `inventarios` ia ON ia.`IdInventario` = ant.`IdInventario`
+                          WHERE ant.`IdArticulo` = art.`IdArticulo` AND ia.`Fecha` < p_FechaIni AND ia.`Estado` <> 'C'), 0) AS `SaldoAnterior`
+            FROM `partinventarios` pi
+           INNER JOIN `inventarios` inv ON inv.`IdInventario` = pi.`IdInventario`
+           INNER JOIN `articulos` art ON art.`IdArticulo` = pi.`IdArticulo`
+            LEFT JOIN `almacenes` alm ON alm.`IdAlmacen` = pi.`IdAlmacen`
+           WHERE inv.`Fecha` BETWEEN p_FechaIni AND p_FechaFin AND inv.`Estado` <> 'C'
+             AND (IFNULL(p_ArtIni, '') = '' OR art.`Codigo` >= p_ArtIni)
+             AND (IFNULL(p_ArtFin, '') = '' OR art.`Codigo` <= p_ArtFin)) mov
+   ORDER BY mov.`Codigo`, mov.`Fecha`, mov.`IdPartInventario`;
+END$$
+
+-- Existencias de los artículos inventariables a la fecha de corte, por almacén, con su costo promedio
+DROP PROCEDURE IF EXISTS `GetExistencias`$$
+CREATE PROCEDURE `GetExistencias`(
+  IN p_FechaFin DATE,
+  IN p_ArtIni VARCHAR(255),
+  IN p_ArtFin VARCHAR(255))
+BEGIN
+  SELECT art.`Codigo`, art.`Descripcion`, art.`UnidadMedida`, IFNULL(alm.`Codigo`, '') AS `Almacen`,
+         IFNULL(mov.`Existencia`, 0) AS `Existencia`, IFNULL(cp.`CostoPromedio`, 0) AS `CostoPromedio`,
+         IFNULL(mov.`Existencia`, 0) * IFNULL(cp.`CostoPromedio`, 0) AS `Valor`
+    FROM `articulos` art
+    LEFT JOIN (SELECT `IdArticulo`, MAX(`CostoPromedio`) AS `CostoPromedio` FROM `existencias` GROUP BY `IdArticulo`) cp ON cp.`IdArticulo` = art.`IdArticulo`
+    LEFT JOIN (SELECT pi.`IdArticulo`, pi.`IdAlmacen`, SUM(pi.`Signo` * pi.`Cantidad`) AS `Existencia`
+                 FROM `partinventarios` pi
+                INNER JOIN `inventarios` inv ON inv.`IdInventario` = pi.`IdInventario`
+                WHERE inv.`Fecha` <= p_FechaFin AND inv.`Estado` <> 'C'
+                GROUP BY pi.`IdArticulo`, pi.`IdAlmacen`) mov ON mov.`IdArticulo` = art.`IdArticulo`
+    LEFT JOIN `almacenes` alm ON alm.`IdAlmacen` = mov.`IdAlmacen`
+   WHERE art.`AfectaInventarios` = 1
+     AND (IFNULL(p_ArtIni, '') = '' OR art.`Codigo` >= p_ArtIni)
+     AND (IFNULL(p_ArtFin, '') = '' OR art.`Codigo` <= p_ArtFin)
+   ORDER BY art.`Codigo`, `Almacen`;
+END$$
+
+-- Recepciones (evento C) y devoluciones (evento D, signo -1) de compra de cada proveedor entre las fechas
+DROP PROCEDURE IF EXISTS `GetComprasProveedor`$$
+CREATE PROCEDURE `GetComprasProveedor`(
+  IN p_FechaIni DATE,
+  IN p_FechaFin DATE,
+  IN p_ProIni VARCHAR(255),
+  IN p_ProFin VARCHAR(255))
+BEGIN
+  SELECT pro.`Codigo` AS `CodigoProveedor`, pro.`Nombre` AS `NombreProveedor`,
+         c.`Evento`, c.`FolioInterno`, c.`Fecha`, c.`Factura`, c.`Concepto`, c.`Moneda`, c.`TipoCambio`, c.`Signo`,
+         c.`ImporteMoneda`, c.`DescuentoMoneda`, c.`SubtotalMoneda`, c.`IEPSMoneda`, c.`IVAMoneda`, c.`TotalMoneda`, c.`TotalPesos`,
+         IF(c.`Signo` < 0, -1, 1) * c.`TotalMoneda` AS `NetoMoneda`,
+         IF(c.`Signo` < 0, -1, 1) * c.`TotalPesos` AS `NetoPesos`
+    FROM `compras` c
+   INNER JOIN `proveedores` pro ON pro.`IdProveedor` = c.`IdProveedor`
+   WHERE c.`Fecha` BETWEEN p_FechaIni AND p_FechaFin AND c.`Estado` <> 'C'
+     AND (IFNULL(p_ProIni, '') = '' OR pro.`Codigo` >= p_ProIni)
+     AND (IFNULL(p_ProFin, '') = '' OR pro.`Codigo` <= p_ProFin)
+   ORDER BY pro.`Codigo`, c.`Fecha`, c.`IdCompra`;
+END$$
+
+-- Estado de cuenta de proveedores: saldo anterior, las cuentas por pagar y sus movimientos entre las fechas
+-- y el saldo que deja cada renglón, por proveedor y moneda (el anticipo, con signo -1, es saldo a favor)
+DROP PROCEDURE IF EXISTS `GetEdoCtaCXP`$$
+CREATE PROCEDURE `GetEdoCtaCXP`(
+  IN p_FechaIni DATE,
+  IN p_FechaFin DATE,
+  IN p_ProvIni VARCHAR(255),
+  IN p_ProvFin VARCHAR(255))
+BEGIN
+  SELECT pro.`Codigo` AS `CodigoProveedor`, pro.`Nombre` AS `NombreProveedor`, edo.`Moneda`, edo.`Fecha`, edo.`Tipo`,
+         edo.`Documento`, edo.`Concepto`,
+         IF(edo.`Importe` > 0, edo.`Importe`, 0) AS `Cargo`,
+         IF(edo.`Importe` < 0, -edo.`Importe`, 0) AS `Abono`,
+         SUM(edo.`Importe`) OVER (PARTITION BY edo.`IdProveedor`, edo.`Moneda` ORDER BY edo.`Orden`, edo.`Fecha`, edo.`Tipo`, edo.`Id` ROWS UNBOUNDED PRECEDING) AS `Saldo`
+    FROM (SELECT cxp.`IdProveedor`, cxp.`Moneda`, p_FechaIni AS `Fecha`, 'SALDO ANTERIOR' AS `Tipo`, '' AS `Documento`, '' AS `Concepto`,
+                 SUM(IF(cxp.`Signo` < 0, -1, 1) * cxp.`TotalMoneda`
+                     + IFNULL((SELECT SUM(m.`Signo` * m.`TotalDoc`) FROM `movsfaccxp` m
+                                WHERE m.`IdFacCXP` = cxp.`IdFacCXP` AND m.`Estado` <> 'C' AND m.`Fecha` < p_FechaIni), 0)) AS `Importe`,
+                 0 AS `Orden`, 0 AS `Id`
+            FROM `faccxp` cxp
+           WHERE cxp.`Estado` <> 'C' AND cxp.`Fecha` < p_FechaIni
+           GROUP BY cxp.`IdProveedor`, cxp.`Moneda`
+          UNION ALL
+          SELECT cxp.`IdProveedor`, cxp.`Moneda`, cxp.`Fecha`, 'DOCUMENTO', cxp.`Factura`, cxp.`Concepto`,
+                 IF(cxp.`Signo` < 0, -1, 1) * cxp.`TotalMoneda`, 1, cxp.`IdFacCXP`
+            FROM `faccxp` cxp
+           WHERE cxp.`Estado` <> 'C' AND cxp.`Fecha` BETWEEN p_FechaIni AND p_FechaFin
+          UNION ALL
+          SELECT cxp.`IdProveedor`, cxp.`Moneda`, m.`Fecha`, 'MOVIMIENTO', IF(m.`FolioDocumento` = '', cxp.`Factura`, m.`FolioDocumento`),
+                 IF(m.`Concepto` = '', m.`Origen`, m.`Concepto`), m.`Signo` * m.`TotalDoc`, 1, m.`IdMovFacCXP`
+            FROM `movsfaccxp` m
+           INNER JOIN `faccxp` cxp ON cxp.`IdFacCXP` = m.`IdFacCXP`
+           WHERE m.`Estado` <> 'C' AND cxp.`Estado` <> 'C' AND m.`Fecha` BETWEEN p_FechaIni AND p_FechaFin) edo
+   INNER JOIN `proveedores` pro ON pro.`IdProveedor` = edo.`IdProveedor`
+   WHERE (IFNULL(p_ProvIni, '') = '' OR pro.`Codigo` >= p_ProvIni)
+     AND (IFNULL(p_ProvFin, '') = '' OR pro.`Codigo` <= p_ProvFin)
+   ORDER BY pro.`Codigo`, edo.`Moneda`, edo.`Orden`, edo.`Fecha`, edo.`Tipo`, edo.`Id`;
+END$$
+
+-- Antigüedad de saldos de proveedores: el saldo de cada cuenta por pagar abierta en el bloque de su edad en días:
+-- menos de p_DiasInicio, luego tres bloques de p_DiasBloque días y lo que pasa de ellos
+DROP PROCEDURE IF EXISTS `GetAntiguedadCXP`$$
+CREATE PROCEDURE `GetAntiguedadCXP`(
+  IN p_ProvIni VARCHAR(255),
+  IN p_ProvFin VARCHAR(255),
+  IN p_DiasBloque INT,
+  IN p_DiasInicio INT)
+BEGIN
+  SELECT ant.`CodigoProveedor`, ant.`NombreProveedor`, ant.`Factura`, ant.`Fecha`, ant.`Moneda`, ant.`Dias`, ant.`Saldo`,
+         IF(ant.`Dias` < p_DiasInicio, ant.`Saldo`, 0) AS `SinVencer`,
+         IF(ant.`Dias` >= p_DiasInicio AND ant.`Dias` < p_DiasInicio + p_DiasBloque, ant.`Saldo`, 0) AS `Bloque1`,
+         IF(ant.`Dias` >= p_DiasInicio + p_DiasBloque AND ant.`Dias` < p_DiasInicio + 2 * p_DiasBloque, ant.`Saldo`, 0) AS `Bloque2`,
+         IF(ant.`Dias` >= p_DiasInicio + 2 * p_DiasBloque AND ant.`Dias` < p_DiasInicio + 3 * p_DiasBloque, ant.`Saldo`, 0) AS `Bloque3`,
+         IF(ant.`Dias` >= p_DiasInicio + 3 * p_DiasBloque, ant.`Saldo`, 0) AS `Bloque4`
+    FROM (SELECT pro.`Codigo` AS `CodigoProveedor`, pro.`Nombre` AS `NombreProveedor`, cxp.`Factura`, cxp.`Fecha`, cxp.`Moneda`,
+                 DATEDIFF(CURDATE(), cxp.`Fecha`) AS `Dias`, IF(cxp.`Signo` < 0, -1, 1) * cxp.`SaldoMoneda` AS `Saldo`, cxp.`IdFacCXP`
+            FROM `faccxp` cxp
+           INNER JOIN `proveedores` pro ON pro.`IdProveedor` = cxp.`IdProveedor`
+           WHERE cxp.`Estado` <> 'C' AND cxp.`SaldoMoneda` <> 0
+             AND (IFNULL(p_ProvIni, '') = '' OR pro.`Codigo` >= p_ProvIni)
+             AND (IFNULL(p_ProvFin, '') = '' OR pro.`Codigo` <= p_ProvFin)) ant
+   ORDER BY ant.`CodigoProveedor`, ant.`Fecha`, ant.`IdFacCXP`;
+END$$
+
+-- Estado de cuenta de clientes: saldo anterior, las cuentas por cobrar (remisiones y facturas timbradas) y sus
+-- movimientos entre las fechas y el saldo que deja cada renglón, por cliente y moneda
+DROP PROCEDURE IF EXISTS `GetEdoCtaCXC`$$
+CREATE PROCEDURE `GetEdoCtaCXC`(
+  IN p_FechaIni DATE,
+  IN p_FechaFin DATE,
+  IN p_CliIni VARCHAR(255),
+  IN p_CliFin VARCHAR(255))
+BEGIN
+  SELECT cli.`Codigo` AS `CodigoCliente`, cli.`Nombre` AS `NombreCliente`, edo.`Moneda`, edo.`Fecha`, edo.`Tipo`,
+         edo.`Documento`, edo.`Concepto`,
+         IF(edo.`Importe` > 0, edo.`Importe`, 0) AS `Cargo`,
+         IF(edo.`Importe` < 0, -edo.`Importe`, 0) AS `Abono`,
+         SUM(edo.`Importe`) OVER (PARTITION BY edo.`IdCliente`, edo.`Moneda` ORDER BY edo.`Orden`, edo.`Fecha`, edo.`Tipo`, edo.`Id` ROWS UNBOUNDED PRECEDING) AS `Saldo`
+    FROM (SELECT cxc.`IdCliente`, cxc.`Moneda`, p_FechaIni AS `Fecha`, 'SALDO ANTERIOR' AS `Tipo`, '' AS `Documento`, '' AS `Concepto`,
+                 SUM(cxc.`TotalMoneda`
+                     + IFNULL((SELECT SUM(m.`Signo` * m.`TotalDoc`) FROM `movsfaccxc` m
+                                WHERE m.`IdFacCXC` = cxc.`IdFacCXC` AND m.`Estado` <> 'C' AND m.`Fecha` < p_FechaIni), 0)) AS `Importe`,
+                 0 AS `Orden`, 0 AS `Id`
+            FROM `faccxc` cxc
+           WHERE cxc.`Estado` NOT IN ('C', 'G') AND cxc.`Fecha` < p_FechaIni
+           GROUP BY cxc.`IdCliente`, cxc.`Moneda`
+          UNION ALL
+          SELECT cxc.`IdCliente`, cxc.`Moneda`, cxc.`Fecha`, 'DOCUMENTO',
+                 IF(cxc.`Factura` <> '', cxc.`Factura`,
+                    IFNULL((SELECT r.`FolioInterno` FROM `remisiones` r WHERE r.`IdFacCxC` = cxc.`IdFacCXC` LIMIT 1),
+                           IFNULL((SELECT f.`FolioInterno` FROM `facturas` f WHERE f.`IdFacCxC` = cxc.`IdFacCXC` LIMIT 1), ''))),
+                 cxc.`Concepto`, cxc.`TotalMoneda`, 1, cxc.`IdFacCXC`
+            FROM `faccxc` cxc
+           WHERE cxc.`Estado` NOT IN ('C', 'G') AND cxc.`Fecha` BETWEEN p_FechaIni AND p_FechaFin
+          UNION ALL
+          SELECT cxc.`IdCliente`, cxc.`Moneda`, m.`Fecha`, 'MOVIMIENTO',
+                 IF(m.`FolioDocumento` <> '', m.`FolioDocumento`,
+                    IFNULL((SELECT r.`FolioInterno` FROM `remisiones` r WHERE r.`IdFacCxC` = cxc.`IdFacCXC` LIMIT 1),
+                           IFNULL((SELECT f.`FolioInterno` FROM `facturas` f WHERE f.`IdFacCxC` = cxc.`IdFacCXC` LIMIT 1), ''))),
+                 IF(m.`Concepto` = '', m.`Origen`, m.`Concepto`), m.`Signo` * m.`TotalDoc`, 1, m.`IdMovFacCXC`
+            FROM `movsfaccxc` m
+           INNER JOIN `faccxc` cxc ON cxc.`IdFacCXC` = m.`IdFacCXC`
+           WHERE m.`Estado` <> 'C' AND cxc.`Estado` NOT IN ('C', 'G') AND m.`Fecha` BETWEEN p_FechaIni AND p_FechaFin) edo
+   INNER JOIN `clientes` cli ON cli.`IdCliente` = edo.`IdCliente`
+   WHERE (IFNULL(p_CliIni, '') = '' OR cli.`Codigo` >= p_CliIni)
+     AND (IFNULL(p_CliFin, '') = '' OR cli.`Codigo` <= p_CliFin)
+   ORDER BY cli.`Codigo`, edo.`Moneda`, edo.`Orden`, edo.`Fecha`, edo.`Tipo`, edo.`Id`;
+END$$
+
+-- Antigüedad de saldos de clientes: el saldo de cada cuenta por cobrar abierta en el bloque de su edad en días:
+-- menos de p_DiasInicio, luego tres bloques de p_DiasBloque días y lo que pasa de ellos
+DROP PROCEDURE IF EXISTS `GetAntiguedadCXC`$$
+CREATE PROCEDURE `GetAntiguedadCXC`(
+  IN p_CliIni VARCHAR(255),
+  IN p_CliFin VARCHAR(255),
+  IN p_DiasBloque INT,
+  IN p_DiasInicio INT)
+BEGIN
+  SELECT ant.`CodigoCliente`, ant.`NombreCliente`, ant.`Documento`, ant.`Fecha`, ant.`Moneda`, ant.`Dias`, ant.`Saldo`,
+         IF(ant.`Dias` < p_DiasInicio, ant.`Saldo`, 0) AS `SinVencer`,
+         IF(ant.`Dias` >= p_DiasInicio AND ant.`Dias` < p_DiasInicio + p_DiasBloque, ant.`Saldo`, 0) AS `Bloque1`,
+         IF(ant.`Dias` >= p_DiasInicio + p_DiasBloque AND ant.`Dias` < p_DiasInicio + 2 * p_DiasBloque, ant.`Saldo`, 0) AS `Bloque2`,
+         IF(ant.`Dias` >= p_DiasInicio + 2 * p_DiasBloque AND ant.`Dias` < p_DiasInicio + 3 * p_DiasBloque, ant.`Saldo`, 0) AS `Bloque3`,
+         IF(ant.`Dias` >= p_DiasInicio + 3 * p_DiasBloque, ant.`Saldo`, 0) AS `Bloque4`
+    FROM (SELECT cli.`Codigo` AS `CodigoCliente`, cli.`Nombre` AS `NombreCliente`,
+                 IF(cxc.`Factura` <> '', cxc.`Factura`,
+                    IFNULL((SELECT r.`FolioInterno` FROM `remisiones` r WHERE r.`IdFacCxC` = cxc.`IdFacCXC` LIMIT 1),
+                           IFNULL((SELECT f.`FolioInterno` FROM `facturas` f WHERE f.`IdFacCxC` = cxc.`IdFacCXC` LIMIT 1), ''))) AS `Documento`,
+                 cxc.`Fecha`, cxc.`Moneda`, DATEDIFF(CURDATE(), cxc.`Fecha`) AS `Dias`, cxc.`SaldoMoneda` AS `Saldo`, cxc.`IdFacCXC`
+            FROM `faccxc` cxc
+           INNER JOIN `clientes` cli ON cli.`IdCliente` = cxc.`IdCliente`
+           WHERE cxc.`Estado` NOT IN ('C', 'G') AND cxc.`SaldoMoneda` <> 0
+             AND (IFNULL(p_CliIni, '') = '' OR cli.`Codigo` >= p_CliIni)
+             AND (IFNULL(p_CliFin, '') = '' OR cli.`Codigo` <= p_CliFin)) ant
+   ORDER BY ant.`CodigoCliente`, ant.`Fecha`, ant.`IdFacCXC`;
+END$$
+
+-- Saldo de cada cliente a la fecha p_Fecha por moneda: sus cuentas por cobrar y movimientos hasta ese día
+DROP PROCEDURE IF EXISTS `GetSaldosXCliente`$$
+CREATE PROCEDURE `GetSaldosXCliente`(
+  IN p_Fecha DATE,
+  IN p_CliIni VARCHAR(255),
+  IN p_CliFin VARCHAR(255))
+BEGIN
+  SELECT cli.`Codigo` AS `CodigoCliente`, cli.`Nombre` AS `NombreCliente`, cli.`RFC`, cxc.`Moneda`,
+         SUM(cxc.`TotalMoneda`) AS `Cargos`,
+         -SUM(IFNULL((SELECT SUM(m.`Signo` * m.`TotalDoc`) FROM `movsfaccxc` m
+                       WHERE m.`IdFacCXC` = cxc.`IdFacCXC` AND m.`Estado` <> 'C' AND m.`Fecha` <= p_Fecha), 0)) AS `Abonos`,
+         SUM(cxc.`TotalMoneda`
+             + IFNULL((SELECT SUM(m.`Signo` * m.`TotalDoc`) FROM `movsfaccxc` m
+                        WHERE m.`IdFacCXC` = cxc.`IdFacCXC` AND m.`Estado` <> 'C' AND m.`Fecha` <= p_Fecha), 0)) AS `Saldo`
+    FROM `faccxc` cxc
+   INNER JOIN `clientes` cli ON cli.`IdCliente` = cxc.`IdCliente`
+   WHERE cxc.`Estado` NOT IN ('C', 'G') AND cxc.`Fecha` <= p_Fecha
+     AND (IFNULL(p_CliIni, '') = '' OR cli.`Codigo` >= p_CliIni)
+     AND (IFNULL(p_CliFin, '') = '' OR cli.`Codigo` <= p_CliFin)
+   GROUP BY cli.`IdCliente`, cli.`Codigo`, cli.`Nombre`, cli.`RFC`, cxc.`Moneda`
+   ORDER BY cli.`Codigo`, cxc.`Moneda`;
+END$$
+
+-- Movimientos de cuentas por cobrar (cobros, notas de crédito, otros movimientos) entre las fechas
+DROP PROCEDURE IF EXISTS `GetMovimientosCXC`$$
+CREATE PROCEDURE `GetMovimientosCXC`(
+  IN p_FechaIni DATE,
+  IN p_FechaFin DATE)
+BEGIN
+  SELECT m.`Fecha`, m.`FolioDocumento`, m.`Origen`, m.`Concepto`, cli.`Codigo` AS `CodigoCliente`, cli.`Nombre` AS `NombreCliente`,
+         IF(cxc.`Factura` <> '', cxc.`Factura`,
+            IFNULL((SELECT r.`FolioInterno` FROM `remisiones` r WHERE r.`IdFacCxC` = cxc.`IdFacCXC` LIMIT 1),
+                   IFNULL((SELECT f.`FolioInterno` FROM `facturas` f WHERE f.`IdFacCxC` = cxc.`IdFacCXC` LIMIT 1), ''))) AS `Documento`,
+         m.`Signo`, m.`Moneda`, m.`TipoCambio`, m.`TotalMoneda`, m.`MonedaDoc`, m.`TotalDoc`, m.`TotalPesos`,
+         IF(m.`Signo` > 0, m.`TotalDoc`, 0) AS `Cargo`,
+         IF(m.`Signo` < 0, m.`TotalDoc`, 0) AS `Abono`
+    FROM `movsfaccxc` m
+   INNER JOIN `faccxc` cxc ON cxc.`IdFacCXC` = m.`IdFacCXC`
+   INNER JOIN `clientes` cli ON cli.`IdCliente` = cxc.`IdCliente`
+   WHERE m.`Estado` <> 'C' AND m.`Fecha` BETWEEN p_FechaIni AND p_FechaFin
+   ORDER BY m.`Fecha`, m.`IdMovFacCXC`;
+END$$
+
+-- Diario de bancos: saldo anterior de cada cuenta (su saldo inicial más los movimientos antes de las fechas),
+-- sus ingresos (signo 1) y egresos (signo -1) entre las fechas y el saldo que deja cada uno
+DROP PROCEDURE IF EXISTS `GetDiarioBancos`$$
+CREATE PROCEDURE `GetDiarioBancos`(
+  IN p_FechaIni DATE,
+  IN p_FechaFin DATE,
+  IN p_CtaIni VARCHAR(255),
+  IN p_CtaFin VARCHAR(255))
+BEGIN
+  SELECT cta.`Codigo` AS `Cuenta`, cta.`Banco`, cta.`Moneda`, dia.`Fecha`, dia.`FolioInterno`, dia.`Origen`, dia.`Referencia`,
+         dia.`Concepto`, dia.`Beneficiario`,
+         IF(dia.`Importe` > 0, dia.`Importe`, 0) AS `Ingreso`,
+         IF(dia.`Importe` < 0, -dia.`Importe`, 0) AS `Egreso`,
+         SUM(dia.`Importe`) OVER (PARTITION BY dia.`IdCuentaBancaria` ORDER BY dia.`Orden`, dia.`Fecha`, dia.`Id`) AS `Saldo`
+    FROM (SELECT c.`IdCuentaBancaria`, p_FechaIni AS `Fecha`, '' AS `FolioInterno`, 'SALDO ANTERIOR' AS `Origen`, '' AS `Referencia`,
+                 '' AS `Concepto`, '' AS `Beneficiario`,
+                 c.`SaldoInicial` + IFNULL((SELECT SUM(b.`Signo` * b.`TotalCuentaBancaria`) FROM `bancos` b
+                                             WHERE b.`IdCuentaBancaria` = c.`IdCuentaBancaria` AND b.`Estado` <> 'C'
+                                               AND b.`Fecha` < p_FechaIni), 0) AS `Importe`,
+                 0 AS `Orden`, 0 AS `Id`
+            FROM `cuentasbancarias` c
+          UNION ALL
+          SELECT b.`IdCuentaBancaria`, b.`Fecha`, b.`FolioInterno`, b.`Origen`, b.`Referencia`,
+                 IF(b.`Concepto` = '', IFNULL(cli.`Nombre`, IFNULL(pro.`Nombre`, '')), b.`Concepto`), b.`Beneficiario`,
+                 b.`Signo` * b.`TotalCuentaBancaria`, 1, b.`IdBanco`
+            FROM `bancos` b
+            LEFT JOIN `clientes` cli ON cli.`IdCliente` = b.`IdCliente` AND b.`IdCliente` > 0
+            LEFT JOIN `proveedores` pro ON pro.`IdProveedor` = b.`IdProveedor` AND b.`IdProveedor` > 0
+           WHERE b.`Estado` <> 'C' AND b.`Fecha` BETWEEN p_FechaIni AND p_FechaFin) dia
+   INNER JOIN `cuentasbancarias` cta ON cta.`IdCuentaBancaria` = dia.`IdCuentaBancaria`
+   WHERE (IFNULL(p_CtaIni, '') = '' OR cta.`Codigo` >= p_CtaIni)
+     AND (IFNULL(p_CtaFin, '') = '' OR cta.`Codigo` <= p_CtaFin)
+   ORDER BY cta.`Codigo`, dia.`Orden`, dia.`Fecha`, dia.`Id`;
+END$$
+
 -- Renglones iniciales de la empresa
 
 -- La empresa que crea este guion: su número sustituye a la marca de empresa al instalar
@@ -6835,6 +7156,15 @@ VALUES (1, 'MOSTRADOR', 'PUBLICO EN GENERAL', 'PUBLICO EN GENERAL', 'XAXX0101010
         0, 0, '01', 'PUE', 'CONTADO', 0, 1)$$
 
 INSERT IGNORE INTO `almacenes` (`IdAlmacen`, `Codigo`, `Descripcion`, `IdUsuario`) VALUES (1, 'GENERAL', 'ALMACEN GENERAL', 1)$$
+
+-- Certificado de sello digital de prueba del RFC de la empresa (EKU9003173C9, número 30001000000500003416, vigente
+-- de 2020 a 2040): el .cer y la llave .key en PKCS#8 cifrada con la contraseña 12345678a. LlavePassword es esa
+-- contraseña cifrada con la clave del programa, que aquí es un marcador: queda vacía
+INSERT INTO `certificadosat` (`Certificado`, `LLave`, `LlavePassword`, `FechaTermino`)
+SELECT X'3082033930820221A00302010202143330303031303030303030353030303033343136300D06092A864886F70D01010B0500302A3116301406035504030C0D414320444520505255454241533110300E060355040A0C0750525545424153301E170D3230303130313030303030305A170D3430313233313233353935395A306F311E301C06035504030C1545534355454C41204B454D50455220555247415445311E301C060355040A0C1545534355454C41204B454D5045522055524741544531153013060355042D0C0C454B55393030333137334339311630140603550405130D5849514238393131313651453430820122300D06092A864886F70D01010105000382010F003082010A0282010100AA56809CCDD4B9C9AB4E138D4AB40C807943D6A74552172E91627477D85C2D8CD9F226BB3965A6198B7D55625F22EA64016F56DBAC4204B2E94FE77AA0F56C14A1EBA0E45CBEE00C708F07EFF57B24C1E2B112696D58CBA73D6F169D5AB52DEC99DDF3C363746E345B274D8FFF68DD50CD8ECC9FF2C2CC21CBDAD0AC75D52A730753C216FD7B2D92CFACA0F4BC8445EE6E4CCBC8A7EDE8EA3CEE8E06D0CDA5E8087356C7B0B50102D27C60F9E0E8DE847335742B8A6703E14B00D6175E9DB7AB6079C8FE6FF3C23A66C8AB4E8C81F152DBBC9C53E85963CF6CC031DE880ED49E10F7F3EF805D4C39D06ECF133777AB64D614A0F943ADFEB729C07737B9CFA9270203010001A3123010300E0603551D0F0101FF0404030206C0300D06092A864886F70D01010B05000382010100A254CECBBB08290832E57A3960B49FBA8EC2D1F33A625AF079B5AB600A4F2FF38F14878B5D99D764C056F6CB0999D57FDDA31CCB45D8085B95832A8CADB0E4B24A0079762635C9309F24FB2C3C5891E87AB2C802228573DB1B94031535E025CFC1A9318FA8D39BE1341F85226C5FD6E9A1491ECF5B6F6DA89A92C2F5E9E1DF5A9FF47CAA9E19C4FED97FF3F3962480A3B723CE9E6C697C4879AF149419377AFBA2C8D311D9E2EE2DF3B73E265053F44C151917FC2780E395B353492485FF8AF21634CB6DB1F503F455B73059898A1AFD6872D2A2895AB0D51D3F44B9A13DB1BA83054FFBD6F039D0A4FA82D6D122734548C15EA1BAA7857089161952E760D139',
+       X'308204EC301E060A2A864886F70D010C01033010040A73616C7072756562617302020800048204C86FD591886906D3DDAC8902E6CB8E23EFC3284BEB70CD56D896F08DDE78B652C6D652650F2896BA387BC821E0DECFAA4F9AC8326A2EE91125E2D8D8D555646999658DD40A98EA4FCB1E1EFDC488F0F00C46EF3DF155246FDD9BE2BFF53A1F0CBB7612F5801385BE723BE8D3E61AB6E45D47E48914C98A4590340C025FD3063584391D1A4CD48D2339EC21EA8EA90ECC5735C334C5C1CDEEC22280B478CD5F872BC0505B23121464A5799609B7FA2FA2100875B5298CCAC2EDC1BF39D8025B9F6E7864CBC220DB56D182A1A04BC14E6DBDF30F89B0F51A8EE6F203D0633AB4DBE70152D91D25406E86E1D4E5F0708E1C93D615C339C45E0E676AA5DF33632838AB01416E817A5557B4FE6E8B6956A2DBCB68940FFA337A0E19A1C626C221D6333C0ADA2D01420BDD24D728E97468E44483E8DE794B18D4BE61368489AEAC2BB20A588F4183C71B708E3AD39C5CCCA33F5A2D70611C5C159B9ACF649D24D42544ADE535C011D1FC0B39FDFF3BCF9F80C12883A1D8F8D5114F39EEF878D8FFF39538B0A444B7B06475BA7EB02D9C73032EB2CD8866CBF787577C2DB83293BA555BD0430046EB893C273DF2CECE9EE109B16A68A5E7FBB137825ED60EC8D8143397FD884829B9E0CD83A89D3853A0285B7A7ACABF9501513129064CC519C7BFFF27E63ACC66C943E978F6F28524380AA28C7CE38F60D63450EF25A8B2C3DC6EAEA8D6BC5C85D0C3382E895403D38EA319EADB451E0F2510BAFD267F37F22D61E34DFFC673C7393619849911D7BDE4B444D0A48F25D7F692A13D3AB944AEC8D0302007BF83370A4E78DD96BD00A0469F064BF1D6AA19BBA5CF6A8AA90DB5043383FA2CA4D59F690C7BA44945E2716F067024AF040C3D1AD0832A1E037897F7CB7DE7281DDF520BD031A0BE44FD14B2F7FAFA78A437D2DE18E96D6EC9E4ED3B9E3CF35736BE4ADFBDE22667768AACC7BD1432EDB3A86BBC9945E1208A2A09C5DC312A669699B1EBDE5B4CB6D2C2F2069217FA349103F4E386CF90AB0420EC763256A2C263F18CC3BDB4A5A75EB174FA4BEFFF8E6D69EDEC8C38BE03CC370B1DBE1EBFB532C52AF074B180384B8B64D262DE884DB686DB0179FB9E14E4A432D9DDB096DBE1746571C74518EAFA1E53AF64C34C65329A5861E9BBC5C4FFCF07293D0EE1BF58B1B216F328A54D97B0815A0EFCFF8A148058A8BC01DA95CCB9C48F6A13AE4E704AFF8C563C82AB3E30EEEDCC20BF467EFCAD198317BB4D1DA5CE9811059BE04D53F6FAA95EE22D8B5313CBCCC669B13D4CB43EBB0C0286EEF6070A948E48845912BCCC20926A4611E6CA7CDBE4B21119EB8F8C3190BB30192FDB95F47A4A79683265B74D98EFE0C28EF4B95D0CB05D47CE1C82275875AE76B70FC98CF911DC4810089AB5F11B475E9A137FBBDEA816BF953286CAE2C6D1C7ABC7624780CA25E8DAF4CB8F6573719566B28458554B549D9873357DDAC2C7ED5D3837BFF9FD2B55F9273C7789155AB8287C1BA88991BEA1C97162B4315BE93AF44C87FF6DA2128EA54ABDE6F198A204E4579CAA6EC32468F3A5F244FEC72AEB5CB9E04509492D4E4C3DBAD16884AAE26CEF87A884661B4252944C24508C2A5AC9FA523E0F3CDC4279250E2D3AC056AC954EADB47E97A3AB88E2753D65F4A2AD348D509766EAAA3BBCBEDB14BD26150FE92B7CDE72A3A153C4321FD7073EFA3CE7C69F5102446CE9E2C9A5C62E2280',
+       '', '2040-12-31'
+  FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM `certificadosat`)$$
 
 -- La venta de contado registra su ingreso en la cuenta CAJA
 INSERT IGNORE INTO `cuentasbancarias` (`IdCuentaBancaria`, `Codigo`, `Moneda`, `Banco`, `RFC`, `Cuenta`, `Clabe`, `SaldoInicial`, `SaldoFinal`, `EsCaja`, `IdUsuario`)

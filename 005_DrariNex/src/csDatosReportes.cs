@@ -149,6 +149,9 @@ public class csDatosReportes
     
     public static List<JALRATO.DatosReportes> lstTablasInventarios()
     {
+        // Cleared first, so the result holds only the inventory sources.
+        _listaDatos.Clear();
+
         // Inventory sources: the codes of inventoried articles, the kardex movements and the stock
         // levels.
         _listaDatos.Add(new JALRATO.DatosReportes
@@ -186,6 +189,9 @@ public class csDatosReportes
 
     public static List<JALRATO.DatosReportes> lstTablasCompras()
     {
+        // Cleared first, so the result holds only the purchase sources.
+        _listaDatos.Clear();
+
         // One row per order line. The order header totals repeat on every line of the same order,
         // under the aliases TotalGeneralMoneda and TotalGeneralPesos.
         _listaDatos.Add(new JALRATO.DatosReportes
@@ -280,6 +286,9 @@ public class csDatosReportes
 
     public static List<JALRATO.DatosReportes> lstTablasCxP()
     {
+        // Cleared first, so the result holds only the payables sources.
+        _listaDatos.Clear();
+
         // Lists only suppliers with Suspendido = 0.
         _listaDatos.Add(new JALRATO.DatosReportes
         {
@@ -321,6 +330,9 @@ public class csDatosReportes
 
     public static List<JALRATO.DatosReportes> lstTablasCxC()
     {
+        // Cleared first, so the result holds only the receivables sources.
+        _listaDatos.Clear();
+
         // Lists only clients with Suspendido = 0.
         _listaDatos.Add(new JALRATO.DatosReportes
         {
@@ -375,15 +387,19 @@ public class csDatosReportes
     }
 
     /// <summary>
-    /// Adds nothing and returns the shared list with whatever it currently holds.
+    /// Sales offer no sources: the shared list is returned empty.
     /// </summary>
     public static List<JALRATO.DatosReportes> lstTablasVentas()
     {
+        _listaDatos.Clear();
         return _listaDatos;
     }
 
     public static List<JALRATO.DatosReportes> lstTablasBancos()
     {
+        // Cleared first, so the result holds only the bank sources.
+        _listaDatos.Clear();
+
         // Lists every bank account, with no suspension filter.
         _listaDatos.Add(new JALRATO.DatosReportes
         {

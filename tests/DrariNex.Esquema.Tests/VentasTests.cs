@@ -133,8 +133,7 @@ namespace DrariNex.Esquema.Tests
 
         // Facturas → prVentas con TipoDoc "FAC": la factura nace generándose ("G") con la serie y el folio
         // del folio de facturas, y su cuenta por cobrar no se cobra hasta que se timbra
-        [Fact]
-        public void LaFacturaNaceGenerandoseYNoSeCobraSinTimbrar()
+        prVentas Factura()
         {
             DefineBase db = Entorno.NuevaBase();
             prVentas venta = new prVentas
@@ -147,6 +146,13 @@ namespace DrariNex.Esquema.Tests
                 LstArticulos = new BindingList<csArticulo> { Entorno.Partida(_idArticulo, 2m, 50m, 5m) }
             };
             Entorno.Graba(db, venta.GuardaDatos);
+            return venta;
+        }
+
+        [Fact]
+        public void LaFacturaNaceGenerandoseYNoSeCobraSinTimbrar()
+        {
+            prVentas venta = Factura();
 
             DataRow f = Entorno.Renglon(new csqlFacturas().LeeFacturaxID(venta.IdFactura));
             Assert.Equal("G", xBasic.AsignaCampo(f, "Estado"));
@@ -165,6 +171,27 @@ namespace DrariNex.Esquema.Tests
             Assert.Equal(116m, Convert.ToDecimal(xBasic.AsignaCampo(cxc, "SaldoMoneda")));
             Assert.Null(PorCobrar(venta.IdFacCxC));
             Assert.Equal(-2m, Entorno.Existencia(_idArticulo));
+        }
+
+        // Facturas regraba los datos de comercio exterior de sus partidas con prFactura.ActualizaComercioExt
+        // (movimiento 3, sin la factura): la partida sigue en su factura con los datos nuevos
+        [Fact]
+        public void ElComercioExteriorDeLaFacturaSeRegrabaEnSusPartidas()
+        {
+            prVentas venta = Factura();
+            DataRow p = Entorno.Renglon(new csqlPartFacturas().LeePartidasXId(venta.IdFactura));
+            csArticulo partida = Entorno.Partida(_idArticulo, 2m, 50m, 5m);
+            partida.IdDocumento = Convert.ToInt32(xBasic.AsignaCampo(p, "IdPartFactura"));
+            partida.FraccionArancelaria = "84713001";
+            partida.CantidadAduana = 2m;
+
+            DefineBase db = Entorno.NuevaBase();
+            Entorno.Graba(db, new prFactura { DBFactura = db, TipoMovimiento = 3, LstArticulos = new BindingList<csArticulo> { partida } }.ActualizaComercioExt);
+
+            DataRow q = Entorno.Renglon(new csqlPartFacturas().LeePartidasXId(venta.IdFactura));
+            Assert.Equal("84713001", xBasic.AsignaCampo(q, "FraccionArancelaria"));
+            Assert.Equal(2m, Convert.ToDecimal(xBasic.AsignaCampo(q, "CantidadAduana")));
+            Assert.Equal(116m, Convert.ToDecimal(xBasic.AsignaCampo(q, "TotalMoneda")));
         }
 
         // RemisionAFactura → prVentas con EsConversion: la factura toma los importes y partidas de la
