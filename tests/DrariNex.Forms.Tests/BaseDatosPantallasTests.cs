@@ -216,13 +216,13 @@ namespace DrariNex.Forms.Tests
         public void Cotizaciones_LaCanceladaQuedaConEstadoCSuMotivoYSusPartidas()
         {
             long idArticulo = Inserta("INSERT INTO articulos (Codigo, Descripcion, UnidadMedida, TasaIVA) VALUES (@c, 'ARTICULO COTIZADO', 'PIEZA', 16)", P("@c", _clave));
-            long id = Inserta("INSERT INTO cotizaciones (FolioInterno, Estado, Fecha, IdCliente, Moneda, TipoCambio, TotalMoneda) VALUES (@f, 'A', CURDATE(), 1, 'MXN', 1, 232)", P("@f", _clave));
+            long id = Inserta("INSERT INTO cotizaciones (FolioInterno, Estado, Fecha, FechaVencimiento, IdCliente, Moneda, TipoCambio, TotalMoneda) VALUES (@f, 'A', CURDATE(), CURDATE(), 1, 'MXN', 1, 232)", P("@f", _clave));
             for (int i = 0; i < 2; i++)
                 Inserta("INSERT INTO partcotizaciones (Idcotizacion, IdArticulo, Descripcion, UnidadMedida, Cantidad, PrecioUnitarioMoneda, ImporteMoneda, SubTotalMoneda, TasaIVA, IVAMoneda, TotalMoneda) " +
                         "VALUES (@c, @a, 'ARTICULO COTIZADO', 'PIEZA', 1, 100, 100, 100, 16, 16, 116)", P("@c", id), P("@a", idArticulo));
             EnSTA(() =>
             {
-                using (new Vigia())
+                using (Vigia vigia = new Vigia())
                 {
                     Cotizaciones cancela = Abre(new Cotizaciones
                     {
@@ -230,6 +230,7 @@ namespace DrariNex.Forms.Tests
                         TipoMovimiento = 2, Id = (int)id, BtnCancelarCaption = "Cancelar"
                     });
                     Clic(cancela, "rbtnCancelar");
+                    Assert.True(vigia.Mensajes.TrueForAll(m => !m.Contains("problema")), string.Join(" | ", vigia.Mensajes));
                 }
             });
             Assert.Equal("C", Escalar("SELECT Estado FROM cotizaciones WHERE IdCotizacion = @i", P("@i", id)));
@@ -322,9 +323,6 @@ namespace DrariNex.Forms.Tests
                 // A browser is shown again after the window it opened closes: it is a new step then.
                 _atendidas.Add(ventana);
                 ventana.FormClosed += (c, a) => _atendidas.Remove((Form)c);
-                // Activated as a window manager does when the window comes to the front (Xvfb has
-                // none): a browser shown again drops the choice it returned before.
-                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ventana, new object[] { EventArgs.Empty });
                 if (ventana is Autenticacion)
                 {
                     ventana.GetType().GetMethod("btnCancelar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ventana, new object[] { null, EventArgs.Empty });

@@ -261,6 +261,18 @@ namespace JALRATO
             TipoMov = 0;
             }
 
+        /// <summary>
+        /// Under Mono with no window manager a window shown again is not activated, so showing it
+        /// resets the result too.
+        /// </summary>
+        private void BrowserMySQLDevex_VisibleChanged(object sender, EventArgs e)
+            {
+            if (Visible)
+                {
+                TipoMov = 0;
+                }
+            }
+
         private void BrowserMySQLDevex_Shown(object sender, EventArgs e)
             {
             // StartPosition is set after the form is already shown, so the centred position has no
@@ -651,6 +663,7 @@ namespace JALRATO
             this.Ribbon = this.RibbonCtrl;
             this.Text = "BrowserMySQLDevex";
             this.Activated += new System.EventHandler(this.BrowserMySQLDevex_Activated);
+            this.VisibleChanged += new System.EventHandler(this.BrowserMySQLDevex_VisibleChanged);
             this.Load += new System.EventHandler(this.BrowserMySQLDevex_Load);
             this.Shown += new System.EventHandler(this.BrowserMySQLDevex_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.RibbonCtrl)).EndInit();
