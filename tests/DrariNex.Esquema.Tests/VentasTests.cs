@@ -131,8 +131,7 @@ namespace DrariNex.Esquema.Tests
             Assert.Equal("C", xBasic.AsignaCampo(Entorno.Renglon(new csqlBancos().LeeBancosxId(alta.IdBancos)), "Estado"));
         }
 
-        // Facturas → prVentas con TipoDoc "FAC": la factura nace generándose ("G") con la serie y el folio
-        // del folio de facturas, y su cuenta por cobrar no se cobra hasta que se timbra
+        // Como Facturas.GuardarDatos en un alta, para el cliente de mostrador
         prVentas Factura()
         {
             DefineBase db = Entorno.NuevaBase();
@@ -149,6 +148,8 @@ namespace DrariNex.Esquema.Tests
             return venta;
         }
 
+        // Facturas → prVentas con TipoDoc "FAC": la factura nace generándose ("G") con la serie y el folio
+        // del folio de facturas, y su cuenta por cobrar no se cobra hasta que se timbra
         [Fact]
         public void LaFacturaNaceGenerandoseYNoSeCobraSinTimbrar()
         {
