@@ -190,6 +190,8 @@ namespace DrariNex.Capturas
                     else
                         xBasic.AsignaParams("p_Extranjero", 0, "Input", pars);
                     xBasic.AsignaParams("p_Nombre", xBasic.AsignaCampo(row, "Nombre"), "Input", pars);
+                    xBasic.AsignaParams("p_NombreSAT", "", "Input", pars);
+                    xBasic.AsignaParams("p_RegimenFiscal", "", "Input", pars);
                     xBasic.AsignaParams("p_RFC", xBasic.AsignaCampo(row, "Rfc"), "Input", pars);
                     xBasic.AsignaParams("p_CURP", xBasic.AsignaCampo(row, "Curp"), "Input", pars);
                     xBasic.AsignaParams("p_IdFiscal", xBasic.AsignaCampo(row, "IdFiscal"), "Input", pars);
