@@ -235,6 +235,8 @@ namespace DevExpress.XtraGrid
         {
             DoubleBuffered = true;
             AllowUserToResizeRows = false;
+            // El renglón para agregar lo muestra la vista (ListaConRenglonNuevo), no la DataGridView.
+            AllowUserToAddRows = false;
             AutoGenerateColumns = false;
             BackgroundColor = SystemColors.Window;
             BorderStyle = BorderStyle.None;
@@ -248,18 +250,6 @@ namespace DevExpress.XtraGrid
 
         /// <summary>Dice si una columna de la DataGridView recibe el foco con Tab (OptionsColumn.TabStop).</summary>
         public Func<int, bool> ColumnaConTab;
-
-        /// <summary>Mono pasa la celda actual al renglón nuevo cuando el código agrega a una lista vacía (la lista ya tiene
-        /// el elemento y la DataGridView aún no): ese paso no es del usuario y no agrega a la lista un elemento en blanco.</summary>
-        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
-        {
-            IList lista = DataSource as IList;
-            if (lista != null && Rows.Count != lista.Count + 1)
-            {
-                return;
-            }
-            base.OnUserAddedRow(e);
-        }
 
         protected override bool ProcessDialogKey(Keys keyData)
         {

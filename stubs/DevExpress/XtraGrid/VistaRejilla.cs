@@ -160,6 +160,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int _sobreRenglon;
         private GridColumn _sobreColumna;
         private bool _validando;
+        private ListaConRenglonNuevo _conNuevo;
+        private int _agregado = InvalidRowHandle;
 
         public GridView()
         {
@@ -236,6 +238,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.RowValidated += Dgv_RowValidated;
             dgv.UserDeletingRow += Dgv_UserDeletingRow;
             dgv.UserDeletedRow += Dgv_UserDeletedRow;
+            dgv.KeyDown += Dgv_KeyDown;
             dgv.DataError += Dgv_DataError;
             dgv.CellFormatting += Dgv_CellFormatting;
             dgv.CellParsing += Dgv_CellParsing;
@@ -262,6 +265,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _dgv.RowValidated -= Dgv_RowValidated;
             _dgv.UserDeletingRow -= Dgv_UserDeletingRow;
             _dgv.UserDeletedRow -= Dgv_UserDeletedRow;
+            _dgv.KeyDown -= Dgv_KeyDown;
             _dgv.DataError -= Dgv_DataError;
             _dgv.CellFormatting -= Dgv_CellFormatting;
             _dgv.CellParsing -= Dgv_CellParsing;
@@ -339,11 +343,18 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _dgv.DataSource = null;
                 ArmaColumnas();
                 AplicaOpciones();
-                if (lista != null)
+                if (lista != null && ConRenglonNuevo)
+                {
+                    // El renglón para agregar es propio de la vista: su elemento entra a la lista hasta que el usuario le da un valor.
+                    _conNuevo = _conNuevo != null && _conNuevo.Lista == lista ? _conNuevo : new ListaConRenglonNuevo(lista);
+                    _dgv.DataSource = _conNuevo;
+                }
+                else if (lista != null)
                 {
                     _dgv.DataSource = lista;
                 }
                 _modificados.Clear();
+                _agregado = InvalidRowHandle;
                 _foco = foco;
                 MuestraFoco();
                 AplicaEditoresPorCelda();
@@ -506,6 +517,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             return true;
         }
 
+        /// <summary>La vista muestra al final el renglón para agregar (NewItemRowPosition) y su lista admite elementos nuevos.</summary>
+        private bool ConRenglonNuevo
+        {
+            get
+            {
+                IBindingList bl = Lista as IBindingList;
+                return VistaEditable && OptionsView.NewItemRowPosition != NewItemRowPosition.None && bl != null && bl.AllowNew;
+            }
+        }
+
         /// <summary>Pasa las opciones de la vista a la DataGridView.</summary>
         private void AplicaOpciones()
         {
@@ -513,8 +534,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 return;
             }
-            IBindingList bl = Lista as IBindingList;
-            _dgv.AllowUserToAddRows = VistaEditable && OptionsView.NewItemRowPosition != NewItemRowPosition.None && bl != null && bl.AllowNew;
+            if (!_enlazando && _dgv.DataSource != null && (_dgv.DataSource is ListaConRenglonNuevo) != ConRenglonNuevo)
+            {
+                Enlaza();
+                return;
+            }
             _dgv.AllowUserToDeleteRows = VistaEditable && OptionsBehavior.AllowDeleteRows && OptionsView.NewItemRowPosition != NewItemRowPosition.None;
             _dgv.ReadOnly = false;
             _dgv.MultiSelect = OptionsSelection.MultiSelect;
@@ -539,7 +563,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private bool EnRejilla(int rowHandle)
         {
-            return _dgv != null && rowHandle >= 0 && rowHandle < _dgv.Rows.Count && !_dgv.Rows[rowHandle].IsNewRow;
+            return _dgv != null && rowHandle >= 0 && rowHandle < _dgv.Rows.Count && rowHandle < RowCount;
         }
 
         /// <summary>Coloca la celda actual de la DataGridView en el renglón enfocado.</summary>
@@ -625,7 +649,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (_dgv != null && _dgv.CurrentCell != null && !_enlazando)
                 {
                     int r = _dgv.CurrentCell.RowIndex;
-                    if (r >= 0 && r < _dgv.Rows.Count && _dgv.Rows[r].IsNewRow)
+                    if (r >= RowCount)
                     {
                         return NewItemRowHandle;
                     }
@@ -697,7 +721,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             CierraSobrepuesto(true);
             int r = _dgv.CurrentCell.RowIndex;
-            int nuevo = _dgv.Rows[r].IsNewRow ? NewItemRowHandle : r;
+            int nuevo = r >= RowCount ? NewItemRowHandle : r;
             if (nuevo != _focoMostrado)
             {
                 int anterior = _focoMostrado;
@@ -777,9 +801,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             return true;
         }
 
+        /// <summary>Deshace los cambios del renglón enfocado; el que se agregó desde el renglón para agregar sale de la lista.</summary>
         public void CancelUpdateCurrentRow()
         {
             HideEditor();
+            int h = FocusedRowHandle;
+            if (h == _agregado)
+            {
+                int col = _dgv.CurrentCell.ColumnIndex;
+                _agregado = InvalidRowHandle;
+                _modificados.Remove(h);
+                SueltaCelda();
+                Lista.RemoveAt(h);
+                _dgv.CurrentCell = _dgv.Rows[h].Cells[col];
+                return;
+            }
             object r = GetRow(FocusedRowHandle);
             DataRowView drv = r as DataRowView;
             if (drv != null && drv.IsEdit)
@@ -838,6 +874,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!_modificados.Remove(h))
             {
                 return;
+            }
+            if (h == _agregado)
+            {
+                _agregado = InvalidRowHandle;
             }
             object r = GetRow(h);
             DataRowView drv = r as DataRowView;
@@ -995,12 +1035,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     continue;
                 }
-                for (int r = 0; r < _dgv.Rows.Count; r++)
+                for (int r = 0; r < _dgv.Rows.Count && r < RowCount; r++)
                 {
-                    if (_dgv.Rows[r].IsNewRow)
-                    {
-                        continue;
-                    }
                     RepositoryItem item = EditorDeCelda(r, c, false);
                     string tipo = EditorDe(item);
                     if (dc is DataGridViewButtonColumn && tipo != "button")
@@ -1027,7 +1063,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
             GridColumn c = _dgv.Columns[e.ColumnIndex].Tag as GridColumn;
-            int h = _dgv.Rows[e.RowIndex].IsNewRow ? NewItemRowHandle : e.RowIndex;
+            int h = e.RowIndex >= RowCount ? NewItemRowHandle : e.RowIndex;
             if (c == null || !ColumnaEditable(c) || !RaiseShowingEditor())
             {
                 e.Cancel = true;
@@ -1043,16 +1079,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (tipo == "lookup" || tipo == "combo" || tipo == "date")
             {
                 e.Cancel = true;
-                if (h < 0)
-                {
-                    _dgv.NotifyCurrentCellDirty(true);
-                    _dgv.EndEdit();
-                    h = e.RowIndex < RowCount ? e.RowIndex : -1;
-                    if (h < 0)
-                    {
-                        return;
-                    }
-                }
                 AbreSobrepuesto(h, c, item, tipo, e.RowIndex, e.ColumnIndex);
             }
         }
@@ -1064,13 +1090,36 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
             GridColumn c = _dgv.Columns[e.ColumnIndex].Tag as GridColumn;
-            if (c == null)
+            IDataGridViewEditingControl editor = _dgv.EditingControl as IDataGridViewEditingControl;
+            if (c == null || (editor != null && !editor.EditingControlValueChanged))
             {
+                // Mono avisa al terminar la edición aunque el usuario no haya cambiado el texto: eso no es un cambio.
                 return;
             }
-            MarcaModificado(e.RowIndex);
-            RaiseCellValueChanged(new CellValueChangedEventArgs(e.RowIndex, c, GetRowCellValue(e.RowIndex, c)));
+            int h = e.RowIndex < RowCount ? e.RowIndex : AgregaNuevo();
+            MarcaModificado(h);
+            RaiseCellValueChanged(new CellValueChangedEventArgs(h, c, GetRowCellValue(h, c)));
             GridControl?.RepintaPie();
+        }
+
+        /// <summary>El renglón para agregar recibió su primer valor: su elemento entra a la lista y el renglón enfocado es ya el suyo.</summary>
+        private int AgregaNuevo()
+        {
+            int h = _conNuevo.Agrega();
+            _agregado = h;
+            _foco = h;
+            _focoMostrado = h;
+            RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(NewItemRowHandle, h));
+            return h;
+        }
+
+        private void Dgv_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape && !IsEditing && FocusedRowHandle == _agregado)
+            {
+                CancelUpdateCurrentRow();
+                e.Handled = true;
+            }
         }
 
         private void Dgv_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -1105,6 +1154,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Dgv_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
             e.Row.Tag = e.Row.DataBoundItem;
+            e.Cancel = e.Row.Index >= RowCount;
         }
 
         private void Dgv_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
@@ -1262,6 +1312,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             try
             {
+                if (_sobreRenglon == NewItemRowHandle)
+                {
+                    _sobreRenglon = AgregaNuevo();
+                }
                 SetRowCellValue(_sobreRenglon, _sobreColumna, nuevo);
                 MarcaModificado(_sobreRenglon);
             }
@@ -1331,6 +1385,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 return;
             }
+            if (e.RowIndex >= RowCount)
+            {
+                // El renglón para agregar se muestra vacío.
+                e.Value = string.Empty;
+                e.FormattingApplied = true;
+                return;
+            }
             RepositoryItem item = (CustomRowCellEdit != null && e.RowIndex < RowCount) ? EditorDeCelda(e.RowIndex, c, false) : c.EditorEfectivo;
             if (item != null)
             {
@@ -1383,6 +1444,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
+            if (e.ColumnIndex == -1 && e.RowIndex >= RowCount)
+            {
+                // El encabezado del renglón para agregar lleva un asterisco.
+                e.Paint(e.CellBounds, DataGridViewPaintParts.All);
+                TextRenderer.DrawText(e.Graphics, "*", e.CellStyle.Font, e.CellBounds, e.CellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                e.Handled = true;
+                return;
+            }
             if (e.RowIndex != -1 || e.ColumnIndex < 0 || CustomDrawColumnHeader == null)
             {
                 return;
@@ -1430,7 +1499,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (_dgv != null && _dgv.SelectedRows.Count > 0)
             {
-                return _dgv.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Index).OrderBy(i => i).ToArray();
+                return _dgv.SelectedRows.Cast<DataGridViewRow>().Where(r => r.Index < RowCount).Select(r => r.Index).OrderBy(i => i).ToArray();
             }
             if (_dgv != null && _dgv.SelectedCells.Count > 0)
             {
@@ -1499,8 +1568,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridView.HitTestInfo ht = _dgv.HitTest(p.X, p.Y);
             if (ht.RowIndex >= 0)
             {
-                bool nuevo = ht.RowIndex < _dgv.Rows.Count && _dgv.Rows[ht.RowIndex].IsNewRow;
-                info.RowHandle = nuevo ? NewItemRowHandle : ht.RowIndex;
+                info.RowHandle = ht.RowIndex >= RowCount ? NewItemRowHandle : ht.RowIndex;
                 info.InRow = ht.Type == DataGridViewHitTestType.Cell || ht.Type == DataGridViewHitTestType.RowHeader;
                 info.InRowCell = ht.Type == DataGridViewHitTestType.Cell;
             }
@@ -1700,6 +1768,119 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             MasterRowExpanded?.Invoke(this, e);
         }
+    }
+
+    /// <summary>Lo que muestra la DataGridView de una vista con renglón para agregar: los elementos de la lista y al final
+    /// uno nuevo que aún no está en ella; pasa a la lista con Agrega, cuando el usuario le da su primer valor.</summary>
+    internal class ListaConRenglonNuevo : IBindingList, ITypedList
+    {
+        private readonly IList _lista;
+        private object _nuevo;
+        private DataView _vistaNuevos;
+        private bool _agregando;
+
+        public ListaConRenglonNuevo(IList lista)
+        {
+            _lista = lista;
+            Enlazable.ListChanged += Lista_ListChanged;
+        }
+
+        /// <summary>Pasa los avisos de la lista. Al agregar el elemento del renglón para agregar, ese renglón queda donde estaba
+        /// y lo nuevo es el que le sigue (así la DataGridView no mueve su celda actual).</summary>
+        private void Lista_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (_agregando && e.ListChangedType == ListChangedType.ItemAdded)
+            {
+                e = new ListChangedEventArgs(ListChangedType.ItemAdded, _lista.Count);
+            }
+            ListChanged?.Invoke(this, e);
+        }
+
+        public IList Lista { get { return _lista; } }
+
+        private IBindingList Enlazable { get { return (IBindingList)_lista; } }
+
+        /// <summary>Elemento del renglón para agregar: un renglón de la tabla aún sin agregar, o un objeto del tipo de la lista.</summary>
+        private object Nuevo
+        {
+            get
+            {
+                DataView dv = _lista as DataView;
+                if (_nuevo == null && dv != null)
+                {
+                    _vistaNuevos = _vistaNuevos ?? new DataView(dv.Table);
+                    _nuevo = _vistaNuevos.AddNew();
+                }
+                return _nuevo ?? (_nuevo = Activator.CreateInstance(ListBindingHelper.GetListItemType(_lista)));
+            }
+        }
+
+        /// <summary>Pasa a la lista el elemento del renglón para agregar (otro toma su lugar); devuelve su índice en la lista.</summary>
+        public int Agrega()
+        {
+            object elemento = Nuevo;
+            DataRowView drv = elemento as DataRowView;
+            _nuevo = null;
+            _agregando = true;
+            try
+            {
+                if (drv != null)
+                {
+                    drv.EndEdit();
+                }
+                else
+                {
+                    _lista.Add(elemento);
+                }
+            }
+            finally
+            {
+                _agregando = false;
+            }
+            for (int i = _lista.Count - 1; i >= 0; i--)
+            {
+                if (_lista[i] == elemento || (drv != null && ((DataRowView)_lista[i]).Row == drv.Row))
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        public object this[int index] { get { return index < _lista.Count ? _lista[index] : Nuevo; } set { _lista[index] = value; } }
+        public int Count { get { return _lista.Count + 1; } }
+        public bool IsReadOnly { get { return _lista.IsReadOnly; } }
+        public bool IsFixedSize { get { return false; } }
+        public object SyncRoot { get { return _lista.SyncRoot; } }
+        public bool IsSynchronized { get { return false; } }
+        public int Add(object value) { return _lista.Add(value); }
+        public void Clear() { _lista.Clear(); }
+        public bool Contains(object value) { return IndexOf(value) >= 0; }
+        public int IndexOf(object value) { return value != null && value == _nuevo ? _lista.Count : _lista.IndexOf(value); }
+        public void Insert(int index, object value) { _lista.Insert(index, value); }
+        public void Remove(object value) { _lista.Remove(value); }
+        public void RemoveAt(int index) { if (index < _lista.Count) _lista.RemoveAt(index); }
+        public void CopyTo(Array array, int index) { foreach (object o in this) array.SetValue(o, index++); }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
+
+        public event ListChangedEventHandler ListChanged;
+        public bool AllowNew { get { return false; } }
+        public bool AllowEdit { get { return Enlazable.AllowEdit; } }
+        public bool AllowRemove { get { return Enlazable.AllowRemove; } }
+        public bool SupportsChangeNotification { get { return true; } }
+        public bool SupportsSearching { get { return Enlazable.SupportsSearching; } }
+        public bool SupportsSorting { get { return Enlazable.SupportsSorting; } }
+        public bool IsSorted { get { return Enlazable.IsSorted; } }
+        public PropertyDescriptor SortProperty { get { return Enlazable.SortProperty; } }
+        public ListSortDirection SortDirection { get { return Enlazable.SortDirection; } }
+        public object AddNew() { throw new NotSupportedException(); }
+        public void AddIndex(PropertyDescriptor property) { Enlazable.AddIndex(property); }
+        public void ApplySort(PropertyDescriptor property, ListSortDirection direction) { Enlazable.ApplySort(property, direction); }
+        public int Find(PropertyDescriptor property, object key) { return Enlazable.Find(property, key); }
+        public void RemoveIndex(PropertyDescriptor property) { Enlazable.RemoveIndex(property); }
+        public void RemoveSort() { Enlazable.RemoveSort(); }
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) { return ListBindingHelper.GetListItemProperties(_lista, listAccessors); }
+        public string GetListName(PropertyDescriptor[] listAccessors) { return ListBindingHelper.GetListName(_lista, listAccessors); }
     }
 
     /// <summary>Celda de texto que acepta números con separadores de miles, símbolo de moneda o vacíos.</summary>
