@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
 using DrariNex.Capturas;
 using DrariNex.Consultas;
 using Xunit;
@@ -7,8 +9,8 @@ using static DrariNex.Forms.Tests.Pantalla;
 namespace DrariNex.Forms.Tests
 {
     // What the screens expect of the DevExpress replacement: the editors' Validating handlers run
-    // on save, a bound list filled by code shows (and saves) exactly its items, and a query grid
-    // fills its columns without an error.
+    // on save, a bound list filled by code or by hand shows (and saves) exactly its items, and a
+    // query grid fills its columns without an error.
     public class ReemplazoDevExpressTests
     {
         readonly string _clave = "RDX" + DateTime.Now.Ticks.ToString().Substring(10);
@@ -90,6 +92,60 @@ namespace DrariNex.Forms.Tests
                     Assert.Equal("1,2", Escalar("SELECT GROUP_CONCAT(FORMAT(Cantidad, 0) ORDER BY Cantidad) FROM partcompras WHERE IdCompra = @c", P("@c", idCompra)));
                 }
             });
+        }
+
+        // As the user does in a grid: clicks the field's cell in the row and types the value; a
+        // lookup cell opens its editor over the cell, where the value is chosen.
+        static void Captura(DataGridView rejilla, int fila, string campo, object valor)
+        {
+            rejilla.CurrentCell = rejilla.Rows[fila].Cells[rejilla.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == campo).Index];
+            rejilla.BeginEdit(true);
+            DevExpress.XtraEditors.BaseEdit lista = rejilla.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().FirstOrDefault();
+            if (lista != null)
+                lista.EditValue = valor;
+            else if (valor != null)
+                rejilla.EditingControl.Text = valor.ToString();
+            Application.DoEvents();
+        }
+
+        // Two lines entered by hand in the new-item row of a delivery note (article from the
+        // lookup, quantity and price typed) are the two lines saved; the new-item row, touched and
+        // left empty, adds none.
+        [Fact]
+        public void Remisiones_PartidasCapturadasAManoSeGuardan()
+        {
+            long[] articulos = new long[2];
+            for (int i = 0; i < 2; i++)
+                articulos[i] = Inserta("INSERT INTO articulos (Codigo, Descripcion, TasaIVA, PrecioBase, UnidadMedida, AfectaInventarios) VALUES (@c, 'ARTICULO DE PRUEBA', 16, 10, 'PZA', 0)", P("@c", _clave + i));
+            EnSTA(() =>
+            {
+                using (Vigia vigia = new Vigia())
+                {
+                    Remisiones alta = Abre(new Remisiones()
+                    {
+                        Text = "Alta de remisiones",
+                        Permiso = new csPermiso() { Titulo = "Administración de remisiones" }.GetPermiso("85"),
+                        Folio = new csFolio().obtenFolio("REMISIONES"),
+                        TipoMovimiento = 1,
+                        BtnCancelarCaption = "Limpiar"
+                    });
+                    Valor(alta, "luCliente", 1);
+                    DataGridView rejilla = ((Control)Campo(alta, "gPartidas")).Controls.OfType<DataGridView>().First();
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Captura(rejilla, i, "IdArticulo", (int)articulos[i]);
+                        Captura(rejilla, i, "Cantidad", i + 2);
+                        Captura(rejilla, i, "PrecioUnitario", 15);
+                    }
+                    Captura(rejilla, 2, "Cantidad", null);
+                    Captura(rejilla, 0, "Cantidad", null);
+                    Clic(alta, "rbtnAceptar");
+                    alta.Close();
+                    Assert.Empty(vigia.Mensajes);
+                }
+            });
+            object idRemision = Escalar("SELECT IdRemision FROM partremisiones WHERE IdArticulo = @a", P("@a", articulos[0]));
+            Assert.Equal("2x15,3x15", Escalar("SELECT GROUP_CONCAT(CONCAT(FORMAT(Cantidad, 0), 'x', FORMAT(PrecioUnitarioMoneda, 0)) ORDER BY IdPartRemision) FROM partremisiones WHERE IdRemision = @r", P("@r", idRemision)));
         }
 
         // The query binds a table, fills the columns and fits their widths without an error.

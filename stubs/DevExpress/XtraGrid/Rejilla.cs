@@ -253,6 +253,13 @@ namespace DevExpress.XtraGrid
 
         protected override bool ProcessDialogKey(Keys keyData)
         {
+            if (keyData == Keys.Escape && IsCurrentCellInEditMode)
+            {
+                // Mono cancela la edición y deja la rejilla sin el foco; como en Windows, la rejilla lo conserva.
+                CancelEdit();
+                Focus();
+                return true;
+            }
             if ((keyData & Keys.KeyCode) == Keys.Tab && (keyData & (Keys.Control | Keys.Alt)) == 0 && CurrentCell != null && ColumnaConTab != null)
             {
                 bool atras = (keyData & Keys.Shift) == Keys.Shift;

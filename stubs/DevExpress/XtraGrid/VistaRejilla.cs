@@ -814,6 +814,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 SueltaCelda();
                 Lista.RemoveAt(h);
                 _dgv.CurrentCell = _dgv.Rows[h].Cells[col];
+                GridControl?.RepintaPie();
                 return;
             }
             object r = GetRow(FocusedRowHandle);
@@ -1254,6 +1255,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void AbreSobrepuesto(int h, GridColumn c, RepositoryItem item, string tipo, int fila, int columna)
         {
             CierraSobrepuesto(false);
+            // Como en Windows, el editor se abre con la rejilla enfocada (Mono no le da el foco al hacer clic): si el control que
+            // lo tenía no lo suelta (su Validating lo cancela) no se abre, y lo que su validación mueve ya no cierra el editor.
+            _dgv.Focus();
+            if (!_dgv.ContainsFocus)
+            {
+                return;
+            }
             Rectangle r = _dgv.GetCellDisplayRectangle(columna, fila, false);
             if (r.Width <= 0 || r.Height <= 0)
             {
