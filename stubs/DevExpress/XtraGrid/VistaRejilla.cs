@@ -345,7 +345,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 AplicaOpciones();
                 if (lista != null && ConRenglonNuevo)
                 {
-                    // El renglón para agregar es propio de la vista: su elemento entra a la lista hasta que el usuario le da un valor.
+                    // El renglón para agregar es propio de la vista: su elemento entra a la lista solo cuando el usuario le da un valor.
                     _conNuevo = _conNuevo != null && _conNuevo.Lista == lista ? _conNuevo : new ListaConRenglonNuevo(lista);
                     _dgv.DataSource = _conNuevo;
                 }
@@ -806,7 +806,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             HideEditor();
             int h = FocusedRowHandle;
-            if (h == _agregado)
+            if (h >= 0 && h == _agregado && _dgv?.CurrentCell != null)
             {
                 int col = _dgv.CurrentCell.ColumnIndex;
                 _agregado = InvalidRowHandle;
@@ -1116,7 +1116,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Dgv_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Escape && !IsEditing && FocusedRowHandle == _agregado)
+            if (e.KeyCode == Keys.Escape && !IsEditing && _agregado >= 0 && FocusedRowHandle == _agregado)
             {
                 CancelUpdateCurrentRow();
                 e.Handled = true;
@@ -1779,12 +1779,11 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     /// <summary>Lo que muestra la DataGridView de una vista con renglón para agregar: los elementos de la lista y al final
-    /// uno nuevo que aún no está en ella; pasa a la lista con Agrega, cuando el usuario le da su primer valor.</summary>
+    /// el renglón para agregar, cuyos valores se guardan aparte; con Agrega pasan a un elemento nuevo de la lista.</summary>
     internal class ListaConRenglonNuevo : IBindingList, ITypedList
     {
         private readonly IList _lista;
-        private object _nuevo;
-        private DataView _vistaNuevos;
+        private Dictionary<string, object> _nuevo;
         private bool _agregando;
 
         public ListaConRenglonNuevo(IList lista)
@@ -1808,33 +1807,34 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private IBindingList Enlazable { get { return (IBindingList)_lista; } }
 
-        /// <summary>Elemento del renglón para agregar: un renglón de la tabla aún sin agregar, o un objeto del tipo de la lista.</summary>
-        private object Nuevo
-        {
-            get
-            {
-                DataView dv = _lista as DataView;
-                if (_nuevo == null && dv != null)
-                {
-                    _vistaNuevos = _vistaNuevos ?? new DataView(dv.Table);
-                    _nuevo = _vistaNuevos.AddNew();
-                }
-                return _nuevo ?? (_nuevo = Activator.CreateInstance(ListBindingHelper.GetListItemType(_lista)));
-            }
-        }
+        /// <summary>Valores del renglón para agregar: no es un elemento de la lista, así que nadie lo confirma en ella.</summary>
+        private Dictionary<string, object> Nuevo { get { return _nuevo ?? (_nuevo = new Dictionary<string, object>()); } }
 
-        /// <summary>Pasa a la lista el elemento del renglón para agregar (otro toma su lugar); devuelve su índice en la lista.</summary>
+        /// <summary>Crea el elemento del renglón para agregar con sus valores y lo pasa a la lista; devuelve su índice en ella.</summary>
         public int Agrega()
         {
-            object elemento = Nuevo;
-            DataRowView drv = elemento as DataRowView;
+            DataView dv = _lista as DataView;
+            DataRow renglon = dv != null ? dv.Table.NewRow() : null;
+            object elemento = renglon ?? Activator.CreateInstance(ListBindingHelper.GetListItemType(_lista));
+            PropertyDescriptorCollection campos = ListBindingHelper.GetListItemProperties(_lista);
+            foreach (KeyValuePair<string, object> v in Nuevo)
+            {
+                if (renglon != null)
+                {
+                    renglon[v.Key] = v.Value ?? DBNull.Value;
+                }
+                else
+                {
+                    campos[v.Key].SetValue(elemento, v.Value);
+                }
+            }
             _nuevo = null;
             _agregando = true;
             try
             {
-                if (drv != null)
+                if (renglon != null)
                 {
-                    drv.EndEdit();
+                    dv.Table.Rows.Add(renglon);
                 }
                 else
                 {
@@ -1847,7 +1847,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             for (int i = _lista.Count - 1; i >= 0; i--)
             {
-                if (_lista[i] == elemento || (drv != null && ((DataRowView)_lista[i]).Row == drv.Row))
+                if (_lista[i] == elemento || (renglon != null && ((DataRowView)_lista[i]).Row == renglon))
                 {
                     return i;
                 }
@@ -1887,8 +1887,53 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int Find(PropertyDescriptor property, object key) { return Enlazable.Find(property, key); }
         public void RemoveIndex(PropertyDescriptor property) { Enlazable.RemoveIndex(property); }
         public void RemoveSort() { Enlazable.RemoveSort(); }
-        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) { return ListBindingHelper.GetListItemProperties(_lista, listAccessors); }
         public string GetListName(PropertyDescriptor[] listAccessors) { return ListBindingHelper.GetListName(_lista, listAccessors); }
+
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            PropertyDescriptorCollection campos = ListBindingHelper.GetListItemProperties(_lista, listAccessors);
+            return new PropertyDescriptorCollection(campos.Cast<PropertyDescriptor>().Select(c => new Campo(c, this)).ToArray());
+        }
+
+        /// <summary>Campo de los elementos de la lista que en el renglón para agregar lee y escribe sus valores aparte.</summary>
+        private class Campo : PropertyDescriptor
+        {
+            private readonly PropertyDescriptor _campo;
+            private readonly ListaConRenglonNuevo _dueno;
+
+            public Campo(PropertyDescriptor campo, ListaConRenglonNuevo dueno) : base(campo)
+            {
+                _campo = campo;
+                _dueno = dueno;
+            }
+
+            public override Type ComponentType { get { return _campo.ComponentType; } }
+            public override bool IsReadOnly { get { return _campo.IsReadOnly; } }
+            public override Type PropertyType { get { return _campo.PropertyType; } }
+            public override bool CanResetValue(object component) { return false; }
+            public override void ResetValue(object component) { }
+            public override bool ShouldSerializeValue(object component) { return false; }
+
+            public override object GetValue(object component)
+            {
+                object valor;
+                if (component == null || component != _dueno._nuevo)
+                {
+                    return _campo.GetValue(component);
+                }
+                return _dueno._nuevo.TryGetValue(Name, out valor) ? valor : null;
+            }
+
+            public override void SetValue(object component, object value)
+            {
+                if (component == null || component != _dueno._nuevo)
+                {
+                    _campo.SetValue(component, value);
+                    return;
+                }
+                _dueno._nuevo[Name] = value;
+            }
+        }
     }
 
     /// <summary>Celda de texto que acepta números con separadores de miles, símbolo de moneda o vacíos.</summary>
