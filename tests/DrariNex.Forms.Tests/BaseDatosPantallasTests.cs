@@ -267,7 +267,7 @@ namespace DrariNex.Forms.Tests
         {
             // Under xunit the balance check's SOAP client would drop this config's connection
             // strings: the preparation RemisionAFacturaInmobiliariaTests makes for that is made first.
-            typeof(RemisionAFacturaInmobiliariaTests).GetMethod("ConservaConfiguracion", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            ConservaConfiguracion();
             SettingsBase settings = (SettingsBase)typeof(csGlobal).Assembly.GetType("DrariNex.Properties.Settings", true)
                 .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             settings["Drarinex_WSZalneren_ServiciosZalneren"] = "http://127.0.0.1:18195/ServiciosZalneren.asmx";

@@ -34,25 +34,6 @@ namespace DrariNex.Forms.Tests
             _saldos.Dispose();
         }
 
-        // Under xunit the first SOAP call (the balance check) lets Mono's System.Web put in its own
-        // configuration system, which loses this config's "dbConnection" for the tests after it.
-        // That change is made ahead of time and the original configuration system put back.
-        static void ConservaConfiguracion()
-        {
-            const BindingFlags estatico = BindingFlags.NonPublic | BindingFlags.Static;
-            Type web = Type.GetType("System.Web.Configuration.WebConfigurationManager, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
-            MethodInfo init = web == null ? null : web.GetMethod("Init", estatico, null, Type.EmptyTypes, null);
-            PropertyInfo actual = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", estatico);
-            MethodInfo cambiaManager = typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", estatico);
-            MethodInfo cambiaSettings = typeof(ConfigurationSettings).GetMethod("ChangeConfigurationSystem", estatico);
-            if (init == null || actual == null || cambiaManager == null || cambiaSettings == null) return;
-            object original = actual.GetValue(null);
-            init.Invoke(null, null);
-            cambiaManager.Invoke(null, new[] { original });
-            object anterior = web.GetField("oldConfig", estatico).GetValue(null);
-            if (anterior != null) cambiaSettings.Invoke(null, new[] { anterior });
-        }
-
         static RemisionAFacturaInmobiliaria ComoPrincipal()
         {
             csGlobal.actividadEmpresa = 1;

@@ -23,7 +23,7 @@ namespace DrariNex.Forms.Tests
         public UnionesTests()
         {
             Inicia();
-            typeof(RemisionAFacturaInmobiliariaTests).GetMethod("ConservaConfiguracion", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            ConservaConfiguracion();
             SettingsBase settings = (SettingsBase)typeof(csGlobal).Assembly.GetType("DrariNex.Properties.Settings", true)
                 .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             settings["Drarinex_WSZalneren_ServiciosZalneren"] = "http://127.0.0.1:18195/ServiciosZalneren.asmx";
