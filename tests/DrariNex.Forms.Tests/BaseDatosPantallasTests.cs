@@ -148,6 +148,9 @@ namespace DrariNex.Forms.Tests
         public void Formatos_SeDisenaSeAsignaAlFolioYLaSalidaDeLaRemisionSeImprimeEnPDF()
         {
             prVentas venta = Remision(false);
+            // A second line in the same document: the format prints both.
+            long idOtro = Inserta("INSERT INTO articulos (Codigo, Descripcion, UnidadMedida, TasaIVA) VALUES (@c, 'OTRO', 'PIEZA', 16)", P("@c", _clave + "B"));
+            Inserta("INSERT INTO partinventarios (IdInventario, IdArticulo, Signo, Cantidad) VALUES (@i, @a, -1, 3)", P("@i", venta.IdInventarios), P("@a", idOtro));
             int idFolio = xBasic.buscaIdFolio("SALIDAS INVENTARIOS");
             EnSTA(() =>
             {
@@ -182,6 +185,7 @@ namespace DrariNex.Forms.Tests
 
             string pdf = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(Path.Combine(_ruta, "salida.pdf")));
             Assert.Contains(_clave + "R", pdf);
+            Assert.Contains(_clave + "B", pdf);
             Assert.Contains("PUBLICO EN GENERAL", pdf);
         }
 

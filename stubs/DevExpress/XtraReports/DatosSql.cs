@@ -325,11 +325,11 @@ namespace DevExpress.DataAccess.Sql
                     dp.Value = ValorDe(p.Value, lector) ?? DBNull.Value;
                     cmd.Parameters.Add(dp);
                 }
+                // Sin llave primaria: cada renglón de la consulta queda, aunque repita la llave del documento.
                 DataTable t = new DataTable(q.Name);
-                using (DbDataReader r = cmd.ExecuteReader())
-                {
-                    t.Load(r);
-                }
+                DbDataAdapter a = DbProviderFactories.GetFactory(cn).CreateDataAdapter();
+                a.SelectCommand = cmd;
+                a.Fill(t);
                 return t;
             }
         }
