@@ -337,6 +337,24 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>Verdadero mientras se procesa la tecla (WM_KEYDOWN) que puede abrir la edición de la celda.</summary>
+        public bool PorTecla;
+
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            // El carácter (WM_CHAR) de la tecla que abrió un editor sobrepuesto llega aún a la rejilla: va a la caja del
+            // editor (ReflectMessage lo entrega en Mono al WndProc de la caja).
+            DevExpress.XtraEditors.TextEdit sobrepuesto = Controls["sobrepuesto"] as DevExpress.XtraEditors.TextEdit;
+            if (m.Msg == 0x102 && sobrepuesto != null)
+            {
+                return ReflectMessage(sobrepuesto.MaskBox.Handle, ref m);
+            }
+            PorTecla = m.Msg == 0x100;
+            bool procesada = base.ProcessKeyEventArgs(ref m);
+            PorTecla = false;
+            return procesada;
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (TeclaPrevia != null && TeclaPrevia(keyData))

@@ -1251,7 +1251,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         #region Editor sobrepuesto (listas, fechas)
 
-        /// <summary>Muestra sobre la celda el editor del repositorio (lista, búsqueda, fecha); al elegir se escribe el valor.</summary>
+        /// <summary>Muestra sobre la celda el editor del repositorio (lista, búsqueda, fecha); al elegir se escribe el valor.
+        /// Abierto por una tecla no despliega su lista: la tecla va al editor, que la despliega si la usa para buscar.</summary>
         private void AbreSobrepuesto(int h, GridColumn c, RepositoryItem item, string tipo, int fila, int columna)
         {
             CierraSobrepuesto(false);
@@ -1298,7 +1299,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             _dgv.Controls.Add(editor);
             editor.Focus();
             PopupBaseEdit popup = editor as PopupBaseEdit;
-            if (popup != null)
+            if (popup != null && !_dgv.PorTecla)
             {
                 popup.ShowPopup();
             }
