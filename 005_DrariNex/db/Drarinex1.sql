@@ -157,6 +157,7 @@ CREATE TABLE IF NOT EXISTS `articulos` (
 
 CREATE TABLE IF NOT EXISTS `autotransportes` (
   `IdAutotransporte` INT NOT NULL AUTO_INCREMENT,
+  `Codigo` VARCHAR(255) NOT NULL DEFAULT '',
   `PermisoSCT` VARCHAR(255) NOT NULL DEFAULT '',
   `NumPermisoSCT` VARCHAR(255) NOT NULL DEFAULT '',
   `ConfigTransporte` VARCHAR(255) NOT NULL DEFAULT '',
@@ -2804,6 +2805,7 @@ END$$
 DROP PROCEDURE IF EXISTS `ActualizaAutotransportes`$$
 CREATE PROCEDURE `ActualizaAutotransportes`(
   IN p_TipoMov INT,
+  IN p_Codigo VARCHAR(255),
   IN p_Descripcion TEXT,
   IN p_PermisoSCT VARCHAR(255),
   IN p_NumPermisoSCT VARCHAR(255),
@@ -2824,14 +2826,15 @@ CREATE PROCEDURE `ActualizaAutotransportes`(
 BEGIN
   DECLARE v_Id INT DEFAULT 0;
   IF p_TipoMov = 1 THEN
-    INSERT INTO `autotransportes` (`Descripcion`, `PermisoSCT`, `NumPermisoSCT`, `ConfigTransporte`, `Placas`, `AnioVehiculo`, `PesoBrutoVehicular`, `AseguradoraRespCivil`, `PolizaRespCivil`, `AseguradoraMedAmbiente`, `PolizaRespMedAmbiente`, `AseguradoraCarga`, `PolizaRespCarga`, `PrimaSeguroCarga`)
-    VALUES (IFNULL(p_Descripcion, ''), IFNULL(p_PermisoSCT, ''), IFNULL(p_NumPermisoSCT, ''), IFNULL(p_ConfigTransporte, ''), IFNULL(p_Placas, ''), IFNULL(p_AnioVehiculo, ''), IFNULL(p_PesoBrutoVehicular, 0), IFNULL(p_AseguradoraRespCivil, ''), IFNULL(p_PolizaRespCivil, ''), IFNULL(p_AseguradoraMedAmbiente, ''), IFNULL(p_PolizaRespMedAmbiente, ''), IFNULL(p_AseguradoraCarga, ''), IFNULL(p_PolizaRespCarga, ''), IFNULL(p_PrimaSeguroCarga, 0));
+    INSERT INTO `autotransportes` (`Codigo`, `Descripcion`, `PermisoSCT`, `NumPermisoSCT`, `ConfigTransporte`, `Placas`, `AnioVehiculo`, `PesoBrutoVehicular`, `AseguradoraRespCivil`, `PolizaRespCivil`, `AseguradoraMedAmbiente`, `PolizaRespMedAmbiente`, `AseguradoraCarga`, `PolizaRespCarga`, `PrimaSeguroCarga`)
+    VALUES (IFNULL(p_Codigo, ''), IFNULL(p_Descripcion, ''), IFNULL(p_PermisoSCT, ''), IFNULL(p_NumPermisoSCT, ''), IFNULL(p_ConfigTransporte, ''), IFNULL(p_Placas, ''), IFNULL(p_AnioVehiculo, ''), IFNULL(p_PesoBrutoVehicular, 0), IFNULL(p_AseguradoraRespCivil, ''), IFNULL(p_PolizaRespCivil, ''), IFNULL(p_AseguradoraMedAmbiente, ''), IFNULL(p_PolizaRespMedAmbiente, ''), IFNULL(p_AseguradoraCarga, ''), IFNULL(p_PolizaRespCarga, ''), IFNULL(p_PrimaSeguroCarga, 0));
     SET v_Id = LAST_INSERT_ID();
   ELSEIF p_TipoMov = 3 THEN
     DELETE FROM `autotransportes` WHERE `IdAutotransporte` = p_IdAutotransporte;
     SET v_Id = p_IdAutotransporte;
   ELSE
-    UPDATE `autotransportes` SET `Descripcion` = IFNULL(p_Descripcion, ''),
+    UPDATE `autotransportes` SET `Codigo` = IFNULL(p_Codigo, ''),
+           `Descripcion` = IFNULL(p_Descripcion, ''),
            `PermisoSCT` = IFNULL(p_PermisoSCT, ''),
            `NumPermisoSCT` = IFNULL(p_NumPermisoSCT, ''),
            `ConfigTransporte` = IFNULL(p_ConfigTransporte, ''),

@@ -36,7 +36,7 @@ public class csqlAutotransportes
         {
             this.DB.ComandosDB.AbreConexion();
             DataTable table = csConsultaParametros.Consulta(this.DB,
-                                  "SELECT IdAutotransporte, Descripcion, Placas" +
+                                  "SELECT IdAutotransporte, Codigo, Descripcion, Placas" +
                                   "  FROM autotransportes" +
                                   " ORDER BY Descripcion");
             return table;

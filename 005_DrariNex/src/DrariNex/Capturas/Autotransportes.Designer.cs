@@ -47,6 +47,8 @@ namespace DrariNex.Capturas
       this.txtPolizaRespCarga = new JALRATO.txtBox();
       this.lblPrimaSeguroCarga = new System.Windows.Forms.Label();
       this.txtPrimaSeguroCarga = new JALRATO.txtBox();
+      this.lblCodigo = new System.Windows.Forms.Label();
+      this.txtCodigo = new JALRATO.txtBox();
       this.ribbonCtrl = new DevExpress.XtraBars.Ribbon.RibbonControl();
       this.rbtnAceptar = new DevExpress.XtraBars.BarButtonItem();
       this.rbtnCancelar = new DevExpress.XtraBars.BarButtonItem();
@@ -333,6 +335,25 @@ namespace DrariNex.Capturas
       this.txtPrimaSeguroCarga.TipoDato = "D";
       this.txtPrimaSeguroCarga.Valor = "";
       // 
+      // lblCodigo
+      // 
+      this.lblCodigo.AutoSize = true;
+      this.lblCodigo.Location = new System.Drawing.Point(20, 357);
+      this.lblCodigo.Name = "lblCodigo";
+      this.lblCodigo.Text = "Código";
+      // 
+      // txtCodigo
+      // 
+      this.txtCodigo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+      this.txtCodigo.Decimales = 0;
+      this.txtCodigo.Location = new System.Drawing.Point(150, 354);
+      this.txtCodigo.MaxLength = 45;
+      this.txtCodigo.Name = "txtCodigo";
+      this.txtCodigo.Size = new System.Drawing.Size(270, 21);
+      this.txtCodigo.TabIndex = 15;
+      this.txtCodigo.TipoDato = "S";
+      this.txtCodigo.Valor = "";
+      // 
       // ribbonCtrl
       // 
       this.ribbonCtrl.ExpandCollapseItem.Id = 0;
@@ -402,7 +423,7 @@ namespace DrariNex.Capturas
       // 
       // ribbonStatusBar1
       // 
-      this.ribbonStatusBar1.Location = new System.Drawing.Point(0, 374);
+      this.ribbonStatusBar1.Location = new System.Drawing.Point(0, 400);
       this.ribbonStatusBar1.Name = "ribbonStatusBar1";
       this.ribbonStatusBar1.Ribbon = this.ribbonCtrl;
       this.ribbonStatusBar1.Size = new System.Drawing.Size(900, 24);
@@ -411,7 +432,7 @@ namespace DrariNex.Capturas
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.ClientSize = new System.Drawing.Size(900, 398);
+      this.ClientSize = new System.Drawing.Size(900, 424);
       this.Controls.Add(this.txtDescripcion);
       this.Controls.Add(this.lblDescripcion);
       this.Controls.Add(this.txtPermisoSCT);
@@ -440,6 +461,8 @@ namespace DrariNex.Capturas
       this.Controls.Add(this.lblPolizaRespCarga);
       this.Controls.Add(this.txtPrimaSeguroCarga);
       this.Controls.Add(this.lblPrimaSeguroCarga);
+      this.Controls.Add(this.txtCodigo);
+      this.Controls.Add(this.lblCodigo);
       this.Controls.Add(this.ribbonStatusBar1);
       this.Controls.Add(this.ribbonCtrl);
       this.Name = "Autotransportes";
@@ -484,6 +507,8 @@ namespace DrariNex.Capturas
     private JALRATO.txtBox txtPolizaRespCarga;
     private System.Windows.Forms.Label lblPrimaSeguroCarga;
     private JALRATO.txtBox txtPrimaSeguroCarga;
+    private System.Windows.Forms.Label lblCodigo;
+    private JALRATO.txtBox txtCodigo;
     private DevExpress.XtraBars.Ribbon.RibbonControl ribbonCtrl;
     private DevExpress.XtraBars.Ribbon.RibbonPage rPageInicio;
     private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgAccion;

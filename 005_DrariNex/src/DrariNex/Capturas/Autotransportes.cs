@@ -151,6 +151,7 @@ namespace DrariNex.Capturas
           {
             DataRow row = dt.Rows[0];
 
+            txtCodigo.Text = xBasic.AsignaCampo(row, "Codigo", txtCodigo);
             txtDescripcion.Text = xBasic.AsignaCampo(row, "Descripcion", txtDescripcion);
             txtPermisoSCT.Text = xBasic.AsignaCampo(row, "PermisoSCT", txtPermisoSCT);
             txtNumPermisoSCT.Text = xBasic.AsignaCampo(row, "NumPermisoSCT", txtNumPermisoSCT);
@@ -185,6 +186,7 @@ namespace DrariNex.Capturas
         List<SqlParameter> lstParams = new List<SqlParameter>();
 
         xBasic.AsignaParams("p_TipoMov", TipoMovimiento, "Input", lstParams);
+        xBasic.AsignaParams("p_Codigo", txtCodigo, "Input", lstParams);
         xBasic.AsignaParams("p_Descripcion", txtDescripcion, "Input", lstParams);
         xBasic.AsignaParams("p_PermisoSCT", txtPermisoSCT, "Input", lstParams);
         xBasic.AsignaParams("p_NumPermisoSCT", txtNumPermisoSCT, "Input", lstParams);

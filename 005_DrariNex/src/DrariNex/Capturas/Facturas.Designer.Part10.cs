@@ -585,6 +585,7 @@ namespace DrariNex.Capturas
             this.luCP_Autotransportes.TabIndex = 0;
             this.luCP_Autotransportes.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.luCotizacion_QueryPopUp);
             this.luCP_Autotransportes.EditValueChanged += new System.EventHandler(this.luCP_Autotransportes_EditValueChanged);
+            this.luCP_Autotransportes.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.luCP_Autotransportes_CustomDisplayText);
             // 
             // gridView28
             // 

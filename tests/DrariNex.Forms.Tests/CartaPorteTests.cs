@@ -1,0 +1,75 @@
+using System;
+using System.Configuration;
+using System.Reflection;
+using System.Windows.Forms;
+using DrariNex.Capturas;
+using Xunit;
+using ZalnerenStandIn;
+using static DrariNex.Forms.Tests.Pantalla;
+
+namespace DrariNex.Forms.Tests
+{
+    // Carta porte of a transfer note: the vehicle chosen in its lookup shows "Codigo - Descripcion"
+    // and fills the vehicle fields from its own row. The form opens only with a stamp balance,
+    // which the test sets on its own stand-in of the balance service.
+    public class CartaPorteTests : IDisposable
+    {
+        readonly string _clave = "CP" + DateTime.Now.Ticks.ToString().Substring(10);
+        readonly ServidorZalneren _saldos = new ServidorZalneren(18196);
+
+        public CartaPorteTests()
+        {
+            Inicia();
+            ConservaConfiguracion();
+            SettingsBase settings = (SettingsBase)typeof(csGlobal).Assembly.GetType("DrariNex.Properties.Settings", true)
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["Drarinex_WSZalneren_ServiciosZalneren"] = "http://127.0.0.1:18196/ServiciosZalneren.asmx";
+            _saldos.Inicia();
+            _saldos.AsignaSaldoTimbres(csGlobal.rfcEmpresa, 100);
+            csGlobal.sinCertificadoSAT = false;
+        }
+
+        public void Dispose()
+        {
+            _saldos.Dispose();
+        }
+
+        [Fact]
+        public void NotasTraslado_CadaVehiculoElegidoLlenaSusDatos()
+        {
+            string[] config = { "C2", "T3S2" };
+            long[] ids = new long[2];
+            for (int i = 0; i < 2; i++)
+                ids[i] = Inserta("INSERT INTO autotransportes (Codigo, Descripcion, PermisoSCT, NumPermisoSCT, ConfigTransporte, Placas, AnioVehiculo, PesoBrutoVehicular) " +
+                                 "VALUES (@c, @d, 'TPAF01', @c, @k, @p, @a, @w)", P("@c", _clave + i), P("@d", "CAMION " + i), P("@k", config[i]),
+                                 P("@p", "PLA" + i + "23"), P("@a", 2020 + i), P("@w", 10 + i));
+            if (xBasic.buscaIdFolio("TRASLADOS") <= 0)
+                xBasic.creaFolio("TRASLADOS", true, "TRASLADOS", "TRS");
+            EnSTA(() =>
+            {
+                using (Vigia vigia = new Vigia())
+                {
+                    NotasTraslado nota = Abre(new NotasTraslado()
+                    {
+                        Permiso = new csPermiso().GetPermiso("128"),
+                        Folio = new csFolio().obtenFolio("TRASLADOS"),
+                        TipoMovimiento = 1,
+                        BtnCancelarCaption = "Limpiar"
+                    });
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Valor(nota, "luCP_Autotransportes", (int)ids[i]);
+                        Assert.Equal(_clave + i + " - CAMION " + i, ((Control)Campo(nota, "luCP_Autotransportes")).Text);
+                        Assert.Equal(_clave + i, ((Control)Campo(nota, "txtCP_PermisoSCT")).Text);
+                        Assert.Equal(config[i], ((DevExpress.XtraEditors.BaseEdit)Campo(nota, "luCP_ConfigVehicular")).EditValue);
+                        Assert.Equal("PLA" + i + "23", ((Control)Campo(nota, "txtCP_Placas")).Text);
+                        Assert.Equal((2020 + i).ToString(), ((Control)Campo(nota, "txtCP_Anio")).Text);
+                        Assert.Equal(10m + i, Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)Campo(nota, "txtPesoBrutoVehicular")).EditValue));
+                    }
+                    Assert.Empty(vigia.Mensajes);
+                    nota.Close();
+                }
+            });
+        }
+    }
+}
