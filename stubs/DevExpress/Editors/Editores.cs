@@ -1066,13 +1066,28 @@ namespace DevExpress.XtraEditors
             };
             rejilla.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) elegir(); };
             rejilla.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.Handled = true; elegir(); } };
-            rejilla.CellClick += (s, e) => { if (e.RowIndex >= 0 && !ConBuscador) elegir(); };
+            rejilla.CellClick += (s, e) => { if (e.RowIndex >= 0) elegir(); };
+            // Sin buscador, lo tecleado va al primer renglón cuyo texto empieza con ello.
+            string tecleado = "";
+            Action<string> irA = t =>
+            {
+                foreach (DataGridViewRow r in rejilla.Rows)
+                    if (Convert.ToString(FuenteDatos.Valor(r.Tag, Properties.CampoTexto)).StartsWith(t, StringComparison.CurrentCultureIgnoreCase))
+                    { tecleado = t; rejilla.ClearSelection(); r.Selected = true; rejilla.CurrentCell = r.Cells[0]; return; }
+            };
+            rejilla.KeyPress += (s, e) =>
+            {
+                if (ConBuscador || (char.IsControl(e.KeyChar) && e.KeyChar != '\b')) return;
+                e.Handled = true;
+                irA(e.KeyChar == '\b' ? tecleado.Substring(0, Math.Max(0, tecleado.Length - 1)) : tecleado + e.KeyChar);
+            };
             panel.Controls.Add(rejilla);
             if (ConBuscador) panel.Controls.Add(buscar);
             rejilla.BringToFront();
             if (!string.IsNullOrEmpty(_busquedaInicial) && ConBuscador) { buscar.Text = _busquedaInicial; buscar.SelectionStart = buscar.TextLength; }
-            _busquedaInicial = null;
             llenar();
+            if (!string.IsNullOrEmpty(_busquedaInicial) && !ConBuscador) irA(_busquedaInicial);
+            _busquedaInicial = null;
             int ancho = Math.Max(Width, Properties.PopupWidth > 0 ? Properties.PopupWidth : Math.Min(600, 120 * Math.Max(1, columnas.Count)));
             ventana.Size = Properties.PopupFormSize.Width > 0 ? Properties.PopupFormSize : new Size(ancho, 260);
             ventana.Shown += (s, e) => { if (ConBuscador) buscar.Focus(); else rejilla.Focus(); };
