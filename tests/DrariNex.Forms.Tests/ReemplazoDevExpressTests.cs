@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DrariNex.Capturas;
 using DrariNex.Consultas;
@@ -165,6 +167,96 @@ namespace DrariNex.Forms.Tests
                     Assert.Equal(1, vista.RowCount);
                     Assert.Equal(_clave, vista.GetRowCellValue(0, "FolioInterno"));
                     consulta.Close();
+                }
+            });
+        }
+
+        // As the keyboard gives each key: its key down and then its character go to the control
+        // holding the focus in the form or in its drop-down lists, through the control's own
+        // message handling.
+        static void Teclea(Form forma, string texto)
+        {
+            foreach (char c in texto)
+            {
+                Control foco = forma.OwnedForms.Select(Enfocado).FirstOrDefault(f => f != null) ?? Enfocado(forma);
+                Keys tecla = c == '\r' ? Keys.Enter : (Keys)char.ToUpper(c);
+                foreach (int mensaje in new[] { 0x100, 0x102 })
+                {
+                    if (foco.IsDisposed) break;
+                    Message m = Message.Create(foco.Handle, mensaje, (IntPtr)(mensaje == 0x100 ? (int)tecla : c), IntPtr.Zero);
+                    if (!foco.PreProcessMessage(ref m)) Mensaje(foco, m);
+                }
+                Application.DoEvents();
+            }
+        }
+
+        // A window message handled by the control as the message loop hands it over.
+        static void Mensaje(Control c, Message m)
+        {
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { m });
+        }
+
+        // The innermost control holding the focus.
+        static Control Enfocado(Control padre)
+        {
+            foreach (Control c in padre.Controls)
+            {
+                Control f = Enfocado(c) ?? (c.Focused ? c : null);
+                if (f != null) return f;
+            }
+            return null;
+        }
+
+        // The user types a customer's name into the query's lookup and presses Return: the list
+        // goes to that customer and Return picks it.
+        [Fact]
+        public void ConsultaVentasClientes_LoTecleadoEligeAlCliente()
+        {
+            Inserta("INSERT INTO clientes (Codigo, Nombre, RFC) VALUES (@c, @n, 'XAXX010101000')", P("@c", _clave + "D"), P("@n", "CLIENTE DOS " + _clave));
+            long uno = Inserta("INSERT INTO clientes (Codigo, Nombre, RFC) VALUES (@c, @n, 'XAXX010101000')", P("@c", _clave), P("@n", "CLIENTE UNO " + _clave));
+            EnSTA(() =>
+            {
+                // Disposed at the end, so a failure leaves no list open for the next test.
+                using (ConsultaVentasClientes consulta = Abre(new ConsultaVentasClientes()))
+                {
+                    DevExpress.XtraEditors.LookUpEdit lu = (DevExpress.XtraEditors.LookUpEdit)Campo(consulta, "luCliente");
+                    lu.Focus();
+                    Teclea(consulta, "cliente uno " + _clave + "\r");
+                    Assert.Equal(uno, Convert.ToInt64(lu.EditValue));
+                }
+            });
+        }
+
+        // In the search lookup of the reception's orders, the user types the folio and clicks the
+        // order once: it is chosen and the list closes.
+        [Fact]
+        public void RecepcionCompras_UnClicEligeLaOrden()
+        {
+            EnSTA(() =>
+            {
+                int[] orden = OrdenDePrueba(1);
+                using (new Vigia())
+                using (RecepcionCompras alta = Abre(new RecepcionCompras()
+                    {
+                        Text = "Alta de recepciones de compra",
+                        Permiso = new csPermiso() { Titulo = "Administración de recepciones de compra" }.GetPermiso("37"),
+                        Folio = new csFolio().obtenFolio("RECEPCION COMPRAS"),
+                        TipoMovimiento = 1,
+                        BtnCancelarCaption = "Limpiar"
+                    }))
+                {
+                    DevExpress.XtraEditors.SearchLookUpEdit lu = (DevExpress.XtraEditors.SearchLookUpEdit)Campo(alta, "luOrdenCompra");
+                    lu.ShowPopup();
+                    Application.DoEvents();
+                    Teclea(alta, _clave);
+                    DataGridView lista = (DataGridView)Enfocado(alta.OwnedForms[0]).Parent.Controls[0];
+                    Rectangle celda = lista.GetCellDisplayRectangle(0, 0, false);
+                    IntPtr punto = (IntPtr)((celda.Y + 5) << 16 | (celda.X + 5));
+                    foreach (int mensaje in new[] { 0x201, 0x202 })
+                        if (!lista.IsDisposed) Mensaje(lista, Message.Create(lista.Handle, mensaje, (IntPtr)(mensaje == 0x201 ? 1 : 0), punto));
+                    Application.DoEvents();
+                    Assert.Equal(orden[1], Convert.ToInt32(lu.EditValue));
+                    Assert.False(lu.IsPopupOpen);
                 }
             });
         }
