@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -67,6 +68,42 @@ namespace DrariNex.Forms.Tests
                 throw new TimeoutException("La forma no terminó en 2 minutos");
             if (falla != null)
                 throw new Exception(falla.Message, falla);
+        }
+
+        // As the keyboard gives each key: its key down and then its character go to the control
+        // holding the focus in the form or in its drop-down lists, through the control's own
+        // message handling.
+        public static void Teclea(Form forma, string texto)
+        {
+            foreach (char c in texto)
+            {
+                Control foco = forma.OwnedForms.Select(Enfocado).FirstOrDefault(f => f != null) ?? Enfocado(forma);
+                Keys tecla = c == '\r' ? Keys.Enter : c == '.' ? Keys.OemPeriod : (Keys)char.ToUpper(c);
+                foreach (int mensaje in new[] { 0x100, 0x102 })
+                {
+                    if (foco.IsDisposed) break;
+                    Message m = Message.Create(foco.Handle, mensaje, (IntPtr)(mensaje == 0x100 ? (int)tecla : c), IntPtr.Zero);
+                    if (!foco.PreProcessMessage(ref m)) Mensaje(foco, m);
+                }
+                Application.DoEvents();
+            }
+        }
+
+        // A window message handled by the control as the message loop hands it over.
+        public static void Mensaje(Control c, Message m)
+        {
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { m });
+        }
+
+        // The innermost control holding the focus.
+        public static Control Enfocado(Control padre)
+        {
+            foreach (Control c in padre.Controls)
+            {
+                Control f = Enfocado(c) ?? (c.Focused ? c : null);
+                if (f != null) return f;
+            }
+            return null;
         }
 
         // Shows the form (Load runs) and lets it paint.

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DrariNex.Capturas;
 using DrariNex.Consultas;
@@ -169,42 +168,6 @@ namespace DrariNex.Forms.Tests
                     consulta.Close();
                 }
             });
-        }
-
-        // As the keyboard gives each key: its key down and then its character go to the control
-        // holding the focus in the form or in its drop-down lists, through the control's own
-        // message handling.
-        static void Teclea(Form forma, string texto)
-        {
-            foreach (char c in texto)
-            {
-                Control foco = forma.OwnedForms.Select(Enfocado).FirstOrDefault(f => f != null) ?? Enfocado(forma);
-                Keys tecla = c == '\r' ? Keys.Enter : (Keys)char.ToUpper(c);
-                foreach (int mensaje in new[] { 0x100, 0x102 })
-                {
-                    if (foco.IsDisposed) break;
-                    Message m = Message.Create(foco.Handle, mensaje, (IntPtr)(mensaje == 0x100 ? (int)tecla : c), IntPtr.Zero);
-                    if (!foco.PreProcessMessage(ref m)) Mensaje(foco, m);
-                }
-                Application.DoEvents();
-            }
-        }
-
-        // A window message handled by the control as the message loop hands it over.
-        static void Mensaje(Control c, Message m)
-        {
-            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { m });
-        }
-
-        // The innermost control holding the focus.
-        static Control Enfocado(Control padre)
-        {
-            foreach (Control c in padre.Controls)
-            {
-                Control f = Enfocado(c) ?? (c.Focused ? c : null);
-                if (f != null) return f;
-            }
-            return null;
         }
 
         // The user types a customer's name into the query's lookup and presses Return: the list
