@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DrariNex.Capturas;
@@ -10,8 +11,9 @@ using static DrariNex.Forms.Tests.Pantalla;
 namespace DrariNex.Forms.Tests
 {
     // Carta porte of a transfer note: the vehicle chosen in its lookup shows "Codigo - Descripcion"
-    // and fills the vehicle fields from its own row. The form opens only with a stamp balance,
-    // which the test sets on its own stand-in of the balance service.
+    // and fills the vehicle fields from its own row; a navigator adds and removes rows of its grid.
+    // The form opens only with a stamp balance, which the test sets on its own stand-in of the
+    // balance service.
     public class CartaPorteTests : IDisposable
     {
         readonly string _clave = "CP" + DateTime.Now.Ticks.ToString().Substring(10);
@@ -43,6 +45,7 @@ namespace DrariNex.Forms.Tests
                 ids[i] = Inserta("INSERT INTO autotransportes (Codigo, Descripcion, PermisoSCT, NumPermisoSCT, ConfigTransporte, Placas, AnioVehiculo, PesoBrutoVehicular) " +
                                  "VALUES (@c, @d, 'TPAF01', @c, @k, @p, @a, @w)", P("@c", _clave + i), P("@d", "CAMION " + i), P("@k", config[i]),
                                  P("@p", "PLA" + i + "23"), P("@a", 2020 + i), P("@w", 10 + i));
+            long idOperador = Inserta("INSERT INTO operadores (RFC, Nombre, Licencia, Codigo) VALUES ('XAXX010101000', 'OPERADOR', 'LIC1', @c)", P("@c", _clave));
             if (xBasic.buscaIdFolio("TRASLADOS") <= 0)
                 xBasic.creaFolio("TRASLADOS", true, "TRASLADOS", "TRS");
             EnSTA(() =>
@@ -66,6 +69,16 @@ namespace DrariNex.Forms.Tests
                         Assert.Equal((2020 + i).ToString(), ((Control)Campo(nota, "txtCP_Anio")).Text);
                         Assert.Equal(10m + i, Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)Campo(nota, "txtPesoBrutoVehicular")).EditValue));
                     }
+                    // The operator navigator adds a row through its popup and removes it from its grid.
+                    DevExpress.XtraEditors.ControlNavigator cn = (DevExpress.XtraEditors.ControlNavigator)Campo(nota, "cnCP_Operadores");
+                    cn.PulsarBoton(cn.Buttons.Append);
+                    DevExpress.Utils.FlyoutPanel panel = nota.Controls.Find("fPanel", true).OfType<DevExpress.Utils.FlyoutPanel>().Single(p => p.Visible);
+                    Assert.True(panel.Enabled);
+                    ((DevExpress.XtraEditors.BaseEdit)panel.Controls.Find("luCP_Operadores", true)[0]).EditValue = (int)idOperador;
+                    panel.PerformButtonClick(panel.OptionsButtonPanel.Buttons.Cast<DevExpress.XtraEditors.ButtonPanel.BaseButton>().Single(b => "Aceptar".Equals(b.Tag)));
+                    Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvCP_Operadores")).RowCount);
+                    cn.PulsarBoton(cn.Buttons.Remove);
+                    Assert.Empty(((RalnoNor.csCartaPorte)Campo(nota, "cartaPorte")).LstOperadores);
                     Assert.Empty(vigia.Mensajes);
                     nota.Close();
                 }

@@ -173,8 +173,10 @@ namespace DevExpress.Utils
             if (dueno != null)
             {
                 Control host = dueno.Parent ?? dueno;
+                // El panel real abre en una ventana propia: un contenedor deshabilitado del dueño no lo deshabilita.
+                if (!host.Enabled && dueno.FindForm() != null) host = dueno.FindForm();
                 if (Parent != host) host.Controls.Add(this);
-                Rectangle r = host == dueno ? dueno.ClientRectangle : dueno.Bounds;
+                Rectangle r = host == dueno ? dueno.ClientRectangle : host.RectangleToClient(dueno.RectangleToScreen(dueno.ClientRectangle));
                 int alto = Math.Min(Height, Math.Max(r.Height, 1));
                 switch (Options.AnchorType)
                 {

@@ -363,7 +363,9 @@ namespace DrariNex.Capturas
             this.tableLayoutPanel25.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.AddRows;
             this.tableLayoutPanel25.AutoScroll = true;
             this.cnCP_Ubicaciones.Name = "cnCP_Ubicaciones";
+            this.cnCP_Ubicaciones.NavigatableControl = this.gCP_Ubicaciones;
             this.tableLayoutPanel25.Controls.Add(this.cnCP_Ubicaciones, 0, 0);
+            this.tableLayoutPanel25.SetColumnSpan(this.cnCP_Ubicaciones, 4);
             this.cnCP_Ubicaciones.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.gCP_Ubicaciones.Name = "gCP_Ubicaciones";
             this.tableLayoutPanel25.Controls.Add(this.gCP_Ubicaciones, 0, 1);
@@ -445,7 +447,9 @@ namespace DrariNex.Capturas
             this.tableLayoutPanel27.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.AddRows;
             this.tableLayoutPanel27.AutoScroll = true;
             this.cnCP_Operadores.Name = "cnCP_Operadores";
+            this.cnCP_Operadores.NavigatableControl = this.gCP_Operadores;
             this.tableLayoutPanel27.Controls.Add(this.cnCP_Operadores, 0, 0);
+            this.tableLayoutPanel27.SetColumnSpan(this.cnCP_Operadores, 4);
             this.cnCP_Operadores.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.gCP_Operadores.Name = "gCP_Operadores";
             this.tableLayoutPanel27.Controls.Add(this.gCP_Operadores, 0, 1);
@@ -481,14 +485,16 @@ namespace DrariNex.Capturas
             this.tableLayoutPanel33.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.AddRows;
             this.tableLayoutPanel33.AutoScroll = true;
             this.cnMercanciasCP.Name = "cnMercanciasCP";
+            this.cnMercanciasCP.NavigatableControl = this.gMercanciasCP;
             this.tableLayoutPanel33.Controls.Add(this.cnMercanciasCP, 0, 0);
+            this.tableLayoutPanel33.SetColumnSpan(this.cnMercanciasCP, 4);
             this.cnMercanciasCP.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.gMercanciasCP.Name = "gMercanciasCP";
             this.tableLayoutPanel33.Controls.Add(this.gMercanciasCP, 0, 1);
             this.tableLayoutPanel33.SetColumnSpan(this.gMercanciasCP, 4);
             this.gMercanciasCP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gvCantidadTransporta.Name = "gvCantidadTransporta";
-            this.gMercanciasCP.MainView = this.gvCantidadTransporta;
+            this.gMercanciasCP.MainView = this.gvMercanciasCP;
             this.gMercanciasCP.ViewCollection.Add(this.gvCantidadTransporta);
             this.gvCantidadTransporta.GridControl = this.gMercanciasCP;
             this.colCT_FolioOrigen.Name = "colCT_FolioOrigen";
@@ -979,7 +985,9 @@ namespace DrariNex.Capturas
             this.tableLayoutPanel26.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.AddRows;
             this.tableLayoutPanel26.AutoScroll = true;
             this.cnCP_Remolques.Name = "cnCP_Remolques";
+            this.cnCP_Remolques.NavigatableControl = this.gCP_Remolques;
             this.tableLayoutPanel26.Controls.Add(this.cnCP_Remolques, 0, 0);
+            this.tableLayoutPanel26.SetColumnSpan(this.cnCP_Remolques, 4);
             this.cnCP_Remolques.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.gCP_Remolques.Name = "gCP_Remolques";
             this.tableLayoutPanel26.Controls.Add(this.gCP_Remolques, 0, 1);
