@@ -66,6 +66,7 @@ CREATE TABLE IF NOT EXISTS `satarticulos` (
 
 CREATE TABLE IF NOT EXISTS `satarticuloscp` (
   `MaterialPeligroso` VARCHAR(255) NOT NULL DEFAULT '',
+  `Descripcion` TEXT NOT NULL DEFAULT '',
   `Clave` VARCHAR(255) NOT NULL DEFAULT ''
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8 COLLATE=utf8_spanish_ci$$
 
@@ -319,8 +320,9 @@ INSERT IGNORE INTO `satarticulos` (`Clave`, `Descripcion`) VALUES
  ('43211503', 'Computadores notebook'), ('44121618', 'Tijeras'), ('50202306', 'Refrescos'), ('81112100', 'Servicios de internet'),
  ('86121500', 'Escuelas de educación primaria y secundaria'), ('78101800', 'Transporte de carga por carretera')$$
 
-INSERT IGNORE INTO `satarticuloscp` (`Clave`, `MaterialPeligroso`) VALUES
- ('01010101', '0,1'), ('43211503', '0'), ('44121618', '0'), ('50202306', '0'), ('12352104', '1')$$
+INSERT IGNORE INTO `satarticuloscp` (`Clave`, `Descripcion`, `MaterialPeligroso`) VALUES
+ ('01010101', 'No existe en el catálogo', '0,1'), ('43211503', 'Computadores notebook', '0'), ('44121618', 'Tijeras', '0'),
+ ('50202306', 'Refrescos', '0'), ('12352104', 'Solvente', '1')$$
 
 INSERT IGNORE INTO `satmaterialpeligroso` (`Clave`, `Descripcion`) VALUES
  ('1005', 'Amoníaco anhidro'), ('1203', 'Combustible para motores, incluida la gasolina'), ('1202', 'Combustible diésel')$$

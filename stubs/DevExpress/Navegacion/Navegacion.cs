@@ -59,7 +59,7 @@ namespace DevExpress.XtraBars.Navigation
         private readonly NavigationFrame _marco;
         internal NavigationPageCollection(NavigationFrame marco) { _marco = marco; }
         public void AddRange(NavigationPageBase[] paginas) { if (paginas == null) return; foreach (NavigationPageBase p in paginas) if (!Contains(p)) Add(p); }
-        protected override void InsertItem(int index, NavigationPageBase item) { base.InsertItem(index, item); _marco.AlAgregar(item); }
+        protected override void InsertItem(int index, NavigationPageBase item) { if (Contains(item)) return; base.InsertItem(index, item); _marco.AlAgregar(item); }
         protected override void RemoveItem(int index) { NavigationPageBase p = this[index]; base.RemoveItem(index); _marco.AlQuitar(p); }
         protected override void ClearItems() { List<NavigationPageBase> l = new List<NavigationPageBase>(this); base.ClearItems(); foreach (NavigationPageBase p in l) _marco.AlQuitar(p); }
     }
