@@ -11,7 +11,8 @@ using static DrariNex.Forms.Tests.Pantalla;
 namespace DrariNex.Forms.Tests
 {
     // Carta porte of a transfer note: the vehicle chosen in its lookup shows "Codigo - Descripcion"
-    // and fills the vehicle fields from its own row; a navigator adds and removes rows of its grid.
+    // and fills the vehicle fields from its own row; a navigator adds and removes rows of its grid;
+    // a goods line takes the description of its SAT code.
     // The form opens only with a stamp balance, which the test sets on its own stand-in of the
     // balance service.
     public class CartaPorteTests : IDisposable
@@ -79,6 +80,11 @@ namespace DrariNex.Forms.Tests
                     Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvCP_Operadores")).RowCount);
                     cn.PulsarBoton(cn.Buttons.Remove);
                     Assert.Empty(((RalnoNor.csCartaPorte)Campo(nota, "cartaPorte")).LstOperadores);
+                    // A SAT code chosen for a goods line gives it the catalogue's description.
+                    DevExpress.XtraGrid.Views.Grid.GridView mercancias = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvMercanciasCP");
+                    mercancias.AddNewRow();
+                    mercancias.SetRowCellValue(mercancias.FocusedRowHandle, "CodigoSAT", "12352104");
+                    Assert.Equal("Solvente", ((csArticuloCP)mercancias.GetRow(mercancias.FocusedRowHandle)).Descripcion);
                     Assert.Empty(vigia.Mensajes);
                     nota.Close();
                 }
