@@ -171,11 +171,12 @@ namespace DrariNex.Forms.Tests
         }
 
         // The user types a customer's name into the query's lookup and presses Return: the list
-        // goes to that customer and Return picks it.
+        // goes to that customer and Return picks it. Opened again, the list is on that customer:
+        // Up and Return pick the one before it; Esc closes it and leaves the keyboard in the lookup.
         [Fact]
         public void ConsultaVentasClientes_LoTecleadoEligeAlCliente()
         {
-            Inserta("INSERT INTO clientes (Codigo, Nombre, RFC) VALUES (@c, @n, 'XAXX010101000')", P("@c", _clave + "D"), P("@n", "CLIENTE DOS " + _clave));
+            long dos = Inserta("INSERT INTO clientes (Codigo, Nombre, RFC) VALUES (@c, @n, 'XAXX010101000')", P("@c", _clave + "D"), P("@n", "CLIENTE DOS " + _clave));
             long uno = Inserta("INSERT INTO clientes (Codigo, Nombre, RFC) VALUES (@c, @n, 'XAXX010101000')", P("@c", _clave), P("@n", "CLIENTE UNO " + _clave));
             EnSTA(() =>
             {
@@ -186,6 +187,17 @@ namespace DrariNex.Forms.Tests
                     lu.Focus();
                     Teclea(consulta, "cliente uno " + _clave + "\r");
                     Assert.Equal(uno, Convert.ToInt64(lu.EditValue));
+                    lu.ShowPopup();
+                    Application.DoEvents();
+                    Control lista = Enfocado(consulta.OwnedForms.Last());
+                    Message arriba = Message.Create(lista.Handle, 0x100, (IntPtr)Keys.Up, IntPtr.Zero);
+                    if (!lista.PreProcessMessage(ref arriba)) Mensaje(lista, arriba);
+                    Teclea(consulta, "\r");
+                    Assert.Equal(dos, Convert.ToInt64(lu.EditValue));
+                    lu.ShowPopup();
+                    Application.DoEvents();
+                    Teclea(consulta, "\u001b");
+                    Assert.True(lu.ContainsFocus);
                 }
             });
         }

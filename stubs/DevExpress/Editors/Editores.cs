@@ -602,6 +602,8 @@ namespace DevExpress.XtraEditors
             if (ce.Cancel) return;
             ClosePopup();
             _ventana = new VentanaEmergente();
+            // Esc cierra la ventana; el teclado vuelve al editor (Mono no lo devuelve a la forma dueña).
+            _ventana.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) caja.Focus(); };
             Control contenido = CrearContenidoPopup(_ventana);
             if (contenido == null) { _ventana.Dispose(); _ventana = null; return; }
             contenido.Dock = DockStyle.Fill;
@@ -1090,7 +1092,13 @@ namespace DevExpress.XtraEditors
             _busquedaInicial = null;
             int ancho = Math.Max(Width, Properties.PopupWidth > 0 ? Properties.PopupWidth : Math.Min(600, 120 * Math.Max(1, columnas.Count)));
             ventana.Size = Properties.PopupFormSize.Width > 0 ? Properties.PopupFormSize : new Size(ancho, 260);
-            ventana.Shown += (s, e) => { if (ConBuscador) buscar.Focus(); else rejilla.Focus(); };
+            // Mono vuelve la lista a su primer renglón al crearla: el renglón del valor (o de lo tecleado) se marca al mostrarla.
+            DataGridViewRow marcado = rejilla.CurrentRow;
+            ventana.Shown += (s, e) =>
+            {
+                if (marcado != null) { rejilla.ClearSelection(); marcado.Selected = true; rejilla.CurrentCell = marcado.Cells[0]; }
+                if (ConBuscador) buscar.Focus(); else rejilla.Focus();
+            };
             return panel;
         }
     }
