@@ -1,7 +1,5 @@
 using System;
-using System.Configuration;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DrariNex.Capturas;
 using Xunit;
@@ -18,17 +16,12 @@ namespace DrariNex.Forms.Tests
     public class CartaPorteTests : IDisposable
     {
         readonly string _clave = "CP" + DateTime.Now.Ticks.ToString().Substring(10);
-        readonly ServidorZalneren _saldos = new ServidorZalneren(18196);
+        readonly ServidorZalneren _saldos;
 
         public CartaPorteTests()
         {
             Inicia();
-            ConservaConfiguracion();
-            SettingsBase settings = (SettingsBase)typeof(csGlobal).Assembly.GetType("DrariNex.Properties.Settings", true)
-                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            settings["Drarinex_WSZalneren_ServiciosZalneren"] = "http://127.0.0.1:18196/ServiciosZalneren.asmx";
-            _saldos.Inicia();
-            _saldos.AsignaSaldoTimbres(csGlobal.rfcEmpresa, 100);
+            _saldos = ConSaldoDeTimbres(18196);
             csGlobal.sinCertificadoSAT = false;
         }
 

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
+using ZalnerenStandIn;
 
 // WinForms under Mono: one form-driving test at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -49,6 +50,20 @@ namespace DrariNex.Forms.Tests
             cambiaManager.Invoke(null, new[] { original });
             object anterior = web.GetField("oldConfig", estatico).GetValue(null);
             if (anterior != null) cambiaSettings.Invoke(null, new[] { anterior });
+        }
+
+        // A stand-in of the balance service on its own port, with a stamp balance for the company
+        // and the program's setting pointed at it: the screens that stamp open only with a balance.
+        public static ServidorZalneren ConSaldoDeTimbres(int puerto)
+        {
+            ConservaConfiguracion();
+            SettingsBase settings = (SettingsBase)typeof(csGlobal).Assembly.GetType("DrariNex.Properties.Settings", true)
+                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            settings["Drarinex_WSZalneren_ServiciosZalneren"] = "http://127.0.0.1:" + puerto + "/ServiciosZalneren.asmx";
+            ServidorZalneren saldos = new ServidorZalneren(puerto);
+            saldos.Inicia();
+            saldos.AsignaSaldoTimbres(csGlobal.rfcEmpresa, 100);
+            return saldos;
         }
 
         // WinForms needs an STA thread; a failure inside is rethrown on the test thread.

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,17 +15,12 @@ namespace DrariNex.Forms.Tests
     public class RemisionAFacturaInmobiliariaTests : IDisposable
     {
         readonly string _clave = "RAF" + DateTime.Now.Ticks.ToString().Substring(10);
-        readonly ServidorZalneren _saldos = new ServidorZalneren(18194);
+        readonly ServidorZalneren _saldos;
 
         public RemisionAFacturaInmobiliariaTests()
         {
             Inicia();
-            ConservaConfiguracion();
-            SettingsBase settings = (SettingsBase)typeof(csGlobal).Assembly.GetType("DrariNex.Properties.Settings", true)
-                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            settings["Drarinex_WSZalneren_ServiciosZalneren"] = "http://127.0.0.1:18194/ServiciosZalneren.asmx";
-            _saldos.Inicia();
-            _saldos.AsignaSaldoTimbres(csGlobal.rfcEmpresa, 100);
+            _saldos = ConSaldoDeTimbres(18194);
         }
 
         public void Dispose()
