@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -264,6 +265,71 @@ namespace DrariNex.Forms.Tests
                 }
             });
             Assert.Equal("EDITADO DESDE LA LISTA", Escalar("SELECT Descripcion FROM almacenes WHERE IdAlmacen = @i", P("@i", id)));
+        }
+
+        // The Folio the list shows for the supplier's document; then the list is left.
+        static string Folio(BrowserMySQLSvg browser, string proveedor)
+        {
+            GridView vista = (GridView)Campo(browser, "gvGrid");
+            string folio = null;
+            for (int i = 0; i < vista.RowCount; i++)
+                if (Convert.ToString(vista.GetRowCellValue(i, "Proveedor")) == proveedor)
+                    folio = Convert.ToString(vista.GetRowCellValue(i, "Folio"));
+            Clic(browser, "rbtnSalir");
+            return folio;
+        }
+
+        // An order entered in its screen and its reception, from their lists in Principal: each
+        // list shows the folio the document took.
+        [Fact]
+        public void Compras_LasListasDeOrdenesYRecepcionesMuestranSuFolio()
+        {
+            string proveedor = "PROVEEDOR " + _clave, folioOrden = null, folioRecepcion = null;
+            long idProv = Inserta("INSERT INTO proveedores (Codigo, Nombre, RFC) VALUES (@c, @n, 'XAXX010101000')", P("@c", _clave), P("@n", proveedor));
+            long idArt = Inserta("INSERT INTO articulos (Codigo, Descripcion, TasaIVA) VALUES (@c, 'ARTICULO COMPRADO', 16)", P("@c", _clave));
+            EnSTA(() =>
+            {
+                using (Guion guion = new Guion())
+                {
+                    Principal principal = AbrePrincipal();
+                    guion.Luego<BrowserMySQLSvg>(b => Clic(b, "rbtnAltas"))
+                         .Luego<OrdenesCompra>(o =>
+                         {
+                             Valor(o, "luProveedor", (int)idProv);
+                             // The line typed in the grid: the article from its lookup, then quantity and price.
+                             DataGridView rejilla = ((Control)Campo(o, "gArticulos")).Controls.OfType<DataGridView>().First();
+                             foreach (object[] celda in new[] { new object[] { "IdArticulo", (int)idArt }, new object[] { "Cantidad", 2 }, new object[] { "ImporteUnitarioMoneda", 10 } })
+                             {
+                                 rejilla.CurrentCell = rejilla.Rows[0].Cells[rejilla.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == (string)celda[0]).Index];
+                                 rejilla.BeginEdit(true);
+                                 DevExpress.XtraEditors.BaseEdit lista = rejilla.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().FirstOrDefault();
+                                 if (lista != null) lista.EditValue = celda[1];
+                                 else rejilla.EditingControl.Text = celda[1].ToString();
+                                 Application.DoEvents();
+                             }
+                             Teclea(o, "\r");
+                             Clic(o, "rbtnAceptar");
+                             o.Close();
+                         })
+                         .Luego<BrowserMySQLSvg>(b => folioOrden = Folio(b, proveedor))
+                         .Luego<BrowserMySQLSvg>(b => Clic(b, "rbtnAltas"))
+                         .Luego<RecepcionCompras>(r =>
+                         {
+                             Valor(r, "luOrdenCompra", Convert.ToInt32(Escalar("SELECT IdOrdenCompra FROM ordenescompra WHERE IdProveedor = @p", P("@p", idProv))));
+                             Texto(r, "txtFactura", _clave);
+                             Texto(r, "txtConcepto", "RECEPCION " + _clave);
+                             Clic(r, "rbtnAceptar");
+                             r.Close();
+                         })
+                         .Luego<BrowserMySQLSvg>(b => folioRecepcion = Folio(b, proveedor));
+                    Clic(principal, "rbtnOrdenesCompra");
+                    Clic(principal, "rbtnRecepcionCompras");
+                    principal.Close();
+                    Assert.Empty(guion.Mensajes);
+                }
+            });
+            Assert.Equal(Escalar("SELECT FolioInterno FROM ordenescompra WHERE IdProveedor = @p", P("@p", idProv)), "OC" + folioOrden);
+            Assert.Equal(Escalar("SELECT FolioInterno FROM compras WHERE IdProveedor = @p", P("@p", idProv)), "RC" + folioRecepcion);
         }
 
         [Fact]
