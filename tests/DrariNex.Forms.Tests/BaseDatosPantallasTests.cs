@@ -298,15 +298,9 @@ namespace DrariNex.Forms.Tests
                              Valor(o, "luProveedor", (int)idProv);
                              // The line typed in the grid: the article from its lookup, then quantity and price.
                              DataGridView rejilla = ((Control)Campo(o, "gArticulos")).Controls.OfType<DataGridView>().First();
-                             foreach (object[] celda in new[] { new object[] { "IdArticulo", (int)idArt }, new object[] { "Cantidad", 2 }, new object[] { "ImporteUnitarioMoneda", 10 } })
-                             {
-                                 rejilla.CurrentCell = rejilla.Rows[0].Cells[rejilla.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == (string)celda[0]).Index];
-                                 rejilla.BeginEdit(true);
-                                 DevExpress.XtraEditors.BaseEdit lista = rejilla.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().FirstOrDefault();
-                                 if (lista != null) lista.EditValue = celda[1];
-                                 else rejilla.EditingControl.Text = celda[1].ToString();
-                                 Application.DoEvents();
-                             }
+                             Captura(rejilla, 0, "IdArticulo", (int)idArt);
+                             Captura(rejilla, 0, "Cantidad", 2);
+                             Captura(rejilla, 0, "ImporteUnitarioMoneda", 10);
                              Teclea(o, "\r");
                              Clic(o, "rbtnAceptar");
                              o.Close();

@@ -129,6 +129,20 @@ namespace DrariNex.Forms.Tests
             return forma;
         }
 
+        // As the user does in a grid: clicks the field's cell in the row and types the value; a
+        // lookup cell opens its editor over the cell, where the value is chosen.
+        public static void Captura(DataGridView rejilla, int fila, string campo, object valor)
+        {
+            rejilla.CurrentCell = rejilla.Rows[fila].Cells[rejilla.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == campo).Index];
+            rejilla.BeginEdit(true);
+            DevExpress.XtraEditors.BaseEdit lista = rejilla.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().FirstOrDefault();
+            if (lista != null)
+                lista.EditValue = valor;
+            else if (valor != null)
+                rejilla.EditingControl.Text = valor.ToString();
+            Application.DoEvents();
+        }
+
         public static object Campo(object forma, string nombre)
         {
             for (Type t = forma.GetType(); t != null; t = t.BaseType)

@@ -95,20 +95,6 @@ namespace DrariNex.Forms.Tests
             });
         }
 
-        // As the user does in a grid: clicks the field's cell in the row and types the value; a
-        // lookup cell opens its editor over the cell, where the value is chosen.
-        static void Captura(DataGridView rejilla, int fila, string campo, object valor)
-        {
-            rejilla.CurrentCell = rejilla.Rows[fila].Cells[rejilla.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == campo).Index];
-            rejilla.BeginEdit(true);
-            DevExpress.XtraEditors.BaseEdit lista = rejilla.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().FirstOrDefault();
-            if (lista != null)
-                lista.EditValue = valor;
-            else if (valor != null)
-                rejilla.EditingControl.Text = valor.ToString();
-            Application.DoEvents();
-        }
-
         // Two lines entered by hand in the new-item row of a delivery note (article from the
         // lookup, quantity and price typed) are the two lines saved; the new-item row, touched and
         // left empty, adds none.
