@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # The start command: the same setup as the tests (packages, MariaDB and RabbitMQ on loopback, the
 # database loaded when it is missing), then the stand-in servers of stubs/ on loopback, then
-# DrariNex.exe under Mono (under xvfb-run when there is no display).
+# DrariNex.exe under Mono in es-MX (under xvfb-run when there is no display).
 set -uo pipefail
 RAIZ="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 cd "$RAIZ"
@@ -23,7 +23,13 @@ arranca_standin stubs/ZalnerenStandIn/bin/Debug/net48/ZalnerenStandIn.exe 8182
 arranca_standin stubs/UpdatesStandIn/bin/Debug/net48/UpdatesStandIn.exe 8183
 arranca_standin stubs/SmtpStandIn/bin/Debug/net48/SmtpStandIn.exe 2525 "$RAIZ/.run/correo"
 sleep 2
-export MONO_IOMAP=all
+# Mono takes the culture from LC_ALL, else LANG; the locale es_MX.UTF-8 keeps its text encoding UTF-8.
+if ! locale -a | grep -qx es_MX.utf8; then
+  dpkg -s locales >/dev/null 2>&1 || { apt-get update -qq; DEBIAN_FRONTEND=noninteractive apt-get install -y -qq --no-install-recommends locales >.run/apt.log 2>&1; }
+  localedef -i es_MX -f UTF-8 es_MX.UTF-8 || exit 1
+fi
+unset LC_ALL
+export MONO_IOMAP=all LANG=es_MX.UTF-8
 cd 005_DrariNex/bin/Debug/net48
 # Optional first argument: the main window, PUNTOVENTA (the default setting) or PRINCIPAL.
 if [ -n "${1:-}" ]; then
