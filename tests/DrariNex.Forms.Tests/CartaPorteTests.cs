@@ -30,6 +30,33 @@ namespace DrariNex.Forms.Tests
             _saldos.Dispose();
         }
 
+        // An invoice with carta porte whose page was never opened: Aceptar shows the permit
+        // message on the vehicle page, with the carta porte ready to be captured.
+        [Fact]
+        public void Facturas_AceptarSinAbrirCartaPortePideElPermisoSCT()
+        {
+            csGlobal.cartaPorte = true;
+            csGlobal.actividadEmpresa = 0;
+            try
+            {
+                EnSTA(() =>
+                {
+                    using (new Vigia())
+                    {
+                        Facturas f = Abre(new Facturas { Permiso = new csPermiso().GetPermiso("93"), Folio = new csFolio().obtenFolio("FACTURAS"), TipoMovimiento = 1, BtnCancelarCaption = "Limpiar" });
+                        Valor(f, "luCliente", 1);
+                        Valor(f, "luUsoCFDI", "G03");
+                        Clic(f, "rbtnAceptar");
+                        Assert.Same(Campo(f, "navPageCP_AutoTransporte"), ((DevExpress.XtraBars.Navigation.NavigationPane)Campo(f, "navPaneCartaPorte")).SelectedPage);
+                        Assert.Equal("Favor de capturar el permiso SCT del autotransporte", Error(f, "txtCP_PermisoSCT"));
+                        Assert.NotNull(Campo(f, "cartaPorte"));
+                        f.Close();
+                    }
+                });
+            }
+            finally { csGlobal.cartaPorte = false; }
+        }
+
         [Fact]
         public void NotasTraslado_CadaVehiculoElegidoLlenaSusDatos()
         {

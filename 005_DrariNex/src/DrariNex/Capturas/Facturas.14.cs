@@ -253,7 +253,7 @@ namespace DrariNex.Capturas {
             if (nbiCartaPorte.Visible == false) { return; }
 
             if (xBasic.EsCampoVacio(errorProv, txtCP_PermisoSCT, e, "Favor de capturar el permiso SCT del autotransporte") == true) {
-                navFrame.SelectedPage = navPageCartaPorte;
+                nbiCartaPorte_LinkClicked(nbiCartaPorte, null);
                 navPaneCartaPorte.SelectedPage = navPageCP_AutoTransporte;
                 PControlAutoTransporte.SelectedTabPage = tabPageVehiculo;
             }
