@@ -183,7 +183,8 @@ namespace DevExpress.Utils
                     case PopupToolWindowAnchor.Bottom: Bounds = new Rectangle(r.Left, r.Bottom - alto, r.Width, alto); break;
                     case PopupToolWindowAnchor.Center: Bounds = new Rectangle(r.Left + Math.Max(0, (r.Width - Width) / 2), r.Top + Math.Max(0, (r.Height - alto) / 2), Math.Min(Width, r.Width), alto); break;
                     case PopupToolWindowAnchor.Manual: Location = new Point(r.Left + Options.Location.X, r.Top + Options.Location.Y); break;
-                    default: Bounds = new Rectangle(r.Left, r.Top, r.Width, alto); break;
+                    // Como ventana propia, un dueño más angosto no angosta el panel: conserva su ancho sin salirse del contenedor.
+                    default: int ancho = Math.Min(Math.Max(r.Width, Width), host.ClientSize.Width); Bounds = new Rectangle(Math.Max(0, Math.Min(r.Left, host.ClientSize.Width - ancho)), r.Top, ancho, alto); break;
                 }
             }
             ConstruirBotones();
