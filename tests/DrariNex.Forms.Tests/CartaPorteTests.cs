@@ -83,5 +83,59 @@ namespace DrariNex.Forms.Tests
                 }
             });
         }
+
+        // With two locations each goods line opens its breakdown with its "+" cell; the origin
+        // chosen there brings that location's destination, and Aceptar saves the breakdown.
+        [Fact]
+        public void NotasTraslado_DesglosePorUbicacionEnElDetalleSeGuarda()
+        {
+            long idVehiculo = Inserta("INSERT INTO autotransportes (Codigo, PermisoSCT, NumPermisoSCT, ConfigTransporte, Placas, AnioVehiculo, PesoBrutoVehicular, AseguradoraRespCivil, PolizaRespCivil) " +
+                                      "VALUES (@c, 'TPAF01', @c, 'C2', 'PLA123', '2020', 10, 'ASEGURADORA', 'POL1')", P("@c", _clave + "D"));
+            if (xBasic.buscaIdFolio("TRASLADOS") <= 0)
+                xBasic.creaFolio("TRASLADOS", true, "TRASLADOS", "TRS");
+            EnSTA(() =>
+            {
+                using (Vigia vigia = new Vigia())
+                {
+                    NotasTraslado nota = Abre(new NotasTraslado()
+                    {
+                        Permiso = new csPermiso().GetPermiso("128"),
+                        Folio = new csFolio().obtenFolio("TRASLADOS"),
+                        TipoMovimiento = 1,
+                        BtnCancelarCaption = "Limpiar"
+                    });
+                    Valor(nota, "luCliente", 1);
+                    Valor(nota, "luCP_Autotransportes", (int)idVehiculo);
+                    RalnoNor.csCartaPorte cp = (RalnoNor.csCartaPorte)Campo(nota, "cartaPorte");
+                    cp.LstOperadores.Add(new RalnoNor.csCartaPorteOperadores { RFC_Operador = "XAXX010101000", Nombre_Operador = "OPERADOR", Licencia_Operador = "LIC1" });
+                    for (int i = 1; i <= 2; i++)
+                        cp.LstUbicaciones.Add(new csCartaPorteUbicaciones { Folio_Origen = "OR00000" + i, Folio_Destino = "DE00000" + i, FechaSalida = DateTime.Today, FechaLlegada = DateTime.Today.AddDays(1), Distancia = 10 });
+                    ((DevExpress.XtraBars.Navigation.NavigationPane)Campo(nota, "navPaneCartaPorte")).SelectedPage = (DevExpress.XtraBars.Navigation.NavigationPage)Campo(nota, "navPageCP_Mercancias");
+                    DevExpress.XtraGrid.Views.Grid.GridView mercancias = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvMercanciasCP");
+                    DataGridView filas = ((Control)Campo(nota, "gMercanciasCP")).Controls.OfType<DataGridView>().First();
+                    string[] claves = { "44121618", "50202306" };
+                    for (int i = 0; i < 2; i++)
+                    {
+                        mercancias.AddNewRow();
+                        mercancias.SetRowCellValue(i, "CodigoSAT", claves[i]);
+                        csArticuloCP linea = (csArticuloCP)mercancias.GetRow(i);
+                        linea.UnidadMedida = "PIEZA";
+                        linea.UnidadSAT = "H87";
+                        linea.Cantidad = linea.ValorMercancia = linea.PesoKG = 10;
+                        System.Drawing.Rectangle boton = filas.GetCellDisplayRectangle(0, i, false);
+                        foreach (int m in new[] { 0x201, 0x202 })
+                            Mensaje(filas, Message.Create(filas.Handle, m, (IntPtr)(m & 1), (IntPtr)((boton.Y + 5) << 16 | (boton.X + 5))));
+                        DevExpress.XtraGrid.Views.Grid.GridView desglose = (DevExpress.XtraGrid.Views.Grid.GridView)mercancias.GetDetailView(i, 0);
+                        desglose.AddNewRow();
+                        desglose.SetRowCellValue(0, "FolioOrigen", "OR00000" + (2 - i));
+                        desglose.SetRowCellValue(0, "Cantidad", 10m);
+                    }
+                    Clic(nota, "rbtnAceptar");
+                    Assert.Equal("OR000002DE000002,OR000001DE000001", Escalar("SELECT GROUP_CONCAT(CONCAT(FolioOrigen, FolioDestino) ORDER BY IdCartaPorteMercancia) " +
+                                                                         "FROM cartaportecantidadtransporta WHERE IdCartaPorte = (SELECT MAX(IdCartaPorte) FROM cartaporte)"));
+                    nota.Close();
+                }
+            });
+        }
     }
 }

@@ -152,7 +152,7 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    /// <summary>Nivel de detalle (se guarda; esta réplica no muestra detalles).</summary>
+    /// <summary>Nivel de detalle: la vista (LevelTemplate) que muestra la lista RelationName de un renglón expandido.</summary>
     public class GridLevelNode
     {
         public GridLevelNode()
@@ -313,8 +313,8 @@ namespace DevExpress.XtraGrid
                 return;
             }
             List<DataGridViewColumn> visibles = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
-            int fijo = visibles.Where(c => (c.Tag as string) == "selector").Sum(c => c.Width);
-            List<DataGridViewColumn> variables = visibles.Where(c => (c.Tag as string) != "selector").ToList();
+            int fijo = visibles.Where(c => c.Tag is string).Sum(c => c.Width);
+            List<DataGridViewColumn> variables = visibles.Where(c => !(c.Tag is string)).ToList();
             int disponible = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - fijo - 2;
             if (Controls.OfType<VScrollBar>().Any(v => v.Visible))
             {
@@ -381,6 +381,9 @@ namespace DevExpress.XtraGrid
         private object _dataSource;
         private string _dataMember = string.Empty;
         private int _inicializando;
+        private Panel _panelDetalle;
+        private Label _tituloDetalle;
+        private RejillaInterna _dgvDetalle;
 
         public GridControl()
         {
@@ -459,6 +462,26 @@ namespace DevExpress.XtraGrid
         }
 
         public BaseView FocusedView { get { return _mainView; } }
+
+        /// <summary>Muestra bajo los renglones, con su título, la rejilla del detalle del renglón expandido (uno a la vez) y la
+        /// devuelve; con null la oculta.</summary>
+        internal RejillaInterna MuestraDetalle(string titulo)
+        {
+            if (_panelDetalle == null)
+            {
+                _dgvDetalle = new RejillaInterna { Dock = DockStyle.Fill };
+                _tituloDetalle = new Label { Dock = DockStyle.Top, Height = 18, BackColor = SystemColors.ControlLight };
+                _panelDetalle = new Panel { Dock = DockStyle.Bottom, Height = Math.Max(100, Height / 2) };
+                _panelDetalle.Controls.Add(_dgvDetalle);
+                _panelDetalle.Controls.Add(_tituloDetalle);
+                Controls.Add(_panelDetalle);
+                Controls.SetChildIndex(_dgv, 0);
+            }
+            _tituloDetalle.Text = titulo;
+            _tituloDetalle.Visible = !string.IsNullOrEmpty(titulo);
+            _panelDetalle.Visible = titulo != null;
+            return _dgvDetalle;
+        }
 
         public BaseView DefaultView { get { return _mainView; } }
 

@@ -82,11 +82,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool _columnAutoWidth = true;
         private NewItemRowPosition _newItemRowPosition;
         private bool _showFooter;
+        private bool _showDetailButtons = true;
 
         public bool ColumnAutoWidth { get { return _columnAutoWidth; } set { _columnAutoWidth = value; Cambio?.Invoke(this, EventArgs.Empty); } }
         public NewItemRowPosition NewItemRowPosition { get { return _newItemRowPosition; } set { _newItemRowPosition = value; Cambio?.Invoke(this, EventArgs.Empty); } }
         public bool ShowFooter { get { return _showFooter; } set { _showFooter = value; Cambio?.Invoke(this, EventArgs.Empty); } }
-        public bool ShowDetailButtons { get; set; } = true;
+        public bool ShowDetailButtons { get { return _showDetailButtons; } set { _showDetailButtons = value; Cambio?.Invoke(this, EventArgs.Empty); } }
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowAutoFilterRow { get; set; }
@@ -162,6 +163,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool _validando;
         private ListaConRenglonNuevo _conNuevo;
         private int _agregado = InvalidRowHandle;
+        private int _expandido = InvalidRowHandle;
+        private GridView _detalle;
 
         public GridView()
         {
@@ -358,6 +361,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _foco = foco;
                 MuestraFoco();
                 AplicaEditoresPorCelda();
+                if (_detalle != null && (!ConBotonDetalle || GetRowCellValue(_expandido, NivelDetalle.RelationName) != _detalle.DataSource))
+                {
+                    CollapseMasterRow(_expandido);
+                }
             }
             finally
             {
@@ -391,6 +398,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                         cs.FalseValue = Convert.ChangeType(0, ts);
                     }
                     _dgv.Columns.Add(cs);
+                }
+                if (ConBotonDetalle)
+                {
+                    // Botón "+" que abre (o "-" que cierra) el detalle del renglón.
+                    _dgv.Columns.Add(new DataGridViewButtonColumn { Name = "colBotonDetalle", HeaderText = string.Empty, Width = 24, Tag = "detalle" });
                 }
                 foreach (GridColumn c in ColumnasVisibles())
                 {
@@ -534,7 +546,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 return;
             }
-            if (!_enlazando && _dgv.DataSource != null && (_dgv.DataSource is ListaConRenglonNuevo) != ConRenglonNuevo)
+            if (!_enlazando && _dgv.DataSource != null && ((_dgv.DataSource is ListaConRenglonNuevo) != ConRenglonNuevo || _dgv.Columns.Contains("colBotonDetalle") != ConBotonDetalle))
             {
                 Enlaza();
                 return;
@@ -634,7 +646,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             foreach (DataGridViewColumn c in _dgv.Columns)
             {
-                if (c.Visible)
+                if (c.Visible && (c.Tag as string) != "detalle")
                 {
                     return c.Index;
                 }
@@ -1209,6 +1221,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 return;
             }
+            if ((_dgv.Columns[e.ColumnIndex].Tag as string) == "detalle")
+            {
+                if (e.RowIndex == _expandido)
+                {
+                    CollapseMasterRow(e.RowIndex);
+                }
+                else
+                {
+                    ExpandMasterRow(e.RowIndex);
+                }
+                return;
+            }
             if (_dgv.CurrentCell != null && _dgv.CurrentCell.RowIndex == e.RowIndex && _dgv.CurrentCell.ColumnIndex == e.ColumnIndex
                 && !_dgv.IsCurrentCellInEditMode && _editorSobrepuesto == null && !_dgv.CurrentCell.ReadOnly
                 && !(_dgv.CurrentCell is DataGridViewButtonCell) && !(_dgv.CurrentCell is DataGridViewCheckBoxCell))
@@ -1383,6 +1407,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
             {
+                return;
+            }
+            if ((_dgv.Columns[e.ColumnIndex].Tag as string) == "detalle")
+            {
+                e.Value = e.RowIndex >= RowCount ? string.Empty : e.RowIndex == _expandido ? "-" : "+";
+                e.FormattingApplied = true;
                 return;
             }
             GridColumn c = _dgv.Columns[e.ColumnIndex].Tag as GridColumn;
@@ -1594,10 +1624,36 @@ namespace DevExpress.XtraGrid.Views.Grid
             return CalcHitInfo(new Point(x, y));
         }
 
-        /// <summary>Vista de detalle (esta réplica no muestra detalles).</summary>
+        /// <summary>Nivel del LevelTree cuya relación es un campo de lista de los renglones de esta vista principal, o null.</summary>
+        private GridLevelNode NivelDetalle
+        {
+            get
+            {
+                if (GridControl == null || GridControl.MainView != this)
+                {
+                    return null;
+                }
+                foreach (GridLevelNode n in GridControl.LevelTree.Nodes)
+                {
+                    PropertyDescriptor pd = DevExpress.Data.AyudaDatos.Propiedad(Lista, n.RelationName);
+                    if (n.LevelTemplate is GridView && pd != null && typeof(IList).IsAssignableFrom(pd.PropertyType))
+                    {
+                        return n;
+                    }
+                }
+                return null;
+            }
+        }
+
+        private bool ConBotonDetalle
+        {
+            get { return OptionsView.ShowDetailButtons && NivelDetalle != null; }
+        }
+
+        /// <summary>Vista de detalle abierta del renglón (la del LevelTemplate, mostrando la lista de ese renglón), o null.</summary>
         public BaseView GetDetailView(int rowHandle, int relationIndex)
         {
-            return null;
+            return rowHandle == _expandido && relationIndex == 0 ? _detalle : null;
         }
 
         public override void RefreshData()
@@ -1657,12 +1713,42 @@ namespace DevExpress.XtraGrid.Views.Grid
             _dgv?.Invalidate();
         }
 
+        /// <summary>Enfoca el renglón y muestra bajo la rejilla su detalle: la lista de su relación en la vista del LevelTemplate
+        /// (un detalle a la vez), donde se agregan y editan renglones; avisa con MasterRowExpanded.</summary>
         public void ExpandMasterRow(int rowHandle)
         {
+            GridLevelNode nivel = NivelDetalle;
+            IList lista = nivel == null ? null : GetRowCellValue(rowHandle, nivel.RelationName) as IList;
+            if (lista == null || rowHandle == _expandido)
+            {
+                return;
+            }
+            CollapseMasterRow(_expandido);
+            FocusedRowHandle = rowHandle;
+            if (FocusedRowHandle != rowHandle)
+            {
+                return;
+            }
+            _expandido = rowHandle;
+            _detalle = (GridView)nivel.LevelTemplate;
+            _detalle.AsignaOrigen(lista, null);
+            _detalle.Conecta(GridControl.MuestraDetalle(_detalle.ViewCaption));
+            _dgv?.Invalidate();
+            RaiseMasterRowExpanded(new CustomMasterRowEventArgs(rowHandle, 0));
         }
 
         public void CollapseMasterRow(int rowHandle)
         {
+            if (_detalle == null || rowHandle != _expandido)
+            {
+                return;
+            }
+            _detalle.Desconecta();
+            _detalle.AsignaOrigen(null, null);
+            _detalle = null;
+            _expandido = InvalidRowHandle;
+            GridControl?.MuestraDetalle(null);
+            _dgv?.Invalidate();
         }
 
         #endregion
