@@ -30,6 +30,20 @@ namespace DrariNex.Forms.Tests
             _saldos.Dispose();
         }
 
+        // A new transfer note, opened as its list's Alta does (its folio created when missing).
+        static NotasTraslado AltaNotaTraslado()
+        {
+            if (xBasic.buscaIdFolio("TRASLADOS") <= 0)
+                xBasic.creaFolio("TRASLADOS", true, "TRASLADOS", "TRS");
+            return Abre(new NotasTraslado()
+            {
+                Permiso = new csPermiso().GetPermiso("128"),
+                Folio = new csFolio().obtenFolio("TRASLADOS"),
+                TipoMovimiento = 1,
+                BtnCancelarCaption = "Limpiar"
+            });
+        }
+
         // An invoice with carta porte whose page was never opened: Aceptar shows the permit
         // message on the vehicle page, with the carta porte ready to be captured.
         [Fact]
@@ -67,19 +81,11 @@ namespace DrariNex.Forms.Tests
                                  "VALUES (@c, @d, 'TPAF01', @c, @k, @p, @a, @w)", P("@c", _clave + i), P("@d", "CAMION " + i), P("@k", config[i]),
                                  P("@p", "PLA" + i + "23"), P("@a", 2020 + i), P("@w", 10 + i));
             long idOperador = Inserta("INSERT INTO operadores (RFC, Nombre, Licencia, Codigo) VALUES ('XAXX010101000', 'OPERADOR', 'LIC1', @c)", P("@c", _clave));
-            if (xBasic.buscaIdFolio("TRASLADOS") <= 0)
-                xBasic.creaFolio("TRASLADOS", true, "TRASLADOS", "TRS");
             EnSTA(() =>
             {
                 using (Vigia vigia = new Vigia())
                 {
-                    NotasTraslado nota = Abre(new NotasTraslado()
-                    {
-                        Permiso = new csPermiso().GetPermiso("128"),
-                        Folio = new csFolio().obtenFolio("TRASLADOS"),
-                        TipoMovimiento = 1,
-                        BtnCancelarCaption = "Limpiar"
-                    });
+                    NotasTraslado nota = AltaNotaTraslado();
                     for (int i = 0; i < 2; i++)
                     {
                         Valor(nota, "luCP_Autotransportes", (int)ids[i]);
@@ -118,19 +124,11 @@ namespace DrariNex.Forms.Tests
         {
             long idVehiculo = Inserta("INSERT INTO autotransportes (Codigo, PermisoSCT, NumPermisoSCT, ConfigTransporte, Placas, AnioVehiculo, PesoBrutoVehicular, AseguradoraRespCivil, PolizaRespCivil) " +
                                       "VALUES (@c, 'TPAF01', @c, 'C2', 'PLA123', '2020', 10, 'ASEGURADORA', 'POL1')", P("@c", _clave + "D"));
-            if (xBasic.buscaIdFolio("TRASLADOS") <= 0)
-                xBasic.creaFolio("TRASLADOS", true, "TRASLADOS", "TRS");
             EnSTA(() =>
             {
                 using (Vigia vigia = new Vigia())
                 {
-                    NotasTraslado nota = Abre(new NotasTraslado()
-                    {
-                        Permiso = new csPermiso().GetPermiso("128"),
-                        Folio = new csFolio().obtenFolio("TRASLADOS"),
-                        TipoMovimiento = 1,
-                        BtnCancelarCaption = "Limpiar"
-                    });
+                    NotasTraslado nota = AltaNotaTraslado();
                     Valor(nota, "luCliente", 1);
                     Valor(nota, "luCP_Autotransportes", (int)idVehiculo);
                     RalnoNor.csCartaPorte cp = (RalnoNor.csCartaPorte)Campo(nota, "cartaPorte");
