@@ -117,47 +117,117 @@ namespace DrariNex.Forms.Tests
             });
         }
 
-        // With two locations each goods line opens its breakdown with its "+" cell; the origin
-        // chosen there brings that location's destination, and Aceptar saves the breakdown.
-        [Fact]
-        public void NotasTraslado_DesglosePorUbicacionEnElDetalleSeGuarda()
+        // A transfer note with two locations and two goods lines, each breakdown typed in the
+        // line's detail opened with its "+" cell; the origins are picked crosswise, so the
+        // destinations come from the form's handler. The second line's detail stays open.
+        NotasTraslado CapturaDesglose()
         {
             long idVehiculo = Inserta("INSERT INTO autotransportes (Codigo, PermisoSCT, NumPermisoSCT, ConfigTransporte, Placas, AnioVehiculo, PesoBrutoVehicular, AseguradoraRespCivil, PolizaRespCivil) " +
                                       "VALUES (@c, 'TPAF01', @c, 'C2', 'PLA123', '2020', 10, 'ASEGURADORA', 'POL1')", P("@c", _clave + "D"));
+            NotasTraslado nota = AltaNotaTraslado();
+            Valor(nota, "luCliente", 1);
+            Valor(nota, "luCP_Autotransportes", (int)idVehiculo);
+            RalnoNor.csCartaPorte cp = (RalnoNor.csCartaPorte)Campo(nota, "cartaPorte");
+            cp.LstOperadores.Add(new RalnoNor.csCartaPorteOperadores { RFC_Operador = "XAXX010101000", Nombre_Operador = "OPERADOR", Licencia_Operador = "LIC1" });
+            for (int i = 1; i <= 2; i++)
+                cp.LstUbicaciones.Add(new csCartaPorteUbicaciones { Folio_Origen = "OR00000" + i, Folio_Destino = "DE00000" + i, FechaSalida = DateTime.Today, FechaLlegada = DateTime.Today.AddDays(1), Distancia = 10 });
+            ((DevExpress.XtraBars.Navigation.NavigationPane)Campo(nota, "navPaneCartaPorte")).SelectedPage = (DevExpress.XtraBars.Navigation.NavigationPage)Campo(nota, "navPageCP_Mercancias");
+            DevExpress.XtraGrid.Views.Grid.GridView mercancias = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvMercanciasCP");
+            string[] claves = { "44121618", "50202306" };
+            for (int i = 0; i < 2; i++)
+            {
+                mercancias.AddNewRow();
+                mercancias.SetRowCellValue(i, "CodigoSAT", claves[i]);
+                csArticuloCP linea = (csArticuloCP)mercancias.GetRow(i);
+                linea.UnidadMedida = "PIEZA";
+                linea.UnidadSAT = "H87";
+                linea.Cantidad = linea.ValorMercancia = linea.PesoKG = 10;
+                DevExpress.XtraGrid.Views.Grid.GridView desglose = AbreDesglose(nota, i);
+                desglose.AddNewRow();
+                desglose.SetRowCellValue(0, "FolioOrigen", "OR00000" + (2 - i));
+                desglose.SetRowCellValue(0, "Cantidad", 10m);
+            }
+            return nota;
+        }
+
+        // Clicks the "+" cell of the goods line and returns the breakdown it opens.
+        static DevExpress.XtraGrid.Views.Grid.GridView AbreDesglose(NotasTraslado nota, int fila)
+        {
+            DataGridView filas = ((Control)Campo(nota, "gMercanciasCP")).Controls.OfType<DataGridView>().First();
+            System.Drawing.Rectangle boton = filas.GetCellDisplayRectangle(0, fila, false);
+            foreach (int m in new[] { 0x201, 0x202 })
+                Mensaje(filas, Message.Create(filas.Handle, m, (IntPtr)(m & 1), (IntPtr)((boton.Y + 5) << 16 | (boton.X + 5))));
+            return (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvMercanciasCP")).GetDetailView(fila, 0);
+        }
+
+        const string DesgloseGuardado = "SELECT GROUP_CONCAT(CONCAT(FolioOrigen, FolioDestino) ORDER BY IdCartaPorteMercancia) " +
+                                        "FROM cartaportecantidadtransporta WHERE IdCartaPorte = (SELECT MAX(IdCartaPorte) FROM cartaporte)";
+
+        [Fact]
+        public void NotasTraslado_DesglosePorUbicacionEnElDetalleSeGuarda()
+        {
             EnSTA(() =>
             {
-                using (Vigia vigia = new Vigia())
+                using (new Vigia())
                 {
-                    NotasTraslado nota = AltaNotaTraslado();
-                    Valor(nota, "luCliente", 1);
-                    Valor(nota, "luCP_Autotransportes", (int)idVehiculo);
-                    RalnoNor.csCartaPorte cp = (RalnoNor.csCartaPorte)Campo(nota, "cartaPorte");
-                    cp.LstOperadores.Add(new RalnoNor.csCartaPorteOperadores { RFC_Operador = "XAXX010101000", Nombre_Operador = "OPERADOR", Licencia_Operador = "LIC1" });
-                    for (int i = 1; i <= 2; i++)
-                        cp.LstUbicaciones.Add(new csCartaPorteUbicaciones { Folio_Origen = "OR00000" + i, Folio_Destino = "DE00000" + i, FechaSalida = DateTime.Today, FechaLlegada = DateTime.Today.AddDays(1), Distancia = 10 });
-                    ((DevExpress.XtraBars.Navigation.NavigationPane)Campo(nota, "navPaneCartaPorte")).SelectedPage = (DevExpress.XtraBars.Navigation.NavigationPage)Campo(nota, "navPageCP_Mercancias");
-                    DevExpress.XtraGrid.Views.Grid.GridView mercancias = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvMercanciasCP");
-                    DataGridView filas = ((Control)Campo(nota, "gMercanciasCP")).Controls.OfType<DataGridView>().First();
-                    string[] claves = { "44121618", "50202306" };
-                    for (int i = 0; i < 2; i++)
-                    {
-                        mercancias.AddNewRow();
-                        mercancias.SetRowCellValue(i, "CodigoSAT", claves[i]);
-                        csArticuloCP linea = (csArticuloCP)mercancias.GetRow(i);
-                        linea.UnidadMedida = "PIEZA";
-                        linea.UnidadSAT = "H87";
-                        linea.Cantidad = linea.ValorMercancia = linea.PesoKG = 10;
-                        System.Drawing.Rectangle boton = filas.GetCellDisplayRectangle(0, i, false);
-                        foreach (int m in new[] { 0x201, 0x202 })
-                            Mensaje(filas, Message.Create(filas.Handle, m, (IntPtr)(m & 1), (IntPtr)((boton.Y + 5) << 16 | (boton.X + 5))));
-                        DevExpress.XtraGrid.Views.Grid.GridView desglose = (DevExpress.XtraGrid.Views.Grid.GridView)mercancias.GetDetailView(i, 0);
-                        desglose.AddNewRow();
-                        desglose.SetRowCellValue(0, "FolioOrigen", "OR00000" + (2 - i));
-                        desglose.SetRowCellValue(0, "Cantidad", 10m);
-                    }
+                    NotasTraslado nota = CapturaDesglose();
                     Clic(nota, "rbtnAceptar");
-                    Assert.Equal("OR000002DE000002,OR000001DE000001", Escalar("SELECT GROUP_CONCAT(CONCAT(FolioOrigen, FolioDestino) ORDER BY IdCartaPorteMercancia) " +
-                                                                         "FROM cartaportecantidadtransporta WHERE IdCartaPorte = (SELECT MAX(IdCartaPorte) FROM cartaporte)"));
+                    Assert.Equal("OR000002DE000002,OR000001DE000001", Escalar(DesgloseGuardado));
+                    nota.Close();
+                }
+            });
+        }
+
+        // A saved note opened with Consulta registro shows the goods grid from its first column,
+        // whose "+" cell opens the line's saved breakdown.
+        [Fact]
+        public void NotasTraslado_ConsultaMuestraElDesgloseGuardado()
+        {
+            EnSTA(() =>
+            {
+                using (new Vigia())
+                {
+                    NotasTraslado nota = CapturaDesglose();
+                    Clic(nota, "rbtnAceptar");
+                    nota.Close();
+                    NotasTraslado consulta = Abre(new NotasTraslado
+                    {
+                        Permiso = new csPermiso().GetPermiso("128"),
+                        Folio = new csFolio().obtenFolio("TRASLADOS"),
+                        TipoMovimiento = 2,
+                        Id = Convert.ToInt32(Escalar("SELECT MAX(IdTraslado) FROM traslados"))
+                    });
+                    ((DevExpress.XtraBars.Navigation.NavigationPane)Campo(consulta, "navPaneCartaPorte")).SelectedPage = (DevExpress.XtraBars.Navigation.NavigationPage)Campo(consulta, "navPageCP_Mercancias");
+                    Application.DoEvents();
+                    DevExpress.XtraGrid.Views.Grid.GridView desglose = AbreDesglose(consulta, 1);
+                    Assert.Equal("OR000001", desglose.GetRowCellValue(0, "FolioOrigen"));
+                    consulta.Close();
+                }
+            });
+        }
+
+        // With a breakdown row focused, the goods navigator's "-" removes that row only.
+        [Fact]
+        public void NotasTraslado_MenosDelNavegadorQuitaElRenglonDelDesgloseEnfocado()
+        {
+            EnSTA(() =>
+            {
+                using (new Vigia())
+                {
+                    NotasTraslado nota = CapturaDesglose();
+                    DevExpress.XtraGrid.Views.Grid.GridView desglose = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvMercanciasCP")).GetDetailView(1, 0);
+                    desglose.AddNewRow();
+                    desglose.SetRowCellValue(1, "FolioOrigen", "OR000002");
+                    desglose.SetRowCellValue(1, "Cantidad", 5m);
+                    DataGridView renglones = ((Control)Campo(nota, "gMercanciasCP")).Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<DataGridView>()).Single();
+                    System.Drawing.Rectangle celda = renglones.GetCellDisplayRectangle(renglones.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 1, false);
+                    foreach (int m in new[] { 0x201, 0x202 })
+                        Mensaje(renglones, Message.Create(renglones.Handle, m, (IntPtr)(m & 1), (IntPtr)((celda.Y + 5) << 16 | (celda.X + 5))));
+                    DevExpress.XtraEditors.ControlNavigator cn = (DevExpress.XtraEditors.ControlNavigator)Campo(nota, "cnMercanciasCP");
+                    cn.PulsarBoton(cn.Buttons.Remove);
+                    Assert.Equal(2, ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvMercanciasCP")).RowCount);
+                    Clic(nota, "rbtnAceptar");
+                    Assert.Equal("OR000002DE000002,OR000001DE000001", Escalar(DesgloseGuardado));
                     nota.Close();
                 }
             });

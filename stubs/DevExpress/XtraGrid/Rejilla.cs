@@ -303,6 +303,11 @@ namespace DevExpress.XtraGrid
         {
             base.OnSizeChanged(e);
             RepartirAncho();
+            // Mono conserva el desplazamiento horizontal de cuando la rejilla era angosta aunque ya quepan las columnas.
+            if (HorizontalScrollingOffset > 0 && Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) + (RowHeadersVisible ? RowHeadersWidth : 0) <= ClientSize.Width)
+            {
+                HorizontalScrollBar.Value = 0;
+            }
         }
 
         /// <summary>Reparte el ancho disponible entre las columnas visibles en proporción a su ancho.</summary>
@@ -384,6 +389,7 @@ namespace DevExpress.XtraGrid
         private Panel _panelDetalle;
         private Label _tituloDetalle;
         private RejillaInterna _dgvDetalle;
+        private bool _enDetalle;
 
         public GridControl()
         {
@@ -399,7 +405,11 @@ namespace DevExpress.XtraGrid
             _dgv.KeyDown += (s, e) => OnKeyDown(e);
             _dgv.KeyUp += (s, e) => OnKeyUp(e);
             _dgv.KeyPress += (s, e) => OnKeyPress(e);
-            _dgv.Enter += (s, e) => OnEnter(e);
+            _dgv.Enter += (s, e) =>
+            {
+                _enDetalle = false;
+                OnEnter(e);
+            };
             _dgv.Scroll += (s, e) => _pie.Invalidate();
             _dgv.ColumnWidthChanged += (s, e) => _pie.Invalidate();
             _pie = new Panel { Dock = DockStyle.Bottom, Height = 22, Visible = false, BackColor = SystemColors.Control };
@@ -461,7 +471,15 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView FocusedView { get { return _mainView; } }
+        /// <summary>Vista enfocada: el detalle abierto mientras uno de sus renglones tiene el foco; si no, la vista principal.</summary>
+        public BaseView FocusedView
+        {
+            get
+            {
+                GridView gv = _mainView as GridView;
+                return (_enDetalle && gv != null ? gv.GetDetailView(gv.FocusedRowHandle, 0) : null) ?? _mainView;
+            }
+        }
 
         /// <summary>Muestra bajo los renglones, con su título, la rejilla del detalle del renglón expandido (uno a la vez) y la
         /// devuelve; con null la oculta.</summary>
@@ -470,6 +488,7 @@ namespace DevExpress.XtraGrid
             if (_panelDetalle == null)
             {
                 _dgvDetalle = new RejillaInterna { Dock = DockStyle.Fill };
+                _dgvDetalle.Enter += (s, e) => _enDetalle = true;
                 _tituloDetalle = new Label { Dock = DockStyle.Top, Height = 18, BackColor = SystemColors.ControlLight };
                 _panelDetalle = new Panel { Dock = DockStyle.Bottom, Height = Math.Max(100, Height / 2) };
                 _panelDetalle.Controls.Add(_dgvDetalle);
@@ -613,11 +632,11 @@ namespace DevExpress.XtraGrid
             DoAction(tipo.ToString());
         }
 
-        /// <summary>Acción de un botón del navegador sobre la vista principal.</summary>
+        /// <summary>Acción de un botón del navegador sobre la vista enfocada.</summary>
         internal void DoAction(string accion)
         {
-            ColumnView v = _mainView as ColumnView;
-            GridView gv = _mainView as GridView;
+            ColumnView v = FocusedView as ColumnView;
+            GridView gv = v as GridView;
             if (v == null)
             {
                 return;
