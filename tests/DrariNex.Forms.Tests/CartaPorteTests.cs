@@ -153,11 +153,16 @@ namespace DrariNex.Forms.Tests
         // Clicks the "+" cell of the goods line and returns the breakdown it opens.
         static DevExpress.XtraGrid.Views.Grid.GridView AbreDesglose(NotasTraslado nota, int fila)
         {
-            DataGridView filas = ((Control)Campo(nota, "gMercanciasCP")).Controls.OfType<DataGridView>().First();
-            System.Drawing.Rectangle boton = filas.GetCellDisplayRectangle(0, fila, false);
-            foreach (int m in new[] { 0x201, 0x202 })
-                Mensaje(filas, Message.Create(filas.Handle, m, (IntPtr)(m & 1), (IntPtr)((boton.Y + 5) << 16 | (boton.X + 5))));
+            ClicEnCelda(((Control)Campo(nota, "gMercanciasCP")).Controls.OfType<DataGridView>().First(), 0, fila);
             return (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvMercanciasCP")).GetDetailView(fila, 0);
+        }
+
+        // A left click where the cell is displayed, as the grid receives it.
+        static void ClicEnCelda(DataGridView rejilla, int columna, int fila)
+        {
+            System.Drawing.Rectangle celda = rejilla.GetCellDisplayRectangle(columna, fila, false);
+            foreach (int m in new[] { 0x201, 0x202 })
+                Mensaje(rejilla, Message.Create(rejilla.Handle, m, (IntPtr)(m & 1), (IntPtr)((celda.Y + 5) << 16 | (celda.X + 5))));
         }
 
         const string DesgloseGuardado = "SELECT GROUP_CONCAT(CONCAT(FolioOrigen, FolioDestino) ORDER BY IdCartaPorteMercancia) " +
@@ -220,9 +225,7 @@ namespace DrariNex.Forms.Tests
                     desglose.SetRowCellValue(1, "FolioOrigen", "OR000002");
                     desglose.SetRowCellValue(1, "Cantidad", 5m);
                     DataGridView renglones = ((Control)Campo(nota, "gMercanciasCP")).Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<DataGridView>()).Single();
-                    System.Drawing.Rectangle celda = renglones.GetCellDisplayRectangle(renglones.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 1, false);
-                    foreach (int m in new[] { 0x201, 0x202 })
-                        Mensaje(renglones, Message.Create(renglones.Handle, m, (IntPtr)(m & 1), (IntPtr)((celda.Y + 5) << 16 | (celda.X + 5))));
+                    ClicEnCelda(renglones, renglones.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, 1);
                     DevExpress.XtraEditors.ControlNavigator cn = (DevExpress.XtraEditors.ControlNavigator)Campo(nota, "cnMercanciasCP");
                     cn.PulsarBoton(cn.Buttons.Remove);
                     Assert.Equal(2, ((DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvMercanciasCP")).RowCount);
