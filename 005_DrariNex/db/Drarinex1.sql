@@ -6732,7 +6732,7 @@ BEGIN
   DECLARE CONTINUE HANDLER FOR NOT FOUND SET v_SinFila = 1;
   IF p_TipoMov = 1 THEN
     SET v_FolioInterno = IFNULL(p_FolioInterno, '');
-    IF IFNULL(p_IdFolio, 0) > 0 AND v_FolioInterno = '' THEN
+    IF IFNULL(p_IdFolio, 0) > 0 AND (v_FolioInterno = '' OR IFNULL((SELECT `Automatico` FROM `folios` WHERE `IdFolio` = p_IdFolio), 0) = 1) THEN
       CALL SiguienteFolio(p_IdFolio, v_Serie, v_Folio, v_FolioInterno);
     ELSE
       SET v_Folio = v_FolioInterno;

@@ -211,6 +211,37 @@ namespace DrariNex.Forms.Tests
             });
         }
 
+        // Copiar traslado in a new note brings the chosen note's carta porte; Aceptar stores it as
+        // a new note with the next folio of its automatic series, and the source keeps its rows.
+        [Fact]
+        public void NotasTraslado_CopiarTrasladoTraeSuCartaPorteYSeGuardaConElSiguienteFolio()
+        {
+            EnSTA(() =>
+            {
+                using (Guion guion = new Guion())
+                {
+                    NotasTraslado nota = CapturaDesglose();
+                    Clic(nota, "rbtnAceptar");
+                    nota.Close();
+                    object origen = Escalar("SELECT MAX(IdTraslado) FROM traslados");
+                    object siguiente = Escalar("SELECT CONCAT(Serie, Consecutivo + 1) FROM folios WHERE Codigo = 'TRASLADOS'");
+                    NotasTraslado copia = AltaNotaTraslado();
+                    guion.Luego<JALRATO.BrowserMySQLDevex>(b => Clic(b, "rbtnEditar"));
+                    Clic(copia, "rbtnCopiarFactura");
+                    Assert.DoesNotContain(guion.Mensajes, m => m.Contains("al cargar los datos del traslado"));
+                    Assert.Equal("PLA123", ((Control)Campo(copia, "txtCP_Placas")).Text);
+                    ((DevExpress.XtraBars.Navigation.NavigationPane)Campo(copia, "navPaneCartaPorte")).SelectedPage = (DevExpress.XtraBars.Navigation.NavigationPage)Campo(copia, "navPageCP_Mercancias");
+                    Application.DoEvents();
+                    Assert.Equal("OR000001", AbreDesglose(copia, 1).GetRowCellValue(0, "FolioOrigen"));
+                    Clic(copia, "rbtnAceptar");
+                    Assert.Equal(siguiente, Escalar("SELECT FolioInterno FROM traslados WHERE IdTraslado > @o", P("@o", origen)));
+                    Assert.Equal("OR000002DE000002,OR000001DE000001", Escalar(DesgloseGuardado));
+                    Assert.Equal(2L, Convert.ToInt64(Escalar("SELECT COUNT(*) FROM cartaportecantidadtransporta t JOIN cartaporte c ON c.IdCartaPorte = t.IdCartaPorte WHERE c.IdTraslado = @o", P("@o", origen))));
+                    copia.Close();
+                }
+            });
+        }
+
         // With a breakdown row focused, the goods navigator's "-" removes that row only.
         [Fact]
         public void NotasTraslado_MenosDelNavegadorQuitaElRenglonDelDesgloseEnfocado()

@@ -26,9 +26,9 @@ namespace DrariNex.Capturas
         private void CargaCartaPorte(int idTraslado)
         {
             prCartaPorte _cpor = new prCartaPorte();
-            // The waybill is looked up by this.Id, not by the idTraslado parameter; both are the
-            // same value when called from CargaDatos.
-            cartaPorte = _cpor.GetCartaPorteXIdDocumento("TRA", this.Id);
+            // The waybill is looked up by the note being loaded, which is the copied note when
+            // copying and this.Id otherwise.
+            cartaPorte = _cpor.GetCartaPorteXIdDocumento("TRA", idTraslado);
             // _limpiando stays true while the editors are filled, so change handlers that check it
             // do not react to the programmatic values; it must be reset before the grids are
             // loaded below.
