@@ -211,8 +211,9 @@ namespace DrariNex.Forms.Tests
             });
         }
 
-        // Copiar traslado in a new note brings the chosen note's carta porte; Aceptar stores it as
-        // a new note with the next folio of its automatic series, and the source keeps its rows.
+        // Copiar traslado in a new note brings the chosen note's carta porte, whose breakdown "+"
+        // cells show after the vehicle page was opened first; Aceptar stores it as a new note with
+        // the next folio of its automatic series, and the source keeps its rows.
         [Fact]
         public void NotasTraslado_CopiarTrasladoTraeSuCartaPorteYSeGuardaConElSiguienteFolio()
         {
@@ -229,8 +230,11 @@ namespace DrariNex.Forms.Tests
                     guion.Luego<JALRATO.BrowserMySQLDevex>(b => Clic(b, "rbtnEditar"));
                     Clic(copia, "rbtnCopiarFactura");
                     Assert.DoesNotContain(guion.Mensajes, m => m.Contains("al cargar los datos del traslado"));
+                    DevExpress.XtraBars.Navigation.NavigationPane paginas = (DevExpress.XtraBars.Navigation.NavigationPane)Campo(copia, "navPaneCartaPorte");
+                    paginas.SelectedPage = (DevExpress.XtraBars.Navigation.NavigationPage)Campo(copia, "navPageCP_AutoTransporte");
+                    Application.DoEvents();
                     Assert.Equal("PLA123", ((Control)Campo(copia, "txtCP_Placas")).Text);
-                    ((DevExpress.XtraBars.Navigation.NavigationPane)Campo(copia, "navPaneCartaPorte")).SelectedPage = (DevExpress.XtraBars.Navigation.NavigationPage)Campo(copia, "navPageCP_Mercancias");
+                    paginas.SelectedPage = (DevExpress.XtraBars.Navigation.NavigationPage)Campo(copia, "navPageCP_Mercancias");
                     Application.DoEvents();
                     Assert.Equal("OR000001", AbreDesglose(copia, 1).GetRowCellValue(0, "FolioOrigen"));
                     Clic(copia, "rbtnAceptar");

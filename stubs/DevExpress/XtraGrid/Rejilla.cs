@@ -303,10 +303,12 @@ namespace DevExpress.XtraGrid
         {
             base.OnSizeChanged(e);
             RepartirAncho();
-            // Mono conserva el desplazamiento horizontal de cuando la rejilla era angosta aunque ya quepan las columnas.
+            // Mono conserva el desplazamiento horizontal de cuando la rejilla era angosta aunque ya quepan las columnas:
+            // la barra vuelve a 0 y OnResize hace que la rejilla tome ese valor.
             if (HorizontalScrollingOffset > 0 && Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width) + (RowHeadersVisible ? RowHeadersWidth : 0) <= ClientSize.Width)
             {
                 HorizontalScrollBar.Value = 0;
+                OnResize(e);
             }
         }
 
