@@ -3044,8 +3044,8 @@ BEGIN
     DELETE FROM `cartaporte` WHERE `IdCartaPorte` = p_IdCartaPorte;
     SET v_Id = p_IdCartaPorte;
   ELSE
-    UPDATE `cartaporte` SET `IdFactura` = IFNULL(p_IdFactura, 0),
-           `IdTraslado` = IFNULL(p_IdTraslado, 0),
+    UPDATE `cartaporte` SET `IdFactura` = IF(IFNULL(p_IdFactura, 0) = 0, `IdFactura`, p_IdFactura),
+           `IdTraslado` = IF(IFNULL(p_IdTraslado, 0) = 0, `IdTraslado`, p_IdTraslado),
            `TotalDistancia` = IFNULL(p_TotalDistancia, 0),
            `TotalPeso` = IFNULL(p_TotalPeso, 0),
            `UnidadPeso` = IFNULL(p_UnidadPeso, ''),

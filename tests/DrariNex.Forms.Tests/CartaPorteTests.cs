@@ -246,6 +246,24 @@ namespace DrariNex.Forms.Tests
             });
         }
 
+        // After a failed stamp, Aceptar retries it and stores the carta porte again, still under
+        // its note.
+        [Fact]
+        public void NotasTraslado_ReintentoDeTimbradoConservaLaCartaPorteDeLaNota()
+        {
+            EnSTA(() =>
+            {
+                using (new Vigia())
+                {
+                    NotasTraslado nota = CapturaDesglose();
+                    Clic(nota, "rbtnAceptar");
+                    Clic(nota, "rbtnAceptar");
+                    Assert.Equal(1L, Convert.ToInt64(Escalar("SELECT COUNT(*) FROM cartaporte WHERE IdTraslado = (SELECT MAX(IdTraslado) FROM traslados)")));
+                    nota.Close();
+                }
+            });
+        }
+
         // With a breakdown row focused, the goods navigator's "-" removes that row only.
         [Fact]
         public void NotasTraslado_MenosDelNavegadorQuitaElRenglonDelDesgloseEnfocado()
