@@ -134,9 +134,11 @@ namespace Dbase.MSAccess{
                             }
                             command.CommandType = System.Data.CommandType.Text;
                             oConnection.Open();
-                            // The connection is closed in the finally block before the caller can
-                            // read, so the returned reader is already unusable.
-                            return command.ExecuteReader();
+                            // The rows are read into memory before the finally block closes the
+                            // connection, so the returned reader stays usable.
+                            System.Data.DataTable DataTableBlobs = new System.Data.DataTable();
+                            DataTableBlobs.Load(command.ExecuteReader());
+                            return DataTableBlobs.CreateDataReader();
                         }
                         catch (Exception ex) {
                             throw new Exception(("Error de acceso a datos, Error: " + ex.Message));
@@ -212,7 +214,7 @@ namespace Dbase.MSAccess{
                     }
                     oCommand.ExecuteNonQuery();
                     foreach (SqlParameter param in sqlParameter) {
-                        if ((param.Direction == ParameterDirection.Output)) {
+                        if ((param.Direction == ParameterDirection.Output) || (param.Direction == ParameterDirection.InputOutput)) {
                             param.Value = oCommand.Parameters[param.ParameterName].Value;
                         }
                     }
