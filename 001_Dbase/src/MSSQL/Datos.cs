@@ -212,8 +212,8 @@ namespace Dbase.MSSQL {
                         command.CommandTimeout = Int32.MaxValue;
                     }
                     command.ExecuteNonQuery();
-                    // InputOutput values are not copied back to the caller.
-                    foreach (SqlParameter param in sqlParameter.Where(p => p.Direction == ParameterDirection.Output)) {
+                    // Output and InputOutput values are copied back to the caller.
+                    foreach (SqlParameter param in sqlParameter.Where(p => p.Direction == ParameterDirection.Output || p.Direction == ParameterDirection.InputOutput)) {
                         param.Value = command.Parameters[param.ParameterName].Value;
                     }
                 }
