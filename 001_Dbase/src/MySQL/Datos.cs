@@ -253,10 +253,9 @@ namespace Dbase.MySQL{
                         command.CommandTimeout = 6000;
                     }
                     command.ExecuteNonQuery();
-                    // Only Output values are copied back to the caller's array. InputOutput values
-                    // are not.
+                    // Output and InputOutput values are copied back to the caller's array.
                     foreach (SqlParameter param in sqlParameter) {
-                        if ((param.Direction == ParameterDirection.Output)) {
+                        if ((param.Direction == ParameterDirection.Output) || (param.Direction == ParameterDirection.InputOutput)) {
                             param.Value = command.Parameters[param.ParameterName].Value;
                         }
                     }
