@@ -257,6 +257,8 @@ public class MQCore
                 
             }
         }
+
+        canal.QueueDelete(replyQueueName);
             
         return Response;
 
