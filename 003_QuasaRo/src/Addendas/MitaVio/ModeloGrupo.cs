@@ -73,7 +73,7 @@ namespace QuasaRo.Addendas.MitaVio
             try
             {
                 string xml = Serialize(encoding);
-                sw = new System.IO.StreamWriter(fileName, false, System.Text.Encoding.UTF8);
+                sw = new System.IO.StreamWriter(fileName, false, encoding);
                 sw.WriteLine(xml);
                 sw.Close();
             }
