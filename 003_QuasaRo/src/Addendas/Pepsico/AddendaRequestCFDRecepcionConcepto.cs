@@ -67,7 +67,7 @@ namespace QuasaRo.Addendas.Pepsico
             try
             {
                 string str = Serialize(encoding);
-                streamWriter = new StreamWriter(fileName, false, Encoding.UTF8);
+                streamWriter = new StreamWriter(fileName, false, encoding);
                 streamWriter.WriteLine(str);
                 streamWriter.Close();
             }
