@@ -217,10 +217,10 @@ namespace QuasaRo.Complementos.Comprobante.CartaPorte30
             mercancia.DenominacionDistintivaProd = DenominacionDistintivaProd;
             mercancia.Fabricante = Fabricante;
 
-            // Only null skips the expiry date. An empty or unparsable string makes
+            // A null, empty or blank string skips the expiry date. An unparsable string makes
             // Convert.ToDateTime throw. A parsed value is written as date only, formatted
             // yyyy-MM-dd, and any time part is dropped.
-            if (FechaCaducidad != null)
+            if (!string.IsNullOrWhiteSpace(FechaCaducidad))
             {
                 mercancia.FechaCaducidad = Convert.ToDateTime(FechaCaducidad).ToString("yyyy-MM-dd");
             }
