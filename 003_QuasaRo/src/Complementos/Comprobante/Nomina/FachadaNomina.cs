@@ -33,6 +33,10 @@ namespace QuasaRo.Complementos.Comprobante.Nomina
                 return;
             }
 
+            // Runs before serialization, so its changes to the payroll object are part of the
+            // attached XML. Only the 3.2 path overwrites the receipt header this way.
+            this.SetValoreDefault(cfd);
+
             // Serialize yields XML text. It is parsed into a fresh document so the root element
             // can be placed in the complement's Any list.
             var strCadNode = _nomina.Serialize();
@@ -57,10 +61,6 @@ namespace QuasaRo.Complementos.Comprobante.Nomina
 
             // Agregamos el complemento al comprobante
             cfd.Complemento = complemento;                                      
-            // Runs after the complement element has been attached, so it works from the totals
-            // already set on the payroll object. Only the 3.2 path overwrites the receipt header
-            // this way.
-            this.SetValoreDefault(cfd);
         }
 
         #region Refactor QuasaRo v.4.5.2
@@ -968,10 +968,10 @@ namespace QuasaRo.Complementos.Comprobante.Nomina
             {
                 string[] excluir = { "022", "023", "025", "039", "044" };
 
-                // Lines whose Clave is one of the excluded codes are left out of TotalSueldos.
-                // Example: a line 001 with 800 taxed and 200 exempt, plus a line with Clave "022"
+                // Lines whose TipoPercepcion is one of the excluded codes are left out of TotalSueldos.
+                // Example: a line 001 with 800 taxed and 200 exempt, plus a line of type "022"
                 // for 500, gives TotalSueldos 1000.
-                var totalTexento = this._nomina.Percepciones.Percepcion.Where(percepcion => !excluir.Contains(percepcion.Clave)).ToList();
+                var totalTexento = this._nomina.Percepciones.Percepcion.Where(percepcion => !excluir.Contains(percepcion.TipoPercepcion)).ToList();
                 // Both the exempt and taxed amounts count, and this overwrites any TotalSueldos
                 // passed to P05Percepciones.
                 this._nomina.Percepciones.TotalSueldos = totalTexento.Sum(percepcion => percepcion.ImporteExento) + totalTexento.Sum(percepcion => percepcion.ImporteGravado);
