@@ -405,9 +405,9 @@ namespace QuasaRo.Complementos.Comprobante.Pagos20
                 {
                     case 0:
                         {
-                            // The match is on rate alone, not tax code, so any entry at this rate
-                            // absorbs the new base and amount.
-                            var findPagoRealImpuestoP = pago.ImpuestosP.TrasladosP.FirstOrDefault(x => x.TasaOCuotaP * 100 == tasaoCuotaDR * 100);
+                            // The match is on tax code and rate, excluding exempt entries, so a
+                            // non-exempt entry of the same tax at this rate absorbs the new base and amount.
+                            var findPagoRealImpuestoP = pago.ImpuestosP.TrasladosP.FirstOrDefault(x => x.ImpuestoP == impuestoDR && x.TipoFactorP.ToUpper() != "EXENTO" && x.TasaOCuotaP * 100 == tasaoCuotaDR * 100);
                             if (findPagoRealImpuestoP == null)
                             {
                                 findPagoRealImpuestoP = new PagosPagoImpuestosPTrasladoP
@@ -431,7 +431,7 @@ namespace QuasaRo.Complementos.Comprobante.Pagos20
                         }
                     case 8:
                         {
-                            var findPagoRealImpuestoP = pago.ImpuestosP.TrasladosP.FirstOrDefault(x => x.TasaOCuotaP * 100 == tasaoCuotaDR * 100);
+                            var findPagoRealImpuestoP = pago.ImpuestosP.TrasladosP.FirstOrDefault(x => x.ImpuestoP == impuestoDR && x.TasaOCuotaP * 100 == tasaoCuotaDR * 100);
                             if (findPagoRealImpuestoP == null)
                             {
                                 findPagoRealImpuestoP = new PagosPagoImpuestosPTrasladoP
