@@ -29,10 +29,9 @@ namespace QuasaRo
         private List<timbre> listaTimbresRespuesta = new List<timbre>();
         private int _totalTimbres;
         /// <summary>
-        /// Static, so Setup on any instance changes the batch size for every instance in the
-        /// process.
+        /// Batch size for this instance, set by Setup.
         /// </summary>
-        private static int _maxHilos = 50;
+        private int _maxHilos = 50;
         /// <summary>
         /// Set when a batch starts and cleared by the completion handler; Cancela polls it, so it
         /// is volatile.
