@@ -951,9 +951,9 @@ namespace QuasaRo
             }
             else
             {
-                // Only the first call's amount passes through GetSafeDecimal. Later amounts are
-                // added as received, and the rounded figure is the total computed just below.
-                findRetencion.importe += importe;
+                // Each amount passes through GetSafeDecimal before it is added to the existing
+                // line, and the total computed just below is rounded as well.
+                findRetencion.importe += newRetencion.importe;
             }
             this.Cfd.Impuestos.Retenciones = newRetenciones.ToArray();
 
@@ -999,7 +999,7 @@ namespace QuasaRo
             }
             else
             {
-                findRetencion.importe += importe;
+                findRetencion.importe += newRetencion.importe;
             }
             this.Cfd.Impuestos.Retenciones = newRetenciones.ToArray();
 
@@ -1049,7 +1049,7 @@ namespace QuasaRo
             }
             else
             {
-                findTraslado.importe += importe;
+                findTraslado.importe += newTraslado.importe;
             }
             this.Cfd.Impuestos.Traslados = newTraslados.ToArray();
 
@@ -1099,7 +1099,7 @@ namespace QuasaRo
             }
             else
             {
-                findTraslado.importe += importe;
+                findTraslado.importe += newTraslado.importe;
             }
             this.Cfd.Impuestos.Traslados = newTraslados.ToArray();
 
