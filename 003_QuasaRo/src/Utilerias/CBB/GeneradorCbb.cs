@@ -44,8 +44,7 @@ namespace QuasaRo.Utilerias.CBB
         /// <returns>Imagen CBB de System.Drawing.Image.</returns>
         public static Image GenerarCbbImagen(decimal totalFactura, string rfcEmisor, string rfcReceptor, string uuid)
         {
-            GenerarCbb(GenerarCadenaCbb(totalFactura, rfcEmisor, rfcReceptor, uuid));
-            return Cbb;
+            return GenerarCbb(GenerarCadenaCbb(totalFactura, rfcEmisor, rfcReceptor, uuid)) ? Cbb : null;
         }
 
         /// <summary>
@@ -109,7 +108,10 @@ namespace QuasaRo.Utilerias.CBB
             MemoryStream memoryStream = null;
             try
             {
-                GenerarCbb(cadena);
+                if (!GenerarCbb(cadena))
+                {
+                    return null;
+                }
                 memoryStream = new MemoryStream();
                 Cbb.Save(memoryStream, ImageFormat.Jpeg);
                 return memoryStream.ToArray();
@@ -136,7 +138,10 @@ namespace QuasaRo.Utilerias.CBB
         {
             try
             {
-                GenerarCbb(cadena);
+                if (!GenerarCbb(cadena))
+                {
+                    return false;
+                }
                 ImageFormat formatoCbb;
                 switch (formato)
                 {
