@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Collections.Concurrent;
 using System.Text;
 using System.Xml;
 using System.Xml.Xsl;
@@ -39,6 +40,9 @@ namespace QuasaRo.Utilerias.CadenaOriginal
         /// </summary>
         public string MensajeError { get; private set; }
 
+        private static readonly ConcurrentDictionary<VersionCfd, Assembly> EnsambladosCfd =
+            new ConcurrentDictionary<VersionCfd, Assembly>();
+
         #region Metodos
 
         /// <summary>
@@ -73,10 +77,10 @@ namespace QuasaRo.Utilerias.CadenaOriginal
                 }
 
                 // The stylesheet ships as a precompiled assembly, so it is loaded as bytes and the
-                // transform type is looked up by name instead of parsing XSLT at run time. Each
-                // call loads a fresh copy of the assembly, and .NET Framework never unloads it
-                // from the application domain, so memory grows with the number of calls.
-                Assembly assm = Assembly.Load(ReadFully(memoryStream));
+                // transform type is looked up by name instead of parsing XSLT at run time. The
+                // assembly is loaded once per version and reused, since .NET Framework never
+                // unloads it from the application domain.
+                Assembly assm = EnsambladosCfd.GetOrAdd(versionCfd, v => Assembly.Load(ReadFully(memoryStream)));
 
                 Type type = null;
 
