@@ -2,6 +2,7 @@ namespace QuasaRo.Utilerias.Lector
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
 	using System.IO;
 	using System.Linq;
 	using System.Xml;
@@ -71,11 +72,11 @@ namespace QuasaRo.Utilerias.Lector
                 // the summary reader, which uses the field check.
                 retorno.Moneda = this.Cfd.Moneda ?? "MXN";
                 // The exchange rate is 0 when it is absent or unparsable. TryParse uses the
-                // current culture, so decimal separators depend on the machine.
+                // invariant culture, so the XML dot decimal separator is read on any machine.
                 decimal tipoCambio = 0;
                 if (CGlobal.ComprobarCampo(Cfd.TipoCambio))
                 {
-                    Decimal.TryParse(Cfd.TipoCambio, out tipoCambio);
+                    Decimal.TryParse(Cfd.TipoCambio, NumberStyles.Number, CultureInfo.InvariantCulture, out tipoCambio);
                 }
                 retorno.TipoCambio = tipoCambio;
                 retorno.TipoComprobante = this.Cfd.tipoDeComprobante.ToString();
