@@ -177,7 +177,7 @@ namespace QuasaRo.Utilerias.PortalSAT
 
                             if (i == (Int32)IndiceCampo.ColIndiceAcciones)
                             {
-                                if (colTd.FirstChild.Children.Count > 0)
+                                if (colTd.FirstChild.Children.Count > 2)
                                 {
                                     // The third child of the actions cell calls AccionCfdi('...').
                                     // The text between the quotes is the relative download path,
@@ -247,6 +247,7 @@ namespace QuasaRo.Utilerias.PortalSAT
                                 cfdiEntity.Estatus = colTd.FirstChild.InnerHtml;
                             }
                             if (TipoBusqueda == TipoBusqueda.RecibidosPorFecha ||
+                                TipoBusqueda == TipoBusqueda.RecibidosPorMes ||
                                 TipoBusqueda == TipoBusqueda.RecibidosPorUuid)
                             {
                                 // Estatus must already be set when this column is reached, so
@@ -532,7 +533,7 @@ namespace QuasaRo.Utilerias.PortalSAT
                         HtmlElement folioFiscalInput = webBrowser.Document.GetElementById("ctl00_MainContent_TxtUUID");
                         folioFiscalInput?.SetAttribute("value", UuidBuscar);
                     }
-                    else if (TipoBusqueda == TipoBusqueda.EmitidosPorFecha)
+                    else if (TipoBusqueda == TipoBusqueda.EmitidosPorFecha || TipoBusqueda == TipoBusqueda.EmitidosPorMes)
                     {
                         // Opcion por Fecha
                         HtmlElement radioButton = webBrowser.Document.GetElementById("ctl00_MainContent_RdoFechas");
@@ -672,7 +673,7 @@ namespace QuasaRo.Utilerias.PortalSAT
                 HtmlElement folioFiscalInput = webBrowser.Document.GetElementById("ctl00_MainContent_TxtUUID");
                 folioFiscalInput?.SetAttribute("value", UuidBuscar);
             }
-            else if (TipoBusqueda == TipoBusqueda.RecibidosPorFecha)
+            else if (TipoBusqueda == TipoBusqueda.RecibidosPorFecha || TipoBusqueda == TipoBusqueda.RecibidosPorMes)
             {
                 HtmlElement radioButton = webBrowser.Document.GetElementById("ctl00_MainContent_RdoFechas");
                 radioButton?.InvokeMember("click");
