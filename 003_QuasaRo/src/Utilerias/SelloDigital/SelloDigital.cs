@@ -364,7 +364,7 @@ namespace QuasaRo.Utilerias.SelloDigital
         {
             var salt = new byte[256];
             new SecureRandom().NextBytes(salt);
-            byte[] encryptKey = PrivateKeyFactory.EncryptKey("PBEwithSHA1andDES-CBC", password.ToCharArray(), // Encryption Algorithm: PBEwith<digest>and<encryption>
+            byte[] encryptKey = PrivateKeyFactory.EncryptKey("PBEwithSHA-1and3-keyTripleDES-CBC", password.ToCharArray(), // Encryption Algorithm: PBEwith<digest>and<encryption>
                                                               salt,           // Salt: 256 bytes
                                                               2048,           // Number of Interations
                                                               privateKey);
