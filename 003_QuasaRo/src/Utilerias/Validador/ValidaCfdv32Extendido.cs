@@ -84,12 +84,13 @@ namespace QuasaRo.Utilerias.Validador
         }
 
         /// <summary>
-        /// Both values are placed into the element text exactly as given.
+        /// Both values are XML-escaped before being placed into the element text.
         /// </summary>
         private string GenerarMensajeError(string codigo, string mensaje)
         {
             return String.Format("<ErrorValidacion><Codigo>{0}</Codigo><Mensaje>{1}</Mensaje></ErrorValidacion>",
-                                 codigo, mensaje);
+                                 System.Security.SecurityElement.Escape(codigo),
+                                 System.Security.SecurityElement.Escape(mensaje));
         }
 
         /// <summary>
