@@ -114,7 +114,7 @@ namespace QuasaRo.WebServices.TimbradoCfdi
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                 cr = script_obj.cancelaCFDi(usuarioPAC, passwordPAC, rfcEmisor, UUIDsEliminar.ToArray(), LlaveUso, passwordKey);
 
-                if (cr.uuids.Length < 0)
+                if (cr.uuids.Length < 1)
                 {
                     result.OperacionExitosa = false;
                     result.MensajeError = "Error comprobantes cancelados: " + cr.uuids.Length.ToString();
