@@ -358,6 +358,8 @@ namespace DrariNex.Capturas {
                                                                  csGlobal.nomApp,
                                                                  System.Windows.Forms.MessageBoxButtons.OK,
                                                                  System.Windows.Forms.MessageBoxIcon.Asterisk);
+                            rbtnAceptar.Enabled = true;
+                            rbtnCancelar.Enabled = true;
                             return;
                         }
                     }
