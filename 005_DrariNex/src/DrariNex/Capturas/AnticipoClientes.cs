@@ -136,13 +136,13 @@ namespace DrariNex.Capturas
                 rbtnCancelar.Caption = BtnCancelarCaption;
 
             if (BtnAltasCaption != string.Empty)
-                rbtnImprimir.Caption = BtnAltasCaption;
+                rbtnAceptar.Caption = BtnAltasCaption;
             if (BtnCancelarCaption != string.Empty)
                 rbtnCancelar.Caption = BtnCancelarCaption;
             if (BotonesProg)
             {
                 if (!BtnAltasVisible)
-                    rbtnImprimir.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                    rbtnAceptar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                 if (!BtnCancelarVisible)
                     rbtnCancelar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             }
@@ -153,7 +153,7 @@ namespace DrariNex.Capturas
                     case 1:// alta
                         if (!permiso.Altas)
                         {
-                            rbtnImprimir.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                            rbtnAceptar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                             rbtnCancelar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                         }
                         break;
@@ -925,10 +925,11 @@ namespace DrariNex.Capturas
             rbtnImprimir.Enabled = false;
             rbtnCancelar.Enabled = false;
             rbtnSalir.Enabled = false;
-            rbtnImprimir.Enabled = false;
+            rbtnAceptar.Enabled = false;
 
             if (!ValidateChildren())
             {
+                rbtnAceptar.Enabled = true;
                 rbtnImprimir.Enabled = true;
                 rbtnCancelar.Enabled = true;
                 rbtnSalir.Enabled = true;
@@ -938,6 +939,7 @@ namespace DrariNex.Capturas
             string mensaje = string.Empty;
             if (!revalida(out mensaje))
             {
+                rbtnAceptar.Enabled = true;
                 rbtnImprimir.Enabled = true;
                 rbtnCancelar.Enabled = true;
                 rbtnSalir.Enabled = true;
@@ -961,6 +963,7 @@ namespace DrariNex.Capturas
                     {
                         MessageBox.Show("Se presentó el siguiente problema al intentar guardar los datos: "
                             + ex.Message, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        rbtnAceptar.Enabled = true;
                         rbtnImprimir.Enabled = true;
                         rbtnCancelar.Enabled = true;
                         rbtnSalir.Enabled = true;
@@ -1034,6 +1037,7 @@ namespace DrariNex.Capturas
                     dtFecha.Focus();
 
                     rbtnImprimir.Enabled = false;
+                    rbtnAceptar.Enabled = true;
                     rbtnCancelar.Enabled = true;
                     rbtnSalir.Enabled = true;
 

@@ -98,7 +98,7 @@ namespace DrariNex.Capturas
                 rbtnCancelar.Caption = BtnCancelarCaption;
 
             if (BtnAltasCaption != string.Empty)
-                rbtnImprimir.Caption = BtnAltasCaption;
+                rbtnAceptar.Caption = BtnAltasCaption;
             if (BtnCancelarCaption != string.Empty)
                 rbtnCancelar.Caption = BtnCancelarCaption;
 

@@ -68,7 +68,7 @@ namespace DrariNex.Capturas
             if (BtnAltasCaption != string.Empty) { rbtnAceptar.Caption = BtnAltasCaption; }
             if (BtnCancelarCaption != string.Empty) { rbtnCancelar.Caption = BtnCancelarCaption; }
 
-            if (BtnAltasCaption != string.Empty) { rbtnImprimir.Caption = BtnAltasCaption; }
+            if (BtnAltasCaption != string.Empty) { rbtnAceptar.Caption = BtnAltasCaption; }
             if (BtnCancelarCaption != string.Empty) { rbtnCancelar.Caption = BtnCancelarCaption; }
 
             if (BotonesProg)

@@ -119,9 +119,8 @@ namespace DrariNex.Capturas
             // Ponemos visibilidad a los botones, dependiendo del Movimiento
             if (BotonesProg)
             {
-                // Under BotonesProg the Altas flag hides the print button, not the accept button.
                 if (!BtnAltasVisible)
-                    rbtnImprimir.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                    rbtnAceptar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                 if (!BtnCancelarVisible)
                     rbtnCancelar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             }
