@@ -372,19 +372,18 @@ namespace DrariNex.Capturas
             }
         }
         /// <summary>
-        /// Reads the advance from the focused row of the lookup's popup view rather than from
-        /// EditValue, because the balance and currency data live in that row. If the row has no
-        /// value for IdBanco, nothing is loaded.
+        /// Reads the advance from the lookup's data row for the current EditValue, because the
+        /// balance and currency data live in that row. If the row has no value for IdBanco,
+        /// nothing is loaded.
         /// </summary>
         private void cargaAnticipo()
         {
             try
             {
-                GridView _GV = luAnticipos.Properties.View;
-                int _rowIndex = _GV.FocusedRowHandle;
+                DataRowView _dataRow = luAnticipos.Properties.GetRowByKeyValue(luAnticipos.EditValue) as DataRowView;
 
-                object _idBanco = _GV.GetRowCellValue(_rowIndex, "IdBanco");
-                object _moneda = _GV.GetRowCellValue(_rowIndex, "SaldoMoneda");
+                object _idBanco = _dataRow != null ? _dataRow["IdBanco"] : null;
+                object _moneda = _dataRow != null ? _dataRow["SaldoMoneda"] : null;
 
                 if (_idBanco != null)
                 {
@@ -798,8 +797,7 @@ namespace DrariNex.Capturas
         }
         /// <summary>
         /// _forzar makes the QueryPopUp handler cancel the popup opened just below, so ShowPopup
-        /// only commits the selection and sets the focused row that cargaAnticipo reads, without
-        /// leaving the list open.
+        /// only commits the selection, without leaving the list open.
         /// </summary>
         private void luAnticipos_EditValueChanged(object sender, EventArgs e)
         {
@@ -981,7 +979,7 @@ namespace DrariNex.Capturas
                     {
                         if (Folio.IdFormato > 0)
                         {
-                            rbtnImprimir.PerformClick();
+                            imprimeFormato();
                         }
                     }
                     catch (Exception x)
@@ -1073,7 +1071,7 @@ namespace DrariNex.Capturas
                         {
                             if (Folio.IdFormato > 0)
                             {
-                                rbtnImprimir.PerformClick();
+                                imprimeFormato();
                             }
                         }
                         catch (Exception x)
@@ -1099,22 +1097,27 @@ namespace DrariNex.Capturas
         }
         /// <summary>
         /// Shows the report for the current Id and format, passing the state so a cancelled
-        /// document prints as such. Errors are thrown again for the caller: the save and cancel
-        /// paths catch them and report a print problem.
+        /// document prints as such. Errors from a direct click are shown here; the save and cancel
+        /// paths call imprimeFormato, catch its errors and report a print problem.
         /// </summary>
         private void rbtnImprimir_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
-                Cursor.Current = Cursors.WaitCursor;
-                csVisorFormatos _VFo = new csVisorFormatos();
-                _VFo.MuestraReporte(Id, Folio.IdFormato, _estado);
-                Cursor.Current = Cursors.Default;
+                imprimeFormato();
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.Message);
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show("Se presentó el siguiente problema al imprimir el formato del documento: " + ex.Message, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+        private void imprimeFormato()
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            csVisorFormatos _VFo = new csVisorFormatos();
+            _VFo.MuestraReporte(Id, Folio.IdFormato, _estado);
+            Cursor.Current = Cursors.Default;
         }
         /// <summary>
         /// Read-only view of the stored cancellation reason.
