@@ -1019,9 +1019,21 @@ namespace DrariNex.Capturas
 				}
                 else
                 {
-					// With both flags on, only the lot entry at index 1 is checked here.
+					// With both flags on, the lot entry is at index 1 and the customs-document entry at index 2.
 					if(csGlobal.usaLotes && csGlobal.usaPedimentos)
                     {
+						if (chkLstInventarios.GetItemCheckState(2) == CheckState.Unchecked)
+						{
+							csqlExistencias datos = new csqlExistencias();
+							using (DataTable dtExisten = datos.LeeExistenciaxIdArticuloUsaPedimentos(Id))
+							{
+								if (dtExisten.Rows.Count > 0)
+								{
+									MessageBox.Show("No es posible retirar el seguimiento de pedimentos en inventarios si ya se tienen movimientos, contacte a su consultor de Zalneren para recibir apoyo ", csGlobal.nomApp, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+									return false;
+								}
+							}
+						}
 						if (chkLstInventarios.GetItemCheckState(1) == CheckState.Unchecked)
 						{
 							csqlExistencias datos = new csqlExistencias();
@@ -1420,6 +1432,12 @@ namespace DrariNex.Capturas
                             return;
                         }
 						Cursor.Current = Cursors.Default;
+						if (_tipoMovMQ != 1)
+						{
+							Close();
+							return;
+						}
+						TipoMovimiento = 1;
 						rbtnAceptar.Enabled = true;
 						rbtnCancelar.Enabled = true;
 						rbtnSalir.Enabled = true;
