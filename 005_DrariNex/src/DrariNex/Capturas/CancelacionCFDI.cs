@@ -23,6 +23,7 @@ namespace DrariNex.Capturas
         private string _motivoCancelacion = String.Empty;
         private bool _validado;
         private bool _limpiando = false;
+        private bool _aceptando = false;
         private DataTable dtSustitucion = new DataTable();
         private bool _forzar;
         DefineBase DB = new DefineBase(String.Empty, 3, "");
@@ -221,7 +222,10 @@ namespace DrariNex.Capturas
             // Validado is the caller's signal: it is true only when every Validating handler
             // passed, and it stays false when the user leaves through Salir.
             Validado = false;
-            if (!this.ValidateChildren())
+            _aceptando = true;
+            bool valido = this.ValidateChildren();
+            _aceptando = false;
+            if (!valido)
             {
                 rbtnAceptar.Enabled = true;
                 rbtnSalir.Enabled = true;
@@ -266,10 +270,10 @@ namespace DrariNex.Capturas
         {
             errorProv.SetError(luSustitucion, string.Empty);
 
-            // The substitution is required only when reason "01" is selected. The check is skipped
-            // while the reason combo has focus, so moving focus off the lookup back to the combo
-            // does not trap the user on an empty lookup.
-            if (_limpiando || cmbMotivoCancelacionSAT.SelectedIndex != 0 || cmbMotivoCancelacionSAT.Focused)
+            // The substitution is required only when reason "01" is selected. Outside Aceptar the
+            // check is skipped while the reason combo has focus, so moving focus off the lookup back
+            // to the combo does not trap the user on an empty lookup.
+            if (_limpiando || cmbMotivoCancelacionSAT.SelectedIndex != 0 || (cmbMotivoCancelacionSAT.Focused && !_aceptando))
                 return;
 
             // An empty string counts as no selection, the same as null.
