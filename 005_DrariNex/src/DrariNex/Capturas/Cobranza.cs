@@ -150,7 +150,7 @@ namespace DrariNex.Capturas
                 rbtnCancelar.Caption = BtnCancelarCaption;
 
             if (BtnAltasCaption != string.Empty)
-                rbtnImprimir.Caption = BtnAltasCaption;
+                rbtnAceptar.Caption = BtnAltasCaption;
 
             if (BtnCancelarCaption != string.Empty)
                 rbtnCancelar.Caption = BtnCancelarCaption;
@@ -160,7 +160,7 @@ namespace DrariNex.Capturas
             if (BotonesProg)
             {
                 if (!BtnAltasVisible)
-                    rbtnImprimir.Visibility = BarItemVisibility.Never;
+                    rbtnAceptar.Visibility = BarItemVisibility.Never;
 
                 if (!BtnCancelarVisible)
                     rbtnCancelar.Visibility = BarItemVisibility.Never;
@@ -236,6 +236,7 @@ namespace DrariNex.Capturas
             if (TipoMovimiento == (int)MovImpuesto.Altas)
             {
                 Id = 0;
+                _nombrePDF = string.Empty;
                 lstTiposCambio.Clear();
                 DespliegaTiposCambio();
                 rbtnImprimir.Enabled = false;
