@@ -336,6 +336,7 @@ namespace DrariNex.Capturas {
                         csqlPartFacturas PartFacturas = new csqlPartFacturas();
                         using (DataTable dtDetalle = PartFacturas.LeePartidasXId(objeto.IdDocumento))
                         {
+                            objeto.ImporteDocumento = objeto.DescuentoDocumento = objeto.IEPSDocumento = objeto.SubTotalDocumento = objeto.IVADocumento = objeto.RetISRDocumento = objeto.RetIVADocumento = 0;
                             foreach (DataRow dr in dtDetalle.Rows)
                             {
                                 objeto.ImporteDocumento += Convert.ToDecimal(xBasic.AsignaCampo(dr, "ImporteMoneda"));
@@ -358,7 +359,7 @@ namespace DrariNex.Capturas {
                                 }
 
                                 // Suma de retenciones
-                                if (!Convert.ToBoolean(xBasic.AsignaCampo(dr, "UsaRetencion")))
+                                if (Convert.ToBoolean(xBasic.AsignaCampo(dr, "UsaRetencion")))
                                 {
                                     if (Convert.ToDecimal(xBasic.AsignaCampo(dr, "TasaRetISR")) > 0)
                                     {
