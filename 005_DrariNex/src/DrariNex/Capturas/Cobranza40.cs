@@ -301,8 +301,8 @@ namespace DrariNex.Capturas
             }
             if (BtnAltasCaption != string.Empty)
             {
-                // The print button is given the same caption as the accept button.
-                rbtnImprimir.Caption = BtnAltasCaption;
+                // The accept button's caption, as set above.
+                rbtnAceptar.Caption = BtnAltasCaption;
             }
             if (BtnCancelarCaption != string.Empty)
             {
@@ -315,7 +315,7 @@ namespace DrariNex.Capturas
             {
                 if (!BtnAltasVisible)
                 {
-                    rbtnImprimir.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                    rbtnAceptar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                 }
                 if (!BtnCancelarVisible)
                 {
