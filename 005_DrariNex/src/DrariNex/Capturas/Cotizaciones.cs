@@ -988,7 +988,13 @@ namespace DrariNex.Capturas
                 return;
             }
 
-            dtVencimento.Value = dtFecha.Value.AddDays(Convert.ToInt32(txtDiasCredito.Text));
+            int dias;
+            if (!int.TryParse(txtDiasCredito.Text, out dias))
+            {
+                return;
+            }
+
+            dtVencimento.Value = dtFecha.Value.AddDays(dias);
         }
 
         /// <summary>
@@ -1326,6 +1332,7 @@ namespace DrariNex.Capturas
 
                         if (dres != System.Windows.Forms.DialogResult.OK)
                         {
+                            rbtnAceptar.Enabled = true;
                             rbtnCancelar.Enabled = true;
                             rbtnImprimir.Enabled = true;
                             rbtnSalir.Enabled = true;

@@ -585,8 +585,14 @@ namespace DrariNex.Capturas
             if (_limpiando) return;
 
             // The due date is the invoice date plus the credit days, e.g. 30 days from the 1st is
-            // the 31st. Text that is not an integer makes Convert.ToInt32 throw.
-            dtVencimento.Value = dtFecha.Value.AddDays(Convert.ToInt32(txtDiasCredito.Text));
+            // the 31st. Text that is not an integer leaves the due date as it is.
+            int dias;
+            if (!int.TryParse(txtDiasCredito.Text, out dias))
+            {
+                return;
+            }
+
+            dtVencimento.Value = dtFecha.Value.AddDays(dias);
         }
 
         /// <summary>

@@ -458,9 +458,15 @@ namespace DrariNex.Capturas
         {
             if (_limpiando) return;
 
-            // Days of credit are added to the note date; Convert.ToInt32 throws if the text is
-            // empty or not a number.
-            dtVencimento.Value = dtFecha.Value.AddDays(Convert.ToInt32(txtDiasCredito.Text));
+            // Days of credit are added to the note date; text that is empty or not a number
+            // leaves the due date as it is.
+            int dias;
+            if (!int.TryParse(txtDiasCredito.Text, out dias))
+            {
+                return;
+            }
+
+            dtVencimento.Value = dtFecha.Value.AddDays(dias);
         }
 
         private void txtDescuento1_EditValueChanged(object sender, EventArgs e)
