@@ -1110,7 +1110,7 @@ namespace DrariNex.Capturas
         }
 
         /// <summary>
-        /// Asks for the current cancellation status of the global invoice Id. Only the status
+        /// Asks for the current cancellation status of the stamped invoice (_idFactura). Only the status
         /// "CANCELADO", in any letter case, lets the cancellation be completed. The status text is
         /// kept so the caller can show it.
         /// </summary>
@@ -1119,7 +1119,7 @@ namespace DrariNex.Capturas
             try
             {
                 prCancelaCFDI oC = new prCancelaCFDI();
-                oC.IdDocumento = Id;
+                oC.IdDocumento = _idFactura;
                 oC.IdCliente = 1;
                 oC.TipoDocumento = "FACTURA";
                 oC.MotivoCancelacion = _motivoCancelacion;
@@ -1523,7 +1523,7 @@ namespace DrariNex.Capturas
                 }
             }
             string _error = string.Empty;
-            if (!Revalida(true, false, out _error))
+            if (!Revalida(true, true, out _error))
             {
                 MessageBox.Show(_error, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 btnFacturar.Enabled = true;
