@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
@@ -147,9 +148,9 @@ namespace DrariNex.Capturas
                     error = "El layout no contiene registros, favor de verificar";
                     return false;
                 }
-                // The goods list is cleared before any row is validated. A failure part-way
-                // through leaves only the rows accepted before the bad one.
-                cartaPorte.LstMercancias.Clear();
+                // Rows are collected apart and the goods list is replaced only when every row
+                // is valid. A failure part-way through leaves the previous goods untouched.
+                List<csArticuloCP> importadas = new List<csArticuloCP>();
                 foreach (DataRow row in tables[0].Rows)
                 {
                     foreach (DataColumn column in tables[0].Columns)
@@ -317,7 +318,12 @@ namespace DrariNex.Capturas
                             articulo.DescripcionEmbalaje = embalaje[0]["Descripcion"].ToString();
                         }
                     }
-                    cartaPorte.LstMercancias.Add(articulo);
+                    importadas.Add(articulo);
+                }
+                cartaPorte.LstMercancias.Clear();
+                foreach (csArticuloCP importada in importadas)
+                {
+                    cartaPorte.LstMercancias.Add(importada);
                 }
             }
             catch (Exception ex)
