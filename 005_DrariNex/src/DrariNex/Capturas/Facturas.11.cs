@@ -313,11 +313,11 @@ namespace DrariNex.Capturas
         /// </summary>
         private void AsignaImportesAddenda(string _tipo)
         {
-            decimal.TryParse(gvPartidas.Columns["SubTotal"].SummaryItem.SummaryValue.ToString(), out decimal _subTotal);
-            decimal.TryParse(gvPartidas.Columns["IVA"].SummaryItem.SummaryValue.ToString(), out decimal _importeIVA);
-            decimal.TryParse(gvPartidas.Columns["RetISR"].SummaryItem.SummaryValue.ToString(), out decimal _impRetISR);
-            decimal.TryParse(gvPartidas.Columns["RetIVA"].SummaryItem.SummaryValue.ToString(), out decimal _impRetIVA);
-            decimal.TryParse(gvPartidas.Columns["Total"].SummaryItem.SummaryValue.ToString(), out decimal _total);
+            decimal.TryParse(Convert.ToString(gvPartidas.Columns["SubTotal"].SummaryItem.SummaryValue), out decimal _subTotal);
+            decimal.TryParse(Convert.ToString(gvPartidas.Columns["IVA"].SummaryItem.SummaryValue), out decimal _importeIVA);
+            decimal.TryParse(Convert.ToString(gvPartidas.Columns["RetISR"].SummaryItem.SummaryValue), out decimal _impRetISR);
+            decimal.TryParse(Convert.ToString(gvPartidas.Columns["RetIVA"].SummaryItem.SummaryValue), out decimal _impRetIVA);
+            decimal.TryParse(Convert.ToString(gvPartidas.Columns["Total"].SummaryItem.SummaryValue), out decimal _total);
 
             switch (_tipo)
             {
