@@ -1138,13 +1138,14 @@ namespace DrariNex.Capturas
                             case (int)Sistema.TipoListasPrecios.XCliente:
                                 csqlListasPrecios oListasXCli = new csqlListasPrecios();
 
-                                // Prices by customer take the first row returned for the selected
-                                // customer; if none is found the previous price is kept.
+                                // Prices by customer take the row of the selected customer for
+                                // the line's article; if none is found the previous price is kept.
                                 using (DataTable dt = oListasXCli.LeeListaPreciosXIdCliente(Convert.ToInt32(luCliente.EditValue)))
                                 {
-                                    if (dt.Rows.Count > 0)
+                                    DataRow[] rPreciosCliente = dt.Select("IdArticulo = " + art.IdArticulo.ToString());
+                                    if (rPreciosCliente.Length > 0)
                                     {
-                                        DataRow drLista = dt.Rows[0];
+                                        DataRow drLista = rPreciosCliente[0];
                                         art.PrecioUnitario = Convert.ToDecimal(xBasic.AsignaCampo(drLista, "Precio"));
                                     }
                                 }

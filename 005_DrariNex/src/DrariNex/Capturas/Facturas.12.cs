@@ -431,9 +431,10 @@ namespace DrariNex.Capturas
                                     csqlListasPrecios sqlCliente = new csqlListasPrecios();
                                     using (DataTable dtCliente = sqlCliente.LeeListaPreciosXIdCliente(Convert.ToInt32(luCliente.EditValue)))
                                     {
-                                        if (dtCliente.Rows.Count > 0)
+                                        DataRow[] rPreciosCliente = dtCliente.Select("IdArticulo = " + itemSeleccionado.IdArticulo.ToString());
+                                        if (rPreciosCliente.Length > 0)
                                         {
-                                            DataRow rCliente = dtCliente.Rows[0];
+                                            DataRow rCliente = rPreciosCliente[0];
                                             itemSeleccionado.PrecioUnitario = Convert.ToDecimal(xBasic.AsignaCampo(rCliente, "Precio"));
                                         }
                                     }

@@ -298,13 +298,14 @@ namespace DrariNex.Capturas
                     break;
                 case 2: //===> Por Cliente
                     csqlListasPrecios prc = new csqlListasPrecios();
-                    // The client price list is queried by client only, and the first row returned
+                    // The client price list is queried by client, and its row for the article
                     // supplies the price. If there is no row, the price box is left as it was.
                     using (DataTable dtp = prc.LeeListaPreciosXIdCliente(Convert.ToInt32(luCliente.EditValue)))
                     {
-                        if (dtp.Rows.Count > 0)
+                        System.Data.DataRow[] rPreciosCliente = dtp.Select("IdArticulo = " + art.IdArticulo.ToString());
+                        if (rPreciosCliente.Length > 0)
                         {
-                            System.Data.DataRow row = dtp.Rows[0];
+                            System.Data.DataRow row = rPreciosCliente[0];
                             txtImporte.EditValue = Convert.ToDecimal(xBasic.AsignaCampo(row, "Precio"));
                         }
                     }

@@ -516,9 +516,10 @@ namespace DrariNex.Capturas
                         csqlListasPrecios sqlListaPrecios = new csqlListasPrecios();
                         using (System.Data.DataTable dtLista = sqlListaPrecios.LeeListaPreciosXIdCliente(System.Convert.ToInt32(this.luCliente.EditValue)))
                         {
-                            if (dtLista.Rows.Count > 0)
+                            System.Data.DataRow[] rPreciosCliente = dtLista.Select("IdArticulo = " + idArticulo.ToString());
+                            if (rPreciosCliente.Length > 0)
                             {
-                                precio = System.Convert.ToDecimal(xBasic.AsignaCampo(dtLista.Rows[0], "Precio"));
+                                precio = System.Convert.ToDecimal(xBasic.AsignaCampo(rPreciosCliente[0], "Precio"));
                             }
                         }
                     }

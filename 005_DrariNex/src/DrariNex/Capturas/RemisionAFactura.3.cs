@@ -737,9 +737,10 @@ namespace DrariNex.Capturas
                                 qListas = new csqlListasPrecios();
                                 using (DataTable dtClis = qListas.LeeListaPreciosXIdCliente(Convert.ToInt32(luCliente.EditValue)))
                                 {
-                                    if (dtClis.Rows.Count > 0)
+                                    DataRow[] rPreciosCliente = dtClis.Select("IdArticulo = " + artFoc.IdArticulo.ToString());
+                                    if (rPreciosCliente.Length > 0)
                                     {
-                                        DataRow drLista = dtClis.Rows[0];
+                                        DataRow drLista = rPreciosCliente[0];
                                         artFoc.PrecioUnitario = Convert.ToDecimal(xBasic.AsignaCampo(drLista, "Precio"));
                                     }
                                 }

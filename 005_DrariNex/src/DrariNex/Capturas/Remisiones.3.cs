@@ -718,9 +718,10 @@ namespace DrariNex.Capturas
                                 csqlListasPrecios qC = new csqlListasPrecios();
                                 using (DataTable dtC = qC.LeeListaPreciosXIdCliente(Convert.ToInt32(luCliente.EditValue)))
                                 {
-                                    if (dtC.Rows.Count > 0)
+                                    DataRow[] rPreciosCliente = dtC.Select("IdArticulo = " + row.IdArticulo.ToString());
+                                    if (rPreciosCliente.Length > 0)
                                     {
-                                        DataRow rw = dtC.Rows[0];
+                                        DataRow rw = rPreciosCliente[0];
                                         row.PrecioUnitario = Convert.ToDecimal(xBasic.AsignaCampo(rw, "Precio", null));
                                     }
                                 }
