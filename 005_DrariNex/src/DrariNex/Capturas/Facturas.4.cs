@@ -390,12 +390,17 @@ namespace DrariNex.Capturas
                     art.TasaRetISR = Decimal.Zero;
                     art.TasaRetIVA = Decimal.Zero;
                 }
-                // RetISR and RetIVA are only recalculated when the flag is on. If the flag is off,
-                // they are not zeroed here and keep their earlier values.
+                // RetISR and RetIVA are recalculated when the flag is on. If the flag is off,
+                // they are zeroed here.
                 if (art.UsaRetencion)
                 {
                     art.RetISR = Math.Round(art.SubTotal * (art.TasaRetISR / 100), 2);
                     art.RetIVA = Math.Round(art.SubTotal * (art.TasaRetIVA / 100), 2);
+                }
+                else
+                {
+                    art.RetISR = Decimal.Zero;
+                    art.RetIVA = Decimal.Zero;
                 }
             }
             art.Total = Math.Round(art.SubTotal + art.IVA - art.RetISR - art.RetIVA, 2);
