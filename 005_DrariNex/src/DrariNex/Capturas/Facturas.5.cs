@@ -119,7 +119,7 @@ namespace DrariNex.Capturas
                 }
                 else
                 {
-                    valor = grid.GetRowCellValue(grid.FocusedRowHandle, c).ToString();
+                    valor = Convert.ToString(grid.GetRowCellValue(grid.FocusedRowHandle, c));
                 }
 
                 switch (c.FieldName)
@@ -135,8 +135,8 @@ namespace DrariNex.Capturas
                                     var dr = dt.Rows[0];
 
                                     // SAT codes are reloaded from the catalogue only when either
-                                    // one is blank on the row. The advance-payment rules below sit
-                                    // inside this branch, so they run only when a reload happened.
+                                    // one is blank on the row. The advance-payment rules below run
+                                    // after this branch on every row.
                                     if (articulo.CodigoSAT == string.Empty || articulo.UnidadSAT == string.Empty)
                                     {
                                         articulo.CodigoSAT = xBasic.AsignaCampo(dr, "CodigoSat");
@@ -153,6 +153,7 @@ namespace DrariNex.Capturas
                                             col = c; error = "La unidad del SAT del artículo no existe, favor de verificar";
                                             return false;
                                         }
+                                    }
 
                                         // An advance-payment invoice needs a fixed concept: SAT
                                         // code "84111506", unit "ACT" and the exact description.
@@ -178,7 +179,6 @@ namespace DrariNex.Capturas
                                                 return false;
                                             }
                                         }
-                                    }
 
                                     // Foreign-trade invoices to a foreign customer need a tariff
                                     // code. The code is pulled from the catalogue only when the
