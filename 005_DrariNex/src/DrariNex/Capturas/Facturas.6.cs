@@ -71,9 +71,8 @@ namespace DrariNex.Capturas
             else
             {
                 // Advance invoices only allow PUE, and the check reads the first three characters
-                // of the text. This assumes cmbMetodoPago.Text has at least three characters,
-                // because Substring throws on a shorter or empty text.
-                if (this.cmbMetodoPago.Text.Substring(0, 3) != "PUE")
+                // of the text. A shorter or empty text counts as not PUE.
+                if (!this.cmbMetodoPago.Text.StartsWith("PUE", StringComparison.Ordinal))
                 {
                     this.navFrame.SelectedPage = this.navPageCFDI;
                     error = "En facturas de anticipo el método de pago debe ser 'PUE', favor de verificar";
