@@ -256,9 +256,9 @@ namespace DrariNex.Capturas
                     facV40.ComercioExterior.Referencia = txtComExt_Referencia.Text;
                     facV40.ComercioExterior.Municipio = txtComExt_Municipio.Text;
                     int index = cmbComExt_Estados.SelectedIndex;
-                    // Index 0 falls through to the raw EditValue, exactly like no selection. The
-                    // coded item is only taken from index 1 onward.
-                    if(index > 0) { facV40.ComercioExterior.Estado = (cmbComExt_Estados.Properties.Items[index] as csComboBoxItem).Codigo; }
+                    // No selection falls through to the raw EditValue. The
+                    // coded item is taken from index 0 onward.
+                    if(index >= 0) { facV40.ComercioExterior.Estado = (cmbComExt_Estados.Properties.Items[index] as csComboBoxItem).Codigo; }
                     else { facV40.ComercioExterior.Estado = cmbComExt_Estados.EditValue.ToString(); }
                     facV40.ComercioExterior.CodigoPostal = txtComExt_CodigoPostal.Text;
                     decimal importeUSD;
