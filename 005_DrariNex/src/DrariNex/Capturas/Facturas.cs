@@ -533,7 +533,7 @@ namespace DrariNex.Capturas
                                 salir = false;
                             }
                         }
-                        else if (_iBox.ShowDialog().ToString() == "No")
+                        else if (_iBox.DialogResult.ToString() == "No")
                         {
                             return;
                         }
@@ -664,7 +664,7 @@ namespace DrariNex.Capturas
 
                 //Inserta la información en la tabla
                 Consultas.EjecutaSQL(
-                "insert into inventarios select * from v_fac_inventario where cvecliente = '" + MySqlHelper.EscapeString(luCliente.Text.ToString().Trim()) + "' and Idinventario not in ( select ifnull(Sum(Idinventario),0) from inventarios) and FolioRem = '" + MySqlHelper.EscapeString(txtFolio.Text.Trim()) + "' and Fecharem = '" + DateTime.Parse(txtFecha.Text).ToString("yyyy-MM-dd") + "'");
+                "insert into inventarios select * from v_fac_inventario where cvecliente = '" + MySqlHelper.EscapeString(luCliente.Text.ToString().Trim()) + "' and Idinventario not in ( select ifnull(Idinventario,0) from inventarios) and FolioRem = '" + MySqlHelper.EscapeString(txtFolio.Text.Trim()) + "' and Fecharem = '" + DateTime.Parse(txtFecha.Text).ToString("yyyy-MM-dd") + "'");
 
                 //*********************************** Inserta el detalle de la remisión a la Factura.
                 string sql = "INSERT INTO A_CxC (IdDocumento, A_Tabla, A_IdRegistro, A_IdArticulo, A_Cantidad, A_Importe, A_Unidad, A_Descripcion," +
@@ -1397,13 +1397,13 @@ namespace DrariNex.Capturas
 
 
 
-                sql.SentenciaSQL("Select l_sapnumber,l_lote,l_pedimento,l_patente,l_aduana,Cantidad from v_addenda_dallavo_encabezado_descripcion where L_SAPNumber = '0' AND FactorConv != 25003 and L_Lote !='' GROUP BY L_Lote, NumPedimento;");
+                sql.SentenciaSQL("Select l_sapnumber,l_lote,l_pedimento,l_patente,l_aduana,Cantidad,NoPartida from v_addenda_dallavo_encabezado_descripcion where L_SAPNumber = '0' AND FactorConv != 25003 and L_Lote !='' GROUP BY L_Lote, NumPedimento;");
 
                 // The fallback reads rows only while rows without a SAP number exist and the list
                 // was not cleared. The reader is advanced before the other conditions are tested.
                 while (sql.reader.Read() && cantidadTOT > 0 && ingrecaso == true)
                 {
-                    _addendaDallavo.Pedimentos.Add(new JALRATO_Dallavo.csAddendaDallavoPedimentos(sql.reader.GetString("L_SAPNumber"), sql.reader.GetInt32("L_Lote"), sql.reader.GetString("Cantidad")));
+                    _addendaDallavo.Pedimentos.Add(new JALRATO_Dallavo.csAddendaDallavoPedimentos(sql.reader.GetString("L_SAPNumber"), sql.reader.GetInt32("NoPartida"), sql.reader.GetString("Cantidad")));
                 }
 
 
@@ -1845,7 +1845,7 @@ namespace DrariNex.Capturas
 
             var refActual = luCP_Autotransportes.GetColumnValue("Codigo");
             if (refActual == null) mensaje += "* Debe haber un Autotansporte. " + Environment.NewLine;
-            if(luCP_TipoPermiso.GetColumnValue("Clave") != "TPAF11")
+            if(Convert.ToString(luCP_TipoPermiso.GetColumnValue("Clave")) != "TPAF11")
             {
             }
             else
