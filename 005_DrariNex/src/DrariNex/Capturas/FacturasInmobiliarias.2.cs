@@ -191,7 +191,7 @@ namespace DrariNex.Capturas
                         luPredios.EditValue = art.IdPredio;
                         txtPredial.Text = art.Predial;
                         txtInmueble.EditValue = art.DescripcionPredio;
-                        txtImporte.EditValue = art.Importe;
+                        txtImporte.EditValue = art.PrecioUnitario;
 
                         // Totaliza runs after the editors are filled, so the totals reflect the
                         // loaded import and discounts.
@@ -355,7 +355,7 @@ namespace DrariNex.Capturas
                         luPredios.EditValue = art.IdPredio;
                         txtPredial.Text = art.Predial;
                         txtInmueble.EditValue = art.DescripcionPredio;
-                        txtImporte.EditValue = art.Importe;
+                        txtImporte.EditValue = art.PrecioUnitario;
 
                         Totaliza();
                     }
@@ -449,7 +449,7 @@ namespace DrariNex.Capturas
                         luPredios.EditValue = art.IdPredio;
                         txtPredial.Text = art.Predial;
                         txtInmueble.EditValue = art.DescripcionPredio;
-                        txtImporte.EditValue = art.Importe;
+                        txtImporte.EditValue = art.PrecioUnitario;
 
                         Totaliza();
                     }

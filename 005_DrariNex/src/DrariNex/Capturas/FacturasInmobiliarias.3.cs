@@ -67,7 +67,7 @@ namespace DrariNex.Capturas
                         luPredios.EditValue = art.IdPredio;
                         txtPredial.Text = art.Predial;
                         txtInmueble.EditValue = art.DescripcionPredio;
-                        txtImporte.EditValue = art.Importe;
+                        txtImporte.EditValue = art.PrecioUnitario;
                         // Totaliza derives the amounts again from the screen boxes, so the loaded
                         // Descuento, SubTotal, IVA, withholdings and Total are replaced by
                         // recalculated values.
@@ -372,9 +372,9 @@ namespace DrariNex.Capturas
                 // value throws.
                 pr.FormaPago = luFormaPago.EditValue.ToString().Substring(0, 2);
                 pr.Descuento = Convert.ToDecimal(txtDescuento.EditValue).ToString("f2");
-                // SubTotal is taken from the price box, the amount before discounts, while
-                // Descuento is sent separately.
-                pr.SubTotal = Convert.ToDecimal(txtImporte.EditValue).ToString("f2");
+                // SubTotal is the amount before discounts, the discounted subtotal plus the
+                // discount, while Descuento is sent separately.
+                pr.SubTotal = (Convert.ToDecimal(txtSubTotal.EditValue) + Convert.ToDecimal(txtDescuento.EditValue)).ToString("f2");
                 pr.Moneda = luMoneda.Text;
                 // The exchange rate, with 4 decimals, is sent only when the currency text is not
                 // MXN.
@@ -525,7 +525,7 @@ namespace DrariNex.Capturas
                 pr.Fecha = dtFecha.Value.ToString("s");
                 pr.FormaPago = luFormaPago.EditValue.ToString().Substring(0, 2);
                 pr.Descuento = Convert.ToDecimal(txtDescuento.EditValue).ToString("f2");
-                pr.SubTotal = Convert.ToDecimal(txtImporte.EditValue).ToString("f2");
+                pr.SubTotal = (Convert.ToDecimal(txtSubTotal.EditValue) + Convert.ToDecimal(txtDescuento.EditValue)).ToString("f2");
                 pr.Moneda = luMoneda.Text;
                 if (pr.Moneda != "MXN")
                 {
