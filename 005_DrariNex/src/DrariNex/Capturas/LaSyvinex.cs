@@ -900,11 +900,11 @@ namespace DrariNex.Capturas
                                     xBasic.AsignaParams("p_TipoMov", 1, "Input", sqlPars);
                                     xBasic.AsignaParams("p_IdInventario", lastIdInventario, "Input", sqlPars);
                                     xBasic.AsignaParams("p_IdArticulo", Convert.ToInt32(xBasic.AsignaCampo(dra, "IdArticulo")), "Input", sqlPars);
-                                    // Every line takes the document's sign rather than its own,
-                                    // and its quantity is made positive. In an exit document, a +3
-                                    // line is therefore posted as 3 units out with sign -1.
-                                    xBasic.AsignaParams("p_Signo", Signo, "Input", sqlPars);
+                                    // Every line takes its own sign, and its quantity is made
+                                    // positive. In an exit document, a +3 line is therefore posted
+                                    // as 3 units in with sign 1.
                                     Cantidad = Convert.ToDecimal(xBasic.AsignaCampo(dw, "Cantidad"));
+                                    xBasic.AsignaParams("p_Signo", Cantidad < 0 ? -1 : 1, "Input", sqlPars);
                                     if (Cantidad < 0)
                                     {
                                         Cantidad = Cantidad * -1;
