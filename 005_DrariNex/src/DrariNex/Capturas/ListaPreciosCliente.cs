@@ -105,8 +105,10 @@ namespace DrariNex.Capturas
             }
             catch(Exception exc)
             {
-                // A read error leaves the grid bound to the previous, now-cleared table.
+                // A read error leaves the grid bound to the previous, now-cleared table, so saving
+                // is disabled to keep the stored prices intact.
                 MessageBox.Show("Se presentó el siguiente problema al leer la lista de precios: " + exc.Message, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                rbtnAceptar.Enabled = false;
             }
             gPrecios.EndUpdate();
         }
@@ -369,6 +371,7 @@ namespace DrariNex.Capturas
                 rbtnSalir.Enabled = true;
                 return;
             }
+            bool guardado = false;
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -377,6 +380,7 @@ namespace DrariNex.Capturas
                 DB.ComandosDB.AbreConexion();
                 // The stored procedure receives one call per grid row.
                 GuardarDatos("ActualizaListaPrecios");
+                guardado = true;
             }
             catch (Exception exc)
             {
@@ -388,9 +392,10 @@ namespace DrariNex.Capturas
                 rbtnSalir.Enabled = true;
                 DB.ComandosDB.CierraConexion();
                 Cursor.Current = Cursors.Default;
-                // The form closes after every save attempt, including one that failed and showed
-                // an error.
-                this.Close();
+                // The form closes only after a successful save; after an error it stays open so
+                // the prices can be corrected and saved again.
+                if (guardado)
+                    this.Close();
             }
         }
 
