@@ -129,9 +129,9 @@ namespace DrariNex.Capturas
 
         private void guardarDatos(string NomSP)
         {
-            // An empty grid returns before the delete, so a list with no rows is never written or
-            // removed here. The accept handler also refuses to save with zero rows.
-            if (this.gvPrecios.DataRowCount <= 0)
+            // An empty grid returns before the delete unless TipoMovimiento is 3, so a list with
+            // no rows is never written here. The accept handler also refuses to save with zero rows.
+            if (this.gvPrecios.DataRowCount <= 0 && this.TipoMovimiento != 3)
                 return;
             try
             {
@@ -406,6 +406,12 @@ namespace DrariNex.Capturas
                                 MessageBox.Show("Se presentó el siguiente problema al intentar enviar los datos a la nube: " + ex.Message + " presione el botón aceptar para intentarlo nuevamente ", csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 return;
                             }
+                            if (this._tipoMovMQ != 1)
+                            {
+                                this.Close();
+                                return;
+                            }
+                            TipoMovimiento = 1;
                             Cursor.Current = Cursors.Default;
                             this.rbtnAceptar.Enabled = true;
                             this.rbtnCancelar.Enabled = true;
@@ -469,6 +475,7 @@ namespace DrariNex.Capturas
                             catch (Exception ex)
                             {
                                 Cursor.Current = Cursors.Default;
+                                this.TipoMovimiento = 2;
                                 this.rbtnAceptar.Enabled = true;
                                 this.rbtnCancelar.Enabled = true;
                                 MessageBox.Show("Se presentó el siguiente problema al intentar eliminar los datos: " + ex.Message, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Hand);
