@@ -300,6 +300,7 @@ namespace DrariNex.Capturas
                 // Clearing happens only after a successful save, so on error the user keeps the
                 // typed values.
                 this.initVars();
+                cargaMonedas();
                 luMonedas.Focus();
             }
             catch (Exception ex)
