@@ -330,6 +330,7 @@ namespace DrariNex.Capturas
                                 // SAT answer is checked later, through case 4 or the
                                 // pending-cancellations module.
                                 this._estado = "P";
+                                rbtnImprimir.Enabled = true;
                                 MessageBox.Show("La solicitud de cancelación se ha enviado correctamente, por favor verifique el estado de la cancelación " +
                                     "en el módulo de cancelaciones pendientes para concluir el proceso", csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }

@@ -668,6 +668,7 @@ namespace DrariNex.Capturas
                                 // "P" marks the cancellation as pending; it is finished later in
                                 // Cancelacion mode once the authority accepts it.
                                 _estado = "P";
+                                rbtnImprimir.Enabled = true;
 
                                 MessageBox.Show("La solicitud de cancelación se ha enviado correctamente, por favor verifique el estado de la cancelación en el módulo de cancelaciones pendientes para concluir el proceso",
                                     csGlobal.nomApp,

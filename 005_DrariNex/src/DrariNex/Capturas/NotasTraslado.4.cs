@@ -380,6 +380,7 @@ namespace DrariNex.Capturas
 
                                 SolicitaCancelacion();
                                 _estado = "P";
+                                rbtnImprimir.Enabled = true;
 
                                 MessageBox.Show("La solicitud de cancelación se ha enviado correctamente, por favor verifique el estado de la cancelación " +
                                     "en el módulo de cancelaciones pendientes para concluir el proceso", csGlobal.nomApp,
