@@ -104,13 +104,18 @@ namespace DrariNex.Capturas
                 art.TasaRetIVA = 0;
             }
 
-            // RetISR and RetIVA are only assigned inside this block. When retention is off, Total
-            // subtracts whatever values the line already holds in them.
+            // RetISR and RetIVA are computed inside this block. When retention is off, both are
+            // set to zero.
             if (art.UsaRetencion)
             {
                 // Both retentions use SubTotal as their base, the same base used for IVA.
                 art.RetISR = Math.Round(art.SubTotal * (art.TasaRetISR / 100), 2);
                 art.RetIVA = Math.Round(art.SubTotal * (art.TasaRetIVA / 100), 2);
+            }
+            else
+            {
+                art.RetISR = 0;
+                art.RetIVA = 0;
             }
 
             // Total = SubTotal + IVA - retentions. Renaming these columns breaks the grid
