@@ -284,6 +284,14 @@ namespace DrariNex.Capturas
                     }
 
                     break;
+
+                case 2: //TIMBRAR NOTA DE CRÉDITO
+
+                    rbtnAceptar.Enabled = true;
+                    rbtnCancelar.Enabled = true;
+                    rbtnImprimir.Enabled = true;
+                    rbtnSalir.Enabled = true;
+                    break;
                 // The cancellation reason is collected first. After that, a stamped note that the
                 // SAT has not already cancelled gets a cancellation request. Any other note is
                 // cancelled directly in the database by saving it with TipoMovimiento 2.

@@ -343,6 +343,10 @@ namespace DrariNex.Capturas
 
                 case 2: //Edición
 
+                    rbtnAceptar.Enabled = true;
+                    rbtnCancelar.Enabled = true;
+                    rbtnImprimir.Enabled = true;
+                    rbtnSalir.Enabled = true;
                     break;
 
                 case 3: //Cancelación de comprobantes timbrados
