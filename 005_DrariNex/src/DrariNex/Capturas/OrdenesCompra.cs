@@ -140,7 +140,7 @@ namespace DrariNex.Capturas
             {
                 if (!BtnAltasVisible)
                 {
-                    rbtnImprimir.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                    rbtnAceptar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                 }
                 if (!BtnCancelarVisible)
                 {
@@ -702,11 +702,12 @@ namespace DrariNex.Capturas
 
         /// <summary>
         /// Recomputes the rate setup when the user leaves the currency box. This is skipped during
-        /// a reset, because initVars already calls configuraMoneda itself.
+        /// a reset, because initVars already calls configuraMoneda itself, and while the currency
+        /// box is locked, so a loaded rate is kept.
         /// </summary>
         private void luMoneda_Leave(object sender, EventArgs e)
         {
-            if (_limpiando)
+            if (_limpiando || luMoneda.ReadOnly)
             {
                 return;
             }
@@ -795,7 +796,7 @@ namespace DrariNex.Capturas
 
                     //IEPS
                     val = view.GetRowCellValue(e.RowHandle, "UsaIEPS");
-                    if (Convert.ToBoolean(val))
+                    if (val != System.DBNull.Value && Convert.ToBoolean(val))
                     {
                         tasaImpuesto = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, "TasaIEPS"));
                         valorImpuesto = importeUnitario * Convert.ToDecimal((tasaImpuesto / 100));
@@ -806,7 +807,8 @@ namespace DrariNex.Capturas
                     view.SetRowCellValue(e.RowHandle, view.Columns["IEPSMoneda"], (cantidad * valorImpuesto));
 
                     //IVA
-                    tasaImpuesto = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, "TasaIVA"));
+                    val = view.GetRowCellValue(e.RowHandle, "TasaIVA");
+                    tasaImpuesto = val != System.DBNull.Value ? Convert.ToDecimal(val) : 0;
                     valorBase = importeUnitario * Convert.ToDecimal((tasaImpuesto / 100));
                     importeUnitario = importeUnitario * Convert.ToDecimal((1 + (tasaImpuesto / 100)));
 
