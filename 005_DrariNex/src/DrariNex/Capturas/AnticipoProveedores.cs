@@ -105,7 +105,7 @@ namespace DrariNex.Capturas
             if (BotonesProg)
             {
                 if (!BtnAltasVisible)
-                    rbtnImprimir.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                    rbtnAceptar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                 if (!BtnCancelarVisible)
                     rbtnCancelar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             }

@@ -73,7 +73,7 @@ namespace DrariNex.Capturas
 
             if (BotonesProg)
             {
-                if (!BtnAltasVisible) { rbtnImprimir.Visibility = DevExpress.XtraBars.BarItemVisibility.Never; }
+                if (!BtnAltasVisible) { rbtnAceptar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never; }
                 if (!BtnCancelarVisible) { rbtnCancelar.Visibility = DevExpress.XtraBars.BarItemVisibility.Never; }
             }
             else
