@@ -418,9 +418,8 @@ namespace DrariNex.Capturas
                 DB.ComandosDB.Ejecuta("Update parametros set Dato = '" + rgTipoMQ.EditValue?.ToString() + "' Where Grupo = 'MQ' and Campo = 'TIPOMQ'", false);
                 DB.ComandosDB.Ejecuta("Update parametros set Dato = '" + EscapaSql(txtMQHost.EditValue?.ToString()) + "' Where Grupo = 'MQ' and Campo = 'HOST'", false);
                 DB.ComandosDB.Ejecuta("Update parametros set Dato = '" + EscapaSql(txtMQUsuario.EditValue?.ToString()) + "' Where Grupo = 'MQ' and Campo = 'USUARIO'", false);
-                // Unlike the neighbouring fields, EditValue is dereferenced without a null check,
-                // so an empty control value throws here and the save stops.
-                DB.ComandosDB.Ejecuta("Update parametros set Dato = '" + xBasic.Encrypt(txtMQPassword.EditValue.ToString(), "<CLAVE_CIFRADO>") + "' Where Grupo = 'MQ' and Campo = 'PASSWORD'", false);
+                // A null EditValue is taken as an empty string before it is encrypted.
+                DB.ComandosDB.Ejecuta("Update parametros set Dato = '" + xBasic.Encrypt(Convert.ToString(txtMQPassword.EditValue), "<CLAVE_CIFRADO>") + "' Where Grupo = 'MQ' and Campo = 'PASSWORD'", false);
                 DB.ComandosDB.Ejecuta("Update parametros set Dato = '" + EscapaSql(txtMQCatalogos.EditValue?.ToString()) + "' Where Grupo = 'MQ' and Campo = 'MQCATALOGOS'", false);
                 DB.ComandosDB.Ejecuta("Update parametros set Dato = '" + EscapaSql(txtMQRemisiones.EditValue?.ToString()) + "' Where Grupo = 'MQ' and Campo = 'MQREMISIONES'", false);
             }
