@@ -524,6 +524,8 @@ namespace DrariNex.Capturas
             {
                 if (MessageBox.Show("El uso del sistema mediante el servicio MQ requiere procesos y recursos adicionales que se deben proveer por ZalneRen, desea continuar?", csGlobal.nomApp, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     PagVentasMQ.PageVisible = true;
+                else
+                    e.NewValue = e.CurrentValue;
             }
             else
             {
