@@ -625,7 +625,7 @@ namespace DrariNex.Capturas
                 }
 
                 art1.SubTotal = System.Math.Round(art1.Importe + art1.IEPS, 4);
-                art1.IVA = System.Math.Round(art1.SubTotal * (art1.TasaIVA / 100), 4);
+                art1.IVA = art1.ExentoIVA ? 0 : System.Math.Round(art1.SubTotal * (art1.TasaIVA / 100), 4);
                 art1.Total = System.Math.Round(art1.SubTotal + art1.IVA, 4);
                 art1.TotalCosto = System.Math.Round(art1.Cantidad * art1.CostoUnitario, 4);
             }
@@ -659,7 +659,7 @@ namespace DrariNex.Capturas
 
                 art1.ExentoIVA = System.Convert.ToBoolean(xBasic.AsignaCampo(articulo, "ExentoIVA"));
                 art1.TasaIVA = System.Convert.ToDecimal(xBasic.AsignaCampo(articulo, "TasaIVA"));
-                art1.IVA = System.Math.Round(art1.SubTotal * (art1.TasaIVA / 100), 4);
+                art1.IVA = art1.ExentoIVA ? 0 : System.Math.Round(art1.SubTotal * (art1.TasaIVA / 100), 4);
                 art1.Total = System.Math.Round(art1.SubTotal + art1.IVA, 4);
 
                 art1.CostoUnitario = System.Convert.ToDecimal(xBasic.AsignaCampo(articulo, "CostoPromedio"));
@@ -926,7 +926,7 @@ namespace DrariNex.Capturas
             this.luArticulo.ShowPopup();
             GridView view = this.luArticulo.Properties.View;
             int indice = this.luArticulo.Properties.GetIndexByKeyValue(this.luArticulo.EditValue);
-            DataRow articulo = view.GetDataRow(indice);
+            DataRow articulo = (this.luArticulo.Properties.GetRowByKeyValue(this.luArticulo.EditValue) as DataRowView)?.Row;
             if(articulo != null)
             {
                 this._idArticulo = System.Convert.ToInt32(xBasic.AsignaCampo(articulo, "IdArticulo"));
@@ -1079,6 +1079,10 @@ namespace DrariNex.Capturas
             }
             catch(System.Exception ex)
             {
+                this.rpgAcciones.Enabled = true;
+                this.rpgSincroniza.Enabled = true;
+                this.rbtnContado.Enabled = false;
+                this.rbtnCredito.Enabled = false;
                 this.rbtnSalir.Enabled = true;
                 System.Windows.Forms.MessageBox.Show("Los datos han sido almacenados correctamente, sin embargo, se presentó el siguiente problema al imprimir el formato del documento: "
                 + ex.Message + " intente realizar la impresión nuevamente");
@@ -1177,6 +1181,8 @@ namespace DrariNex.Capturas
                this._limpiando = true;
                this.InitVars();
                this.CargaAuxiliares();
+               this.rbtnContado.Enabled = true;
+               this.rbtnCredito.Enabled = true;
                this._limpiando = false;
            }
         }
