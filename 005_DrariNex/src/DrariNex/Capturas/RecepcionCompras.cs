@@ -591,7 +591,7 @@ namespace DrariNex.Capturas
                     DataRow dr = dt.Rows[0];
                     // Supplier and currency come from the order and are locked, so the receipt
                     // cannot diverge from it.
-                    luProveedor.EditValue = xBasic.AsignaCampo(dr, "IdProveedor");
+                    luProveedor.EditValue = Convert.ToInt32(xBasic.AsignaCampo(dr, "IdProveedor"));
                     luProveedor.ReadOnly = true;
                     luProveedor.TabStop = false;
                     luMoneda.EditValue = Convert.ToInt32(xBasic.AsignaCampo(dr, "IdMoneda"));
