@@ -448,14 +448,19 @@ namespace DrariNex.Capturas
                 art.TasaRetIVA = 0;
             }
 
-            // When UsaRetencion is false, RetISR and RetIVA are not reset here. Total still
-            // subtracts whatever amounts the item already held.
+            // When UsaRetencion is false, RetISR and RetIVA are reset to zero here before Total
+            // subtracts them.
             if (art.UsaRetencion)
             {
                 // Both retentions use the same base as IVA, the SubTotal. With a rate of 10,
                 // 184.68 gives a RetISR of 18.47.
                 art.RetISR = Math.Round(art.SubTotal * (art.TasaRetISR / 100), 2);
                 art.RetIVA = Math.Round(art.SubTotal * (art.TasaRetIVA / 100), 2);
+            }
+            else
+            {
+                art.RetISR = 0;
+                art.RetIVA = 0;
             }
 
             //Calcular el Total
