@@ -21,8 +21,8 @@ namespace DrariNex.Capturas
 
         /// <summary>
         /// Saves the delivery note as an invoice, optionally stamps it, then prints and resets the
-        /// window. Only TipoMovimiento 1 does anything here; any other value leaves every ribbon
-        /// button disabled.
+        /// window. Only TipoMovimiento 1 and 2 do anything here (2 skips the save and stamps again);
+        /// any other value leaves every ribbon button disabled.
         /// </summary>
         private void rbtnAceptar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -55,8 +55,9 @@ namespace DrariNex.Capturas
                 return;
             }
 
-            if (TipoMovimiento == 1)
+            if (TipoMovimiento == 1 || TipoMovimiento == 2)
             {
+                if (TipoMovimiento == 1)
                 try
                 {
                     Cursor.Current = Cursors.WaitCursor;
