@@ -620,12 +620,16 @@ namespace DrariNex.Capturas
             }
 
             // Both withholdings use the subtotal as their base, not the VAT. When UsaRetencion is
-            // false, RetISR and RetIVA keep whatever values they already had and are still
-            // subtracted below.
+            // false, RetISR and RetIVA are set to 0.
             if (art.UsaRetencion)
             {
                 art.RetISR = Math.Round(art.SubTotal * (art.TasaRetISR / 100), 2);
                 art.RetIVA = Math.Round(art.SubTotal * (art.TasaRetIVA / 100), 2);
+            }
+            else
+            {
+                art.RetISR = 0;
+                art.RetIVA = 0;
             }
 
             // Withholdings lower the total. With a subtotal of 92.34 and VAT of 14.77, the total
