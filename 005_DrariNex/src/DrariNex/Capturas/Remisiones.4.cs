@@ -126,6 +126,7 @@ namespace DrariNex.Capturas
                         rbtnCancelar.Enabled = true;
                         rbtnSalir.Enabled = true;
                         MessageBox.Show("Se presentó el siguiente problema al intentar guardar los datos: " + ex.Message, csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                     finally
                     {
