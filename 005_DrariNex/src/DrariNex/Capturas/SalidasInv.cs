@@ -29,6 +29,7 @@ namespace DrariNex.Capturas
     private bool _limpiando;
     private bool _forzar;
     private int _IdExistencia;
+    private decimal _tipoCambioCostos = 1;
     private string _estado;
     private DataTable dtMoneda;
     private DataTable dtOrigen;
@@ -363,6 +364,7 @@ namespace DrariNex.Capturas
 
       luMoneda.EditValue = (int)1;
       ConfiguraMoneda();
+      _tipoCambioCostos = 1;
 
       // MULTIALMACENES
       if (csGlobal.multiAlmacenes)
@@ -624,18 +626,19 @@ namespace DrariNex.Capturas
     }
 
     /// <summary>
-    /// Runs when the exchange rate changes. It converts each row's current CostoUnitario through
-    /// GetCosto and rebuilds the line total. The input is the value already in the row, not a fresh
-    /// MXN cost.
+    /// Runs when the exchange rate changes. It brings each row's current CostoUnitario back to MXN
+    /// with the rate it was converted at, converts it through GetCosto and rebuilds the line total.
     /// </summary>
     private void RecalculaCosto()
     {
+      decimal _tcAnterior = _tipoCambioCostos;
+      _tipoCambioCostos = (luMoneda.Text != "MXN" && Convert.ToDecimal(txtTipoCambio.EditValue) > 0) ? Convert.ToDecimal(txtTipoCambio.EditValue) : 1;
       if (gvArticulos.DataRowCount <= 0)
         return;
 
       foreach (csArticulo art in lstArticulos)
       {
-        art.CostoUnitario = GetCosto(art.CostoUnitario);
+        art.CostoUnitario = GetCosto(art.CostoUnitario * _tcAnterior);
         art.TotalCosto = art.Cantidad * art.CostoUnitario;
       }
     }

@@ -32,6 +32,7 @@ namespace DrariNex.Capturas
         private bool _limpiando;
         private bool _forzar;
         private int _IdExistencia;
+        private decimal _tipoCambioCostos = 1;
         private string _btnAltasCaption;
         private string _btnCancelarCaption;
         private string _motivoCancelacion;
@@ -190,6 +191,7 @@ namespace DrariNex.Capturas
             //VALORES POR DEFECTO
             luMoneda.EditValue = 1;
             ConfiguraMoneda();
+            _tipoCambioCostos = 1;
             CargaGrid();
         }
         /// <summary>
@@ -531,15 +533,18 @@ namespace DrariNex.Capturas
             luAlmacenesDestino.ReadOnly = true;
         }
         /// <summary>
-        /// Runs when the exchange rate changes. Each line's current unit cost goes through GetCosto
-        /// and its total is recomputed as quantity times cost.
+        /// Runs when the exchange rate changes. Each line's current unit cost is brought back to MXN
+        /// with the rate it was converted at, goes through GetCosto, and its total is recomputed as
+        /// quantity times cost.
         /// </summary>
         private void RecalculaCosto()
         {
+            decimal _tcAnterior = _tipoCambioCostos;
+            _tipoCambioCostos = (luMoneda.Text != "MXN" && Convert.ToDecimal(txtTipoCambio.EditValue) > 0) ? Convert.ToDecimal(txtTipoCambio.EditValue) : 1;
             if (gvArticulos.DataRowCount <= 0) { return; }
             foreach (var _art in lstArticulos)
             {
-                _art.CostoUnitario = GetCosto(_art.CostoUnitario);
+                _art.CostoUnitario = GetCosto(_art.CostoUnitario * _tcAnterior);
                 _art.TotalCosto = _art.Cantidad * _art.CostoUnitario;
             }
         }
