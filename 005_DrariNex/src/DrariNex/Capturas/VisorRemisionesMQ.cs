@@ -278,8 +278,8 @@ namespace DrariNex.Capturas
 
         private void rbtnDescargar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-        // Both ribbon buttons are disabled while processing runs, but only Salir is re-enabled in
-        // finally, so the download button stays disabled for the rest of this window's life.
+        // Both ribbon buttons are disabled while processing runs and both are re-enabled in
+        // finally, so the download can be run again.
         rbtnDescargar.Enabled = false; rbtnSalir.Enabled = false;
 
             try
@@ -311,6 +311,7 @@ namespace DrariNex.Capturas
             finally
             {
                 Cursor.Current = Cursors.Default;
+                rbtnDescargar.Enabled = true;
                 rbtnSalir.Enabled = true;
             }
         }
