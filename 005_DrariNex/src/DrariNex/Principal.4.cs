@@ -364,9 +364,9 @@ namespace DrariNex
                                         MessageBox.Show("Favor de configurar el folio para FACTURAS GLOBALES en el menu FOLIOS de las HERRAMIENTAS del sistema", csGlobal.nomApp, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         return;
                                     }
-                                    // From here on the variable holds the global folio, replacing
-                                    // FACTURAS for every later pass of the loop.
-                                    folio = folio.obtenFolio("FACTURAS GLOBALES");
+                                    // The global folio is kept in its own variable, so FACTURAS
+                                    // stays in place for every later pass of the loop.
+                                    csFolio folioGlobal = folio.obtenFolio("FACTURAS GLOBALES");
                                     csqlFacturasGlobales fg = new csqlFacturasGlobales();
                                     int idFacturaGlobal = 0;
                                     // A row in facturas with EsGlobal set links to a separate
@@ -382,7 +382,7 @@ namespace DrariNex
                                             Capturas.FGSyvinex capFG = new Capturas.FGSyvinex();
                                             capFG.Text = "Consulta de facturas globales";
                                             capFG.Permiso = permiso;
-                                            capFG.Folio = folio;
+                                            capFG.Folio = folioGlobal;
                                             capFG.TipoMovimiento = 2;
                                             capFG.Id = idFacturaGlobal;
                                             capFG.ShowDialog();
@@ -497,10 +497,9 @@ namespace DrariNex
                                     // in the same way as in the administration screen.
                                     return;
                                 }
-                                // This replaces the FACTURAS folio for the rest of the loop, so
-                                // later normal invoices opened in the same session receive the
-                                // global folio.
-                                folio = folio.obtenFolio("FACTURAS GLOBALES");
+                                // The global folio is kept in its own variable, so FACTURAS
+                                // stays in place for later normal invoices of the session.
+                                csFolio folioGlobal = folio.obtenFolio("FACTURAS GLOBALES");
                                 csqlFacturasGlobales fg = new csqlFacturasGlobales();
                                 int idFacturaGlobal = 0;
                                 using (DataTable dt = fg.LeeIdFacturaGlobalXIdFactura(Convert.ToInt32(frmB.Seleccion[0])))
@@ -511,7 +510,7 @@ namespace DrariNex
                                         Capturas.FGSyvinex capFG = new Capturas.FGSyvinex();
                                         capFG.Text = "Consulta de facturas globales";
                                         capFG.Permiso = permiso;
-                                        capFG.Folio = folio;
+                                        capFG.Folio = folioGlobal;
                                         capFG.TipoMovimiento = 2;
                                         capFG.Id = idFacturaGlobal;
                                         capFG.ShowDialog();
@@ -622,9 +621,9 @@ namespace DrariNex
                                     // browser.
                                     return;
                                 }
-                                // The global folio stays in place for the rest of the loop, as on
-                                // the other two invoice screens.
-                                folio = folio.obtenFolio("FACTURAS GLOBALES");
+                                // The global folio is kept in its own variable, so FACTURAS
+                                // stays in place for later normal invoices of the session.
+                                csFolio folioGlobal = folio.obtenFolio("FACTURAS GLOBALES");
                                 csqlFacturasGlobales fg = new csqlFacturasGlobales();
                                 int idFacturaGlobal = 0;
                                 using (DataTable dt = fg.LeeIdFacturaGlobalXIdFactura(Convert.ToInt32(frmB.Seleccion[0])))
@@ -635,7 +634,7 @@ namespace DrariNex
                                         Capturas.FGSyvinex capFG = new Capturas.FGSyvinex();
                                         capFG.Text = "Solicitud de cancelación de facturas";
                                         capFG.Permiso = permiso;
-                                        capFG.Folio = folio;
+                                        capFG.Folio = folioGlobal;
                                         // Global invoices also use mode 3, but the id passed is
                                         // IdFacturaGlobal from the link lookup, not IdFactura.
                                         capFG.TipoMovimiento = 3;

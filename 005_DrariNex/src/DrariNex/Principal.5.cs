@@ -115,10 +115,9 @@ namespace DrariNex
                                     // reopen the menu after configuring the series.
                                     return;
                                 }
-                                // From here on the folio passed to every later form in this
-                                // browser loop is the global-invoice series, not FACTURAS, because
-                                // the variable is overwritten and never reset.
-                                vgFolioCli = vgFolioCli.obtenFolio("FACTURAS GLOBALES");
+                                // The global folio is kept in its own variable, so FACTURAS
+                                // stays in place for every later form in this browser loop.
+                                csFolio vgFolioGlo = vgFolioCli.obtenFolio("FACTURAS GLOBALES");
                                 csqlFacturasGlobales sqlFacturasGlobales = new csqlFacturasGlobales();
                                 int vgLngIdFacturaGlobal = 0;
                                 // The pending row is an ordinary invoice; the global invoice form
@@ -133,7 +132,7 @@ namespace DrariNex
                                         DrariNex.Capturas.FGSyvinex vgFrmFacGlo = new DrariNex.Capturas.FGSyvinex();
                                         vgFrmFacGlo.Text = "Confirmación de cancelación de facturas";
                                         vgFrmFacGlo.Permiso = perCatalogos;
-                                        vgFrmFacGlo.Folio = vgFolioCli;
+                                        vgFrmFacGlo.Folio = vgFolioGlo;
                                         vgFrmFacGlo.TipoMovimiento = 4;
                                         vgFrmFacGlo.Id = vgLngIdFacturaGlobal;
                                         vgFrmFacGlo.ShowDialog();
