@@ -521,6 +521,18 @@ namespace DrariNex
                 {
                     case 2: //MODIFICAR
                         Cursor.Current = Cursors.WaitCursor;
+                        if (xBasic.GetVersionCFDI() == "4.0")
+                        {
+                            Capturas.Cobranza40 mod40 = new Capturas.Cobranza40();
+                            mod40.Text = "Consulta de ingresos por cobranza";
+                            mod40.Permiso = perm;
+                            mod40.Folio = folio;
+                            mod40.TipoMovimiento = 2;
+                            mod40.Id = Convert.ToInt32(browser.Seleccion[0]);
+                            mod40.ShowDialog();
+                            mod40.Dispose();
+                            break;
+                        }
                         Capturas.Cobranza mod = new Capturas.Cobranza();
                         mod.Text = "Consulta de ingresos por cobranza";
                         mod.Permiso = perm;
