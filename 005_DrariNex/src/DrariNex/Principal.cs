@@ -334,10 +334,10 @@ namespace DrariNex
         {
             try
             {
-                // This clears only the links in the ribbon group. The buttons themselves live in
-                // LstBotones, which is then added back in full below, so whatever the list already
-                // holds is shown again.
+                // This clears the links in the ribbon group and the buttons held in LstBotones,
+                // which is then refilled from the query and added back in full below.
                 rpgBotones.ItemLinks.Clear();
+                LstBotones.Clear();
                 csqlBotones sql = new csqlBotones();
                 using (DataTable dt = sql.LeeBotonesSeleccionados())
                 {
@@ -418,7 +418,7 @@ namespace DrariNex
                 }
                 // The links are added in the order the rows were returned, so the order of the
                 // query decides the order of the personal buttons. If no rows come back, this adds
-                // whatever LstBotones already holds, which may be nothing.
+                // nothing.
                 rpgBotones.ItemLinks.AddRange(LstBotones.ToArray());
                 RibbonCtrl.Refresh();
             }
