@@ -29,7 +29,29 @@ namespace DrariNex
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter
                       BinForm =
             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            BinForm.Binder = new AddendaBinder(typeof(csAddendaLiverpool));
             return BinForm.Deserialize(MemStream) as csAddendaLiverpool;
+        }
+
+        private sealed class AddendaBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private readonly Assembly ensamblado;
+
+            public AddendaBinder(Type esperado)
+            {
+                ensamblado = esperado.Assembly;
+            }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (new AssemblyName(assemblyName).Name == ensamblado.GetName().Name)
+                {
+                    Type tipo = ensamblado.GetType(typeName);
+                    if (tipo != null)
+                        return tipo;
+                }
+                throw new System.Runtime.Serialization.SerializationException("Tipo no permitido: " + typeName);
+            }
         }
 
         public static byte[] SerializaVitro(csAddendaVitro addendaVitro)
@@ -53,6 +75,7 @@ namespace DrariNex
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter
                       BinForm =
             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            BinForm.Binder = new AddendaBinder(typeof(csAddendaVitro));
             return BinForm.Deserialize(MemStream) as csAddendaVitro;
         }
 
@@ -77,6 +100,7 @@ namespace DrariNex
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter
                       BinForm =
             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            BinForm.Binder = new AddendaBinder(typeof(csAddendaAHMSA));
             return BinForm.Deserialize(MemStream) as csAddendaAHMSA;
         }
 
@@ -101,6 +125,7 @@ namespace DrariNex
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter
                       BinForm =
             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            BinForm.Binder = new AddendaBinder(typeof(csAddendaMabe));
             return BinForm.Deserialize(MemStream) as csAddendaMabe;
         }
 
@@ -125,6 +150,7 @@ namespace DrariNex
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter
                       BinForm =
             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            BinForm.Binder = new AddendaBinder(typeof(csAddendaAmazon));
             return BinForm.Deserialize(MemStream) as csAddendaAmazon;
         }
 
@@ -149,6 +175,7 @@ namespace DrariNex
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter
                       BinForm =
             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            BinForm.Binder = new AddendaBinder(typeof(csAddendaProcter));
             return BinForm.Deserialize(MemStream) as csAddendaProcter;
         }
 
@@ -173,6 +200,7 @@ namespace DrariNex
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter
                       BinForm =
             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            BinForm.Binder = new AddendaBinder(typeof(csAddendaPepsico));
             return BinForm.Deserialize(MemStream) as csAddendaPepsico;
         }
 
@@ -197,6 +225,7 @@ namespace DrariNex
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter
                       BinForm =
             new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            BinForm.Binder = new AddendaBinder(typeof(csAddendaModelo));
             return BinForm.Deserialize(MemStream) as csAddendaModelo;
         }
 
