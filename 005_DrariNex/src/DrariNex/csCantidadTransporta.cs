@@ -4,6 +4,7 @@ namespace DrariNex
     /// One share of a goods line moved between two points, matched by the origin and destination
     /// folios of a route leg.
     /// </summary>
+    [System.Serializable]
     public class csCantidadTransporta
     {
         private decimal _cantidad;
