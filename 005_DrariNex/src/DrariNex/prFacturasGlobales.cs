@@ -400,18 +400,19 @@ namespace DrariNex
                 foreach(csRemisionGlobal rg in LstRemisiones)
                 {
                     // Only level 1 rows are added up; level 2 tax rows would count amounts twice.
-                    // For example, slips with totals 116 and 58 give TotalFG = 174. These sums
+                    // Each amount is converted to pesos with the slip's exchange rate.
+                    // For example, peso slips with totals 116 and 58 give TotalFG = 174. These sums
                     // assume prFactura starts each FG total at zero.
                     if (rg.Nivel == 1)
                     {
-                        fac.ImporteFG += rg.Importe;
-                        fac.DescuentoFG += rg.Descuento;
-                        fac.SubtotalFG += rg.SubTotal;
-                        fac.TotalFG += rg.Total;
-                        fac.IEPSFG += rg.IEPS;
-                        fac.IVAFG += rg.IVA;
-                        fac.RetISRFG += rg.RetISR;
-                        fac.RetIVAFG += rg.RetIVA;
+                        fac.ImporteFG += Math.Round(rg.Importe * rg.TipoCambio, 2);
+                        fac.DescuentoFG += Math.Round(rg.Descuento * rg.TipoCambio, 2);
+                        fac.SubtotalFG += Math.Round(rg.SubTotal * rg.TipoCambio, 2);
+                        fac.TotalFG += Math.Round(rg.Total * rg.TipoCambio, 2);
+                        fac.IEPSFG += Math.Round(rg.IEPS * rg.TipoCambio, 2);
+                        fac.IVAFG += Math.Round(rg.IVA * rg.TipoCambio, 2);
+                        fac.RetISRFG += Math.Round(rg.RetISR * rg.TipoCambio, 2);
+                        fac.RetIVAFG += Math.Round(rg.RetIVA * rg.TipoCambio, 2);
                     }
                 }
 

@@ -781,9 +781,9 @@ namespace DrariNex.Capturas
             {
                 if(rem.Nivel == 1)
                 {
-                    _subTotal = _subTotal + rem.Importe;
-                    _descuento = _descuento + rem.Descuento;
-                    _total = _total + rem.Total;
+                    _subTotal = _subTotal + Math.Round(rem.Importe * rem.TipoCambio, 2);
+                    _descuento = _descuento + Math.Round(rem.Descuento * rem.TipoCambio, 2);
+                    _total = _total + Math.Round(rem.Total * rem.TipoCambio, 2);
                 }
             }
 
@@ -844,11 +844,11 @@ namespace DrariNex.Capturas
                             _row.Cantidad = 1;
                             _row.UnidadSAT = "ACT";
                             _row.Descripcion = "Venta";
-                            _row.PrecioUnitario = rem.Importe;
-                            _row.Importe = rem.Importe;
-                            _row.Descuento = rem.Descuento;
-                            _row.Subtotal = rem.SubTotal;
-                            _row.Total = rem.Total;
+                            _row.PrecioUnitario = Math.Round(rem.Importe * rem.TipoCambio, 2);
+                            _row.Importe = Math.Round(rem.Importe * rem.TipoCambio, 2);
+                            _row.Descuento = Math.Round(rem.Descuento * rem.TipoCambio, 2);
+                            _row.Subtotal = Math.Round(rem.SubTotal * rem.TipoCambio, 2);
+                            _row.Total = Math.Round(rem.Total * rem.TipoCambio, 2);
                             _factura.LstConceptos.Add(_row);
                             break;
                         case 2:
@@ -857,6 +857,7 @@ namespace DrariNex.Capturas
                             _concepto = _factura.LstConceptos.Find(x => x.IdRemision == rem.IdRemision);
                             if(_concepto != null)
                             {
+                                decimal _tipoCambio = lstRemisiones.Find(x => x.Nivel == 1 && x.IdRemision == rem.IdRemision).TipoCambio;
                                 if(rem.UsaRetencion)
                                 {
                                     csImpuestosConceptoSAT _imp = new csImpuestosConceptoSAT();
@@ -866,14 +867,14 @@ namespace DrariNex.Capturas
                                     // The amount goes to RetISR or to RetIVA depending on whether
                                     // the label contains "ISR".
                                     _imp.TasaRetISR = rem.Tasa;
-                                    _imp.BaseImpuesto = rem.BaseImpuesto;
+                                    _imp.BaseImpuesto = Math.Round(rem.BaseImpuesto * _tipoCambio, 2);
                                     if(rem.Impuesto.Contains("ISR"))
                                     {
-                                        _imp.RetISR = rem.TotalImpuesto;
+                                        _imp.RetISR = Math.Round(rem.TotalImpuesto * _tipoCambio, 2);
                                     }
                                     else
                                     {
-                                        _imp.RetIVA = rem.TotalImpuesto;
+                                        _imp.RetIVA = Math.Round(rem.TotalImpuesto * _tipoCambio, 2);
                                     }
                                     _concepto.LstImpuestos.Add(_imp);
                                 }
@@ -883,8 +884,8 @@ namespace DrariNex.Capturas
                                     _imp.Impuesto = rem.Impuesto;
                                     _imp.TipoFactor = "Tasa";
                                     _imp.TasaIEPS = rem.Tasa;
-                                    _imp.IEPS = rem.TotalImpuesto;
-                                    _imp.BaseImpuesto = rem.BaseImpuesto;
+                                    _imp.IEPS = Math.Round(rem.TotalImpuesto * _tipoCambio, 2);
+                                    _imp.BaseImpuesto = Math.Round(rem.BaseImpuesto * _tipoCambio, 2);
                                     _concepto.LstImpuestos.Add(_imp);
                                 }
                                 else
@@ -902,8 +903,8 @@ namespace DrariNex.Capturas
                                         _imp.TipoFactor = "Exento";
                                     }
                                     _imp.TasaIVA = rem.Tasa;
-                                    _imp.IVA = rem.TotalImpuesto;
-                                    _imp.BaseImpuesto = rem.BaseImpuesto;
+                                    _imp.IVA = Math.Round(rem.TotalImpuesto * _tipoCambio, 2);
+                                    _imp.BaseImpuesto = Math.Round(rem.BaseImpuesto * _tipoCambio, 2);
                                     _concepto.LstImpuestos.Add(_imp);
                                 }
                             }
@@ -936,9 +937,9 @@ namespace DrariNex.Capturas
             {
                 if (rem.Nivel == 1)
                 {
-                    _subTotal = _subTotal + rem.Importe;
-                    _descuento = _descuento + rem.Descuento;
-                    _total = _total + rem.Total;
+                    _subTotal = _subTotal + Math.Round(rem.Importe * rem.TipoCambio, 2);
+                    _descuento = _descuento + Math.Round(rem.Descuento * rem.TipoCambio, 2);
+                    _total = _total + Math.Round(rem.Total * rem.TipoCambio, 2);
                 }
             }
 
@@ -987,11 +988,11 @@ namespace DrariNex.Capturas
                             _row.Cantidad = 1;
                             _row.UnidadSAT = "ACT";
                             _row.Descripcion = "Venta";
-                            _row.PrecioUnitario = rem.Importe;
-                            _row.Importe = rem.Importe;
-                            _row.Descuento = rem.Descuento;
-                            _row.Subtotal = rem.SubTotal;
-                            _row.Total = rem.Total;
+                            _row.PrecioUnitario = Math.Round(rem.Importe * rem.TipoCambio, 2);
+                            _row.Importe = Math.Round(rem.Importe * rem.TipoCambio, 2);
+                            _row.Descuento = Math.Round(rem.Descuento * rem.TipoCambio, 2);
+                            _row.Subtotal = Math.Round(rem.SubTotal * rem.TipoCambio, 2);
+                            _row.Total = Math.Round(rem.Total * rem.TipoCambio, 2);
                             // Every concept is sent with tax object "02".
                             _row.ObjetoImp = "02";
                             _factura.LstConceptos.Add(_row);
@@ -1000,20 +1001,21 @@ namespace DrariNex.Capturas
                             _concepto = _factura.LstConceptos.Find(x => x.IdRemision == rem.IdRemision);
                             if (_concepto != null)
                             {
+                                decimal _tipoCambio = lstRemisiones.Find(x => x.Nivel == 1 && x.IdRemision == rem.IdRemision).TipoCambio;
                                 if (rem.UsaRetencion)
                                 {
                                     csImpuestosConceptoSAT _imp = new csImpuestosConceptoSAT();
                                     _imp.Impuesto = rem.Impuesto;
                                     _imp.TipoFactor = "Tasa";
                                     _imp.TasaRetISR = rem.Tasa;
-                                    _imp.BaseImpuesto = rem.BaseImpuesto;
+                                    _imp.BaseImpuesto = Math.Round(rem.BaseImpuesto * _tipoCambio, 2);
                                     if (rem.Impuesto.Contains("ISR"))
                                     {
-                                        _imp.RetISR = rem.TotalImpuesto;
+                                        _imp.RetISR = Math.Round(rem.TotalImpuesto * _tipoCambio, 2);
                                     }
                                     else
                                     {
-                                        _imp.RetIVA = rem.TotalImpuesto;
+                                        _imp.RetIVA = Math.Round(rem.TotalImpuesto * _tipoCambio, 2);
                                     }
                                     _concepto.LstImpuestos.Add(_imp);
                                 }
@@ -1023,8 +1025,8 @@ namespace DrariNex.Capturas
                                     _imp.Impuesto = rem.Impuesto;
                                     _imp.TipoFactor = "Tasa";
                                     _imp.TasaIEPS = rem.Tasa;
-                                    _imp.IEPS = rem.TotalImpuesto;
-                                    _imp.BaseImpuesto = rem.BaseImpuesto;
+                                    _imp.IEPS = Math.Round(rem.TotalImpuesto * _tipoCambio, 2);
+                                    _imp.BaseImpuesto = Math.Round(rem.BaseImpuesto * _tipoCambio, 2);
                                     _concepto.LstImpuestos.Add(_imp);
                                 }
                                 else
@@ -1040,8 +1042,8 @@ namespace DrariNex.Capturas
                                         _imp.TipoFactor = "Exento";
                                     }
                                     _imp.TasaIVA = rem.Tasa;
-                                    _imp.IVA = rem.TotalImpuesto;
-                                    _imp.BaseImpuesto = rem.BaseImpuesto;
+                                    _imp.IVA = Math.Round(rem.TotalImpuesto * _tipoCambio, 2);
+                                    _imp.BaseImpuesto = Math.Round(rem.BaseImpuesto * _tipoCambio, 2);
                                     _concepto.LstImpuestos.Add(_imp);
                                 }
                             }
