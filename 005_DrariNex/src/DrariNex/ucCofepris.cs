@@ -145,7 +145,7 @@ namespace DrariNex
             }
             // Rules are keyed on the same two-digit prefix. A code outside 01–05 matches no case
             // and passes with only the sector check.
-            switch (cmbSectorCofepris.Text.Substring(0,2))
+            switch (cmbSectorCofepris.Text.Length >= 2 ? cmbSectorCofepris.Text.Substring(0,2) : cmbSectorCofepris.Text)
             {
                 // Sectors 01 and 03 share one rule set, the only one that requires the registro
                 // sanitario.
