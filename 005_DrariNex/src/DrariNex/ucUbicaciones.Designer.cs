@@ -1348,7 +1348,7 @@ namespace DrariNex
             this.luCP_PaisOrigen.Size = new System.Drawing.Size(115, 20);
             this.luCP_PaisOrigen.TabIndex = 10;
             this.luCP_PaisOrigen.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.luCP_ColoniaOrigen_QueryPopUp);
-            this.luCP_PaisOrigen.EnabledChanged += new System.EventHandler(this.luCP_PaisOrigen_EditValueChanged);
+            this.luCP_PaisOrigen.EditValueChanged += new System.EventHandler(this.luCP_PaisOrigen_EditValueChanged);
             // 
             // gridView14
             // 
