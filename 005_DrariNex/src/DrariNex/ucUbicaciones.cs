@@ -226,6 +226,7 @@ namespace DrariNex
             luCP_PaisOrigen.EditValue = ubi.Pais_Origen;
             txtCP_ReferenciaOrigen.Text = ubi.Referencia_Origen;
 
+            cpOrigen = ubi.CodigoPostal_Origen;
             txtCP_CodigoPostalOrigen.Text = ubi.CodigoPostal_Origen;
             // Order matters here. The colonia list must exist before the next line sets its value.
             // That assignment fires the colonia EditValueChanged handler, which loads the
@@ -247,6 +248,7 @@ namespace DrariNex
             luCP_PaisDestino.EditValue = ubi.Pais_Destino;
             txtCP_ReferenciaDestino.Text = ubi.Referencia_Destino;
 
+            cpDestino = ubi.CodigoPostal_Destino;
             txtCP_CodigoPostalDestino.Text = ubi.CodigoPostal_Destino;
             CargaColoniasDestino();
             luCP_ColoniaDestino.EditValue = xBasic.GetIdColoniaSAT(ubi.CodigoPostal_Destino, ubi.Colonia_Destino);
