@@ -275,6 +275,7 @@ namespace Drarinex_Escritorio
                 while (!cola_vacia.Equals(true))
                 {
                     byte[] eBytes = null;
+                    ulong deliveryTag = 0;
                     try
                     {
                         mq.Canal.BasicQos(0, 1, false);
@@ -284,9 +285,9 @@ namespace Drarinex_Escritorio
                         if (result != null)
                         {
                             eBytes = result.Body.ToArray();
-                            // The message is acknowledged as soon as its body is copied, so it has
-                            // already left the queue before GuardaRemision runs on it.
-                            mq.Canal.BasicAck(result.DeliveryTag, false);
+                            // The message is acknowledged only after GuardaRemision has stored it,
+                            // so a failed insert leaves it on the queue.
+                            deliveryTag = result.DeliveryTag;
                         }
                     }
                     catch (Exception ex)
@@ -299,6 +300,7 @@ namespace Drarinex_Escritorio
                         // Each body is stored as its own row before the next message is read, so
                         // an error here stops the drain and leaves the rest of the queue unread.
                         GuardaRemision(eBytes);
+                        mq.Canal.BasicAck(deliveryTag, false);
                     }
                     else cola_vacia = true;
                 }
@@ -351,6 +353,7 @@ namespace Drarinex_Escritorio
                 while (!cola_vacia.Equals(true))
                 {
                     byte[] eBytes = null;
+                    ulong deliveryTag = 0;
                     try
                     {
                         mq.Canal.BasicQos(0, 1, false);
@@ -358,7 +361,7 @@ namespace Drarinex_Escritorio
                         if (result != null)
                         {
                             eBytes = result.Body.ToArray();
-                            mq.Canal.BasicAck(result.DeliveryTag, false);
+                            deliveryTag = result.DeliveryTag;
                         }
                     }
                     catch (Exception ex)
@@ -370,7 +373,7 @@ namespace Drarinex_Escritorio
                     {
                         Encabezado = xBasic.DecodificaEncabezadoMQ(eBytes);
                         // Objeto values other than these three are skipped without an error, and
-                        // their message has already been acknowledged, so they are gone from the
+                        // their message is still acknowledged, so they are gone from the
                         // queue.
                         switch (Encabezado.Objeto)
                         {
@@ -378,6 +381,7 @@ namespace Drarinex_Escritorio
                             case "LISTAPRECIO": ActualizaListaPrecio(); break;
                             case "CLIENTE": ActualizaCliente(); break;
                         }
+                        mq.Canal.BasicAck(deliveryTag, false);
                     }
                     else cola_vacia = true;
                 }
