@@ -239,6 +239,9 @@ public class Notificador
         {
             string MensajeFormateado = string.Empty;
             this.mail.IsBodyHtml = true;
+            mail.To.Clear();
+            mail.Attachments.Clear();
+            Linea.Clear();
 
             this.mail.From = new MailAddress(this.cuenta, this.display);
 
@@ -273,8 +276,8 @@ public class Notificador
                 mail.To.Add(xBasic.AsignaCampo(fila, "CorreoCFDI", null));
             }
 
-            // Linea and mail are fields, so a second call on the same instance appends a second
-            // body and repeats recipients and attachments.
+            // Linea and mail are fields, so they are cleared at the start of each call on the same
+            // instance.
             Linea.Append("<FONT FACE=arial>");
             Linea.Append(MensajeFormateado);
             Linea.Append("</br>");
