@@ -1343,8 +1343,8 @@ namespace Procesos {
 		}
 
 		/// <summary>
-		/// Re-zips the file with its addenda and replaces the stored blob. This always targets
-		/// cfdifacturas by IdFactura.
+		/// Re-zips the file with its addenda and replaces the stored blob. Credit notes target
+		/// cfdinotascredito by IdNotaCredito. Every other type targets cfdifacturas by IdFactura.
 		/// </summary>
 		private void ActualizaXMLAddenda() {
 			try {
@@ -1357,7 +1357,7 @@ namespace Procesos {
 				QuasaRo.Utilerias.Compresor.Comprimir compresor = new QuasaRo.Utilerias.Compresor.Comprimir();
 				ZipXML = compresor.ComprimirMS(ms, NombreXML + ".xml");
 				ComandosDB.AbreConexion();
-				MySqlCommand comando = new MySqlCommand("UPDATE cfdifacturas    SET ArchivoXML=@ArchivoXML  WHERE IdFactura = " + IdFactura.ToString(), (MySqlConnection)ComandosDB.Conexion()) { Transaction = (MySqlTransaction)ComandosDB.Transaccion() };
+				MySqlCommand comando = new MySqlCommand(TipoDocumento == "NOTA CREDITO" ? "UPDATE cfdinotascredito    SET ArchivoXML=@ArchivoXML  WHERE IdNotaCredito = " + IdNotaCredito.ToString() : "UPDATE cfdifacturas    SET ArchivoXML=@ArchivoXML  WHERE IdFactura = " + IdFactura.ToString(), (MySqlConnection)ComandosDB.Conexion()) { Transaction = (MySqlTransaction)ComandosDB.Transaccion() };
 				comando.Parameters.Add("@ArchivoXML", MySqlDbType.Blob);
 				comando.Parameters["@ArchivoXML"].Value = ZipXML;
 				comando.ExecuteNonQuery();
