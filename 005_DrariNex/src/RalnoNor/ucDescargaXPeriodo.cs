@@ -200,8 +200,8 @@ namespace RalnoNor
         CargaPDF(dr, false);
         CargaXML(dr, false);
         
-        // The ZIP name always uses NombreXML, with no FolioInterno fallback.
-        _nombreZIP = xBasic.AsignaCampo(dr, "NombreXML") + ".zip";
+        // The ZIP name follows the PDF name, so it falls back to FolioInterno when NombreXML is empty.
+        _nombreZIP = Path.GetFileNameWithoutExtension(_nombrePDF) + ".zip";
 
         path = csGlobal.rutaDocs + @"\" + _nombrePDF;
         // An empty directory name puts each entry at the root of the ZIP.
