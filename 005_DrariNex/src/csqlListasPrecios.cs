@@ -30,8 +30,8 @@ public class csqlListasPrecios
     }
     /// <summary>
     /// BETWEEN includes both ends, so a volume of 10 matches ranges ending or starting at 10.
-    /// Volumen.ToString() follows the current culture; under a culture that uses a comma as the
-    /// decimal separator, 2.5 becomes "2,5", which breaks the SQL.
+    /// Volumen is formatted with the invariant culture, so the decimal separator is always a dot
+    /// regardless of the current culture.
     /// </summary>
     public DataTable LeeListaPreciosXIdArticuloVolumen(int IdArticulo, decimal Volumen)
     {
@@ -40,7 +40,7 @@ public class csqlListasPrecios
             DB.ComandosDB.AbreConexion();
             using (DataTable dt = DB.ComandosDB.Consulta($@"Select *
   from listaprecios 
- Where IdArticulo = '{IdArticulo.ToString()}' AND {Volumen.ToString()} between VolumenMin and VolumenMax", false))
+ Where IdArticulo = '{IdArticulo.ToString()}' AND {Volumen.ToString(System.Globalization.CultureInfo.InvariantCulture)} between VolumenMin and VolumenMax", false))
             {
                 return dt;
             }
