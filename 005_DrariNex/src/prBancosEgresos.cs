@@ -234,7 +234,7 @@ public class prBancosEgresos
 
     /// <summary>
     /// Records an advance as a supplier invoice for the full ImporteMoneda. There are no discount,
-    /// tax or withholding amounts, so subtotal-free total equals importe. The id it returns is
+    /// tax or withholding amounts, so subtotal and total both equal importe. The id it returns is
     /// stored in IdFacCXP so that guardaEncabezado can link the bank record to it.
     /// </summary>
     private void guardaFacCxP()
@@ -252,7 +252,7 @@ public class prBancosEgresos
             cxp.Signo = Signo;
             cxp.ImporteMoneda = ImporteMoneda;
             cxp.DescuentoMoneda = 0;
-            cxp.SubtotalMoneda = 0;
+            cxp.SubtotalMoneda = ImporteMoneda;
             cxp.IEPSMoneda = 0;
             cxp.IVAMoneda = 0;
             cxp.RetISRMoneda = 0;

@@ -101,9 +101,9 @@ public class prBancosIngresos {
 
     /// <summary>
     /// Creates or updates the advance-payment receivable. Only the amount, IVA and total are
-    /// carried over, and discount, subtotal, IEPS and withholdings are sent as zero. On an insert
-    /// the state is forced to "A". The resulting IdFacCxC is written back so that GuardaEncabezado
-    /// can send it.
+    /// carried over, the subtotal equals the amount, and discount, IEPS and withholdings are sent
+    /// as zero. On an insert the state is forced to "A". The resulting IdFacCxC is written back so
+    /// that GuardaEncabezado can send it.
     /// </summary>
     private void GuardaFacCxC() {
         try {
@@ -122,7 +122,7 @@ public class prBancosIngresos {
             cxc.Signo = Signo;
             cxc.ImporteMoneda = ImporteMoneda;
             cxc.DescuentoMoneda = 0;
-            cxc.SubtotalMoneda = 0;
+            cxc.SubtotalMoneda = ImporteMoneda;
             cxc.IEPSMoneda = 0;
             cxc.IVAMoneda = IVAMoneda;
             cxc.RetISRMoneda = 0;
