@@ -180,9 +180,9 @@ public class prBancosIngresos {
                 mov.IdMovFacCxC = item.IdMovFacCxC;
 
                 // For CFDI 3.3 the rate list is rebuilt for this currency pair, and any pair that
-                // also appears in the header rates takes the header rate. For other versions one
-                // same-currency entry with the item's own rate is appended to the existing list on
-                // the reused mov, so the list grows with each item.
+                // also appears in the header rates takes the header rate. For other versions the
+                // list on the reused mov is replaced by one same-currency entry with the item's own
+                // rate.
                 if (xBasic.GetVersionCFDI() == "3.3") {
                     mov.LstTiposCambio = xBasic.CargaMonedas(Moneda, item.MonedaDocumento);
                     foreach (var tipoCambio in LstTiposCambio) {
@@ -192,7 +192,7 @@ public class prBancosIngresos {
                         }
                     }
                 } else
-                    mov.LstTiposCambio.Add(new csTipoCambio { DeMoneda = item.MonedaDocumento, AMoneda = item.MonedaDocumento, TipoCambio = item.TipoCambio });
+                    mov.LstTiposCambio = new List<csTipoCambio> { new csTipoCambio { DeMoneda = item.MonedaDocumento, AMoneda = item.MonedaDocumento, TipoCambio = item.TipoCambio } };
 
                 mov.GuardaPago40();
                 item.IdMovFacCxC = mov.IdMovFacCxC;
