@@ -765,12 +765,13 @@ public class prInventarios : ICloneable
     /// </summary>
     private void GuardaEncabezado()
     {
+        this.TotalCantidad = 0.00M;
+        this.TotalCostoMoneda = 0.00M;
         foreach (csArticulo art in LstArticulos)
         {
             if (Convert.ToBoolean(art.AfectaInventarios))
             {
-                // These amounts are added onto the current property values rather than replacing
-                // them.
+                // These amounts are added onto totals that start from zero on every save.
                 this.TotalCantidad += art.Cantidad;
                 this.TotalCostoMoneda += art.TotalCosto;
             }
