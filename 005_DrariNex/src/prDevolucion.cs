@@ -309,8 +309,15 @@ public class prDevolucion
 
 	private void Totaliza()
     {
-		// Totals are added onto the fields and never reset, so calling GuardaDatos twice on the
-		// same instance doubles every amount; a new instance starts at 0.
+		// Totals are reset to 0 and then added up from the lines on every call.
+		_totalImporte = 0;
+		_totalDescuento = 0;
+		_totalSubTotal = 0;
+		_totalIEPS = 0;
+		_totalIVA = 0;
+		_totalRetISR = 0;
+		_totalRetIVA = 0;
+		_granTotal = 0;
 		foreach (csArticulo a in LstArticulos)
         {
 			_totalImporte+= a.Importe;
