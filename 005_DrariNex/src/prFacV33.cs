@@ -1812,8 +1812,11 @@ public class prFacV33
             Comprimir comp = new Comprimir();
             ZipXML = comp.ComprimirMS(stream1, NombreXML + ".xml");
             DB.ComandosDB.AbreConexion();
-            // This always targets the invoice table by IdFactura, whatever TipoDocumento is.
-            MySqlCommand com1 = new MySqlCommand("UPDATE cfdifacturas    SET ArchivoXML=@ArchivoXML  WHERE IdFactura = " + IdFactura.ToString(), (MySqlConnection)DB.ComandosDB.Conexion())
+            // Credit notes target their own table by IdNotaCredito; every other type targets the invoice table by IdFactura.
+            string _cadenaGrabar = TipoDocumento == "NOTA CREDITO"
+                ? "UPDATE cfdinotascredito    SET ArchivoXML=@ArchivoXML  WHERE IdNotaCredito = " + IdNotaCredito.ToString()
+                : "UPDATE cfdifacturas    SET ArchivoXML=@ArchivoXML  WHERE IdFactura = " + IdFactura.ToString();
+            MySqlCommand com1 = new MySqlCommand(_cadenaGrabar, (MySqlConnection)DB.ComandosDB.Conexion())
             {
                 Transaction = (MySqlTransaction)DB.ComandosDB.Transaccion()
             };
