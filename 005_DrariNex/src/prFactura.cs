@@ -441,8 +441,7 @@ public class prFactura
     /// Builds the header totals. A summary invoice (EsGlobal) copies the given FG figures and
     /// ignores the line items and local taxes; any other invoice adds every line item, then adds
     /// local transferred taxes and subtracts local withheld taxes from the grand total. The running
-    /// fields are never reset here, so calling this twice on the same object adds the line totals a
-    /// second time.
+    /// fields are reset first, so calling this twice on the same object gives the same totals.
     /// </summary>
     private void Totaliza()
     {
@@ -463,6 +462,16 @@ public class prFactura
         }
         else
         {
+            _totalImporte = 0;
+            _totalDescuento = 0;
+            _totalSubTotal = 0;
+            _totalIEPS = 0;
+            _totalIVA = 0;
+            _totalRetISR = 0;
+            _totalRetIVA = 0;
+            _totalImpLocalTras = 0;
+            _totalImpLocalRet = 0;
+            _granTotal = 0;
 
             foreach (csArticulo i in this.LstArticulos)
             {
@@ -480,8 +489,7 @@ public class prFactura
             }
 
             // Local taxes count only when UsaImpLocal is set. With the flag off, the list is
-            // ignored even if it has entries, and both local totals stay at whatever value they
-            // already hold.
+            // ignored even if it has entries, and both local totals stay at zero.
             if (this.UsaImpLocal)
             {
                 foreach (csImpuestoLocal iml in this.LstImpLocales)
@@ -500,9 +508,8 @@ public class prFactura
                 }
             }
 
-            // This runs even when UsaImpLocal is off, so the grand total is changed by whatever
-            // the local totals already hold. On a fresh object both are zero and the total does
-            // not change.
+            // This runs even when UsaImpLocal is off; both local totals are then zero and the
+            // total does not change.
             _granTotal += _totalImpLocalTras - _totalImpLocalRet;
 
         }
