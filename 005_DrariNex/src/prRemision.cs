@@ -261,6 +261,7 @@ public class prRemision
     /// </summary>
     private void Totaliza()
     {
+        _totalImporte = _totalDescuento = _totalIEPS = _totalSubTotal = _totalIVA = _totalRetISR = _totalRetIVA = _granTotal = 0;
         foreach (csArticulo row in this.LstArticulos)
         {
             _totalImporte += row.Importe;
