@@ -720,8 +720,8 @@ public class prRemisionFactura
             {
                 MySqlCommand cmd = new MySqlCommand("UPDATE cfdifacturas    SET ArchivoXML=@ArchivoXML  WHERE IdFactura= @IdFactura", (MySqlConnection)DBFactura.ComandosDB.Conexion());
                 cmd.Transaction = (MySqlTransaction)DBFactura.ComandosDB.Transaccion();
-                // The @ArchivoXML parameter is added with a type but no value assigned.
-                cmd.Parameters.Add("@ArchivoXML", MySqlDbType.Blob);
+                // The @ArchivoXML parameter takes the zipped stamped XML that facV33 holds.
+                cmd.Parameters.Add("@ArchivoXML", MySqlDbType.Blob).Value = facV33.ZipXML;
                 cmd.Parameters.AddWithValue("@IdFactura", IdFactura);
                 cmd.ExecuteNonQuery();
             }
