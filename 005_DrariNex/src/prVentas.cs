@@ -1294,6 +1294,7 @@ public class prVentas
                 _totalImporte += r.Importe;
                 _totalDescuento += r.Descuento;
                 _totalSubTotal += r.SubTotal;
+                _totalIEPS += r.IEPS;
                 _totalIVA += r.IVA;
                 _totalRetISR += r.RetISR;
                 _totalRetIVA += r.RetIVA;
@@ -1724,6 +1725,10 @@ public class prVentas
 
                 case "PEPSICO":
                     fac.IdAddenda = AddendaPepsico.IdAddenda;
+                    break;
+
+                case "MITAVIO":
+                    fac.IdAddenda = AddendaModelo.IdAddenda;
                     break;
             }
 
