@@ -104,7 +104,7 @@ public class xBasic
         if (sender is DateTimePicker)
         {
             DateTime Fecha = Convert.ToDateTime(result);
-            ((DateTimePicker)sender).Value = Fecha;
+            ((DateTimePicker)sender).Value = Fecha < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : Fecha;
             result = String.Format("{0}/{1}/{2}", Fecha.Day,Fecha.Month, Fecha.Year) ;
         }
 
@@ -1008,7 +1008,7 @@ public class xBasic
 
         if (tabla.RowCount > 0)
         {
-            for (int iCols = 0; iCols < tabla.Rows.Count; iCols++)
+            for (int iCols = 0; iCols < tabla.Rows[0].Cells.Count; iCols++)
             {
                 if (tabla.Rows[0].Cells[iCols].Visible)
                 {
