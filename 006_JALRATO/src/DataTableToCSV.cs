@@ -14,7 +14,7 @@ public class DataTableToCSV
     {
         if (conEncabezados)
         {
-            // Only header names are quoted, with inner quotes doubled: a"b becomes "a""b".
+            // Header names are quoted, with inner quotes doubled: a"b becomes "a""b".
             IEnumerable<String> headerValues = dt.Columns
                 .OfType<DataColumn>()
                 .Select(column => QuoteValue(column.ColumnName));
@@ -26,8 +26,8 @@ public class DataTableToCSV
 
         foreach (DataRow row in dt.Rows)
         {
-            // Cell values are written as-is, null becomes empty, with no quoting.
-            items = row.ItemArray.Select(o => o?.ToString() ?? String.Empty);
+            // Cell values are quoted like the headers, null becomes empty.
+            items = row.ItemArray.Select(o => QuoteValue(o?.ToString() ?? String.Empty));
             tw.WriteLine(String.Join(",", items));
         }
 

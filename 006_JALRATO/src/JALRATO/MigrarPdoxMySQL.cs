@@ -617,6 +617,9 @@ namespace JALRATO
 
                 //Especificar el tipo de separador del archivo
                 bulkLoader.FieldTerminator = ",";
+                // DataTableToCSV encierra cada valor entre comillas y escribe los renglones con WriteLine
+                bulkLoader.FieldQuotationCharacter = '"';
+                bulkLoader.LineTerminator = Environment.NewLine;
 
                 //Eliminar cualquier dato previo en la lista
                 bulkLoader.Columns.Clear();
