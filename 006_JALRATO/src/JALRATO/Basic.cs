@@ -544,10 +544,11 @@ namespace JALRATO
                 double dliteral = Convert.ToInt32(valores[0]);
                 string sdecimal = valores[1];
                 // k is the number of decimal digits shown over 100. For "5.8" with k=1 the result
-                // is "CINCO <Moneda> 8/100 <Pais>". Substring throws when the decimal part has
-                // fewer than k digits.
+                // is "CINCO <Moneda> 8/100 <Pais>". A decimal part with fewer than k digits is
+                // padded on the right with zeros.
                 if (k>0)
                 {
+                    sdecimal = sdecimal.PadRight(k, '0');
                     if (parentesis)
                     {
                         return ("( " + asignaLetras(dliteral) + " " + Moneda + " " + sdecimal.Substring(0, k) + "/100 " + Pais + " )");
