@@ -230,7 +230,7 @@ namespace JALRATO
         }
         private void btnXLS_Click(object sender, EventArgs e)
         {
-            this.saveDialog.ShowDialog();
+            if (this.saveDialog.ShowDialog() != DialogResult.OK) return;
             // Empty when the dialog is dismissed without any file ever being chosen.
             if (saveDialog.FileName != String.Empty)
             {
@@ -274,6 +274,8 @@ namespace JALRATO
                 // The cast needs rows backed by a DataTable, which both load paths supply. The
                 // focused handle follows any find-panel filter.
                 System.Data.DataRowView _Drow = (System.Data.DataRowView)gvGrid.GetRow(_focus);
+                // A group header row has no data row, so the form stays open.
+                if (_Drow == null) return;
                 this.Seleccion = _Drow.Row;
                 this.TipoMov = 2;
             }
