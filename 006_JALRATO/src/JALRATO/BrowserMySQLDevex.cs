@@ -315,7 +315,9 @@ namespace JALRATO
 				if (grid.MainView.RowCount > 0)
 				{
 					int fila = (grid.MainView as DevExpress.XtraGrid.Views.Grid.GridView).FocusedRowHandle;
-					DataRowView dataRow = (DataRowView)((object)grid.MainView.GetRow(fila));
+					DataRowView dataRow = grid.MainView.GetRow(fila) as DataRowView;
+					if (dataRow == null)
+						return;
 					this.Seleccion = dataRow.Row;
 					this.TipoMov = 2;
 				}
@@ -335,9 +337,11 @@ namespace JALRATO
 			if (grid.MainView.RowCount > 0)
 			{
 				// FocusedRowHandle can point to a group row when the grid is grouped; in that case
-				// GetRow does not return a DataRowView and the cast fails.
+				// GetRow does not return a DataRowView and the form stays open.
 				int fila = (grid.MainView as DevExpress.XtraGrid.Views.Grid.GridView).FocusedRowHandle;
-				DataRowView dataRow = (DataRowView)((object)grid.MainView.GetRow(fila));
+				DataRowView dataRow = grid.MainView.GetRow(fila) as DataRowView;
+				if (dataRow == null)
+					return;
 				this.Seleccion = dataRow.Row;
 				this.TipoMov = 2;
 			}
