@@ -439,8 +439,15 @@ namespace JALRATO
 
                     // Return the row at the specified handle. In this example, this is the focused row.
                     DataRowView row = (DataRowView)grid.MainView.GetRow(handle);
-                    Seleccion = row.Row;
-                    TipoMov = 2;
+                    if (row == null)
+                        {
+                        TipoMov = 0;
+                        }
+                    else
+                        {
+                        Seleccion = row.Row;
+                        TipoMov = 2;
+                        }
                     }
                 }
             else
@@ -470,8 +477,15 @@ namespace JALRATO
 
                 // Return the row at the specified handle. In this example, this is the focused row.
                 DataRowView row = (DataRowView)grid.MainView.GetRow(handle);
-                Seleccion = row.Row;
-                TipoMov = 2;
+                if (row == null)
+                    {
+                    TipoMov = 0;
+                    }
+                else
+                    {
+                    Seleccion = row.Row;
+                    TipoMov = 2;
+                    }
                 }
             Close();
             }
