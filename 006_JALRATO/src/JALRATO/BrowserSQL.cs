@@ -278,6 +278,8 @@ namespace JALRATO
                 int fila = bandView.FocusedRowHandle;
                 // The rows are DataRowViews because the DataSource is a DataTable.
                 DataRowView _registro = (System.Data.DataRowView)grid.MainView.GetRow(fila);
+                // A group header row has no data row, so the form stays open.
+                if (_registro == null) return;
                 this.Seleccion = _registro.Row;
                 TipoMov = 2;
             }
