@@ -375,9 +375,16 @@ namespace JALRATO
 			else
 			{
 				int rowHandle = (grid.MainView as GridView).FocusedRowHandle;
-				DataRowView dataRow = (DataRowView)grid.MainView.GetRow(rowHandle);
-				Seleccion = dataRow.Row;
-				this.TipoMov = 2;
+				DataRowView dataRow = grid.MainView.GetRow(rowHandle) as DataRowView;
+				if (dataRow == null)
+				{
+					this.TipoMov = 0;
+				}
+				else
+				{
+					Seleccion = dataRow.Row;
+					this.TipoMov = 2;
+				}
 			}
 
 			this.Close();	
