@@ -321,8 +321,8 @@ namespace JALRATO
                 // sort and the find-panel filter.
                 int fila = (grid.MainView as GridView).FocusedRowHandle;
                 DataRowView dato = grid.MainView.GetRow(fila) as DataRowView;
-                Seleccion = dato.Row;
-                TipoMov = 2;
+                Seleccion = dato?.Row ?? Seleccion;
+                TipoMov = dato != null ? 2 : 0;
             }
 
             Close();
