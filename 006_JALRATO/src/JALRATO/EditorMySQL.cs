@@ -175,13 +175,12 @@ namespace JALRATO
         foreach (var campo in _lstCampos)
         {
           if (campos.Equals(string.Empty))
-            campos = campo;
+            campos = citaIdentificador(campo);
           else
-            campos += "," + campo;
+            campos += "," + citaIdentificador(campo);
         }
 
-        // Column names are joined as they come from the schema, without citaIdentificador; only
-        // the table name is quoted.
+        // Column names and the table name are quoted with citaIdentificador.
         _sql = "SELECT " + campos + " FROM " + citaIdentificador(cmbTablas.Text);
 
         con.ConnectionString = DB.ComandosDB.DatosConexion;
@@ -228,7 +227,16 @@ namespace JALRATO
       if (cmbTablas.SelectedIndex > -1)
       {
         cargaCampos();
-        cargaDatos();
+        try
+        {
+          cargaDatos();
+        }
+        catch (Exception ex)
+        {
+          MessageBox.Show(
+            "Se presentó el siguiente problema: " + ex.Message + ", " + "al intentar cargar los datos de la tabla: " +
+            cmbTablas.Text, "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
       }
 
     }
@@ -245,7 +253,16 @@ namespace JALRATO
       
       // Sends every pending change in the table, then reloads so the grid shows the database
       // state.
-      adaptador.Update(_dsDatos, _dtTabla.TableName);
+      try
+      {
+        adaptador.Update(_dsDatos, _dtTabla.TableName);
+      }
+      catch (Exception ex)
+      {
+        MessageBox.Show(
+          "Se presentó el siguiente problema: " + ex.Message + ", " + "al intentar guardar los cambios de la tabla: " +
+          cmbTablas.Text, "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      }
       cargaDatos();
 
     }
