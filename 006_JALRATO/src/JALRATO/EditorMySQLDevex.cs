@@ -217,11 +217,11 @@ namespace JALRATO
                 {
                     if (camposSQL == string.Empty)
                     {
-                        camposSQL = nombreCampo;
+                        camposSQL = citaIdentificador(nombreCampo);
                     }
                     else
                     {
-                        camposSQL = camposSQL + "," + nombreCampo;
+                        camposSQL = camposSQL + "," + citaIdentificador(nombreCampo);
                     }
                 }
 
@@ -302,7 +302,15 @@ namespace JALRATO
             if (((BarEditItem)sender).EditValue != null)
             {
                 this.cargaCampos();
-                this.cargaDatos();
+                try
+                {
+                    this.cargaDatos();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar cargar los datos de la tabla: " + this.cmbTablas.EditValue,
+                        "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
@@ -312,8 +320,16 @@ namespace JALRATO
         /// </summary>
         private void gridView1_RowUpdated(object sender, RowObjectEventArgs e)
         {
-            this.adaptador.Update(this._dsDatos, this._dtTabla.TableName);
-            this.cargaDatos();
+            try
+            {
+                this.adaptador.Update(this._dsDatos, this._dtTabla.TableName);
+                this.cargaDatos();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar guardar el registro",
+                    "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -341,7 +357,10 @@ namespace JALRATO
                 return;
             }
 
-            this.sfdGuardar.ShowDialog();
+            if (this.sfdGuardar.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
 
             // The export only runs when the dialog holds a file name.
             if (this.sfdGuardar.FileName != string.Empty)
