@@ -20,6 +20,7 @@ namespace JALRATO
         private string _tema;
         private string _sql;
         List<string> _lstCampos = new List<string>();
+        List<string> _lstEsquemas = new List<string>();
         DataTable _dtTabla = new DataTable();
         DataSet _dsDatos = new DataSet();
 
@@ -52,9 +53,9 @@ namespace JALRATO
 
         private string tablaSeleccionada()
         {
-            // Wraps the name in brackets and doubles any closing bracket so it stays a single
+            // Wraps the schema and the name in brackets and doubles any closing bracket so each stays a single
             // identifier; for example, a]b becomes [a]]b].
-            return "[" + cmbTablas.Text.Replace("]", "]]") + "]";
+            return "[" + _lstEsquemas[cmbTablas.SelectedIndex].Replace("]", "]]") + "].[" + cmbTablas.Text.Replace("]", "]]") + "]";
         }
 
         private void cargaTablas()
@@ -64,8 +65,10 @@ namespace JALRATO
                 DB.ComandosDB.AbreConexion();
                 DataTable dtTablas = DB.ComandosDB.Consulta("SELECT * FROM INFORMATION_SCHEMA.TABLES  WHERE TABLE_TYPE = 'BASE TABLE'; ", false);
                 cmbTablas.Items.Clear();
+                _lstEsquemas.Clear();
                 foreach (DataRow cur_row in dtTablas.Rows)
                 {
+                    _lstEsquemas.Add(cur_row["TABLE_SCHEMA"].ToString());
                     cmbTablas.Items.Add(cur_row["TABLE_NAME"]);
                 }
             }
@@ -174,11 +177,11 @@ namespace JALRATO
                 {
                     if (campos == string.Empty)
                     {
-                        campos = s;
+                        campos = "[" + s.Replace("]", "]]") + "]";
                     }
                     else
                     {
-                        campos = campos + "," + s;
+                        campos = campos + ",[" + s.Replace("]", "]]") + "]";
                     }
                 }
 
@@ -234,7 +237,14 @@ namespace JALRATO
             if (cmbTablas.SelectedIndex > -1)
             {
                 cargaCampos();
-                cargaDatos();
+                try
+                {
+                    cargaDatos();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar cargar los datos de la tabla: " + cmbTablas.Text, "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 

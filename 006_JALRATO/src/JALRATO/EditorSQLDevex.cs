@@ -29,6 +29,7 @@ namespace JALRATO
         SqlCommand comando;
         SqlCommandBuilder actualiza;
         List<string> _lstCampos = new List<string>();
+        List<string> _lstEsquemas = new List<string>();
         DataTable _dtTabla = new DataTable();
         DataSet _dsDatos = new DataSet();
         string _skinName;
@@ -64,6 +65,13 @@ namespace JALRATO
             return "[" + nombre.Replace("]", "]]") + "]";
         }
 
+        string tablaSeleccionada()
+        {
+            // The table goes with its schema, taken from the list filled beside the combo items.
+            int i = ((RepositoryItemComboBox)cmbTablas.Edit).Items.IndexOf(cmbTablas.EditValue);
+            return (i < 0 ? "" : citaNombre(_lstEsquemas[i]) + ".") + citaNombre(cmbTablas.EditValue.ToString());
+        }
+
         void cargaTablas()
         {
             try
@@ -74,8 +82,10 @@ namespace JALRATO
 
                 RepositoryItemComboBox combo = new RepositoryItemComboBox();
                 combo.Items.Clear();
+                _lstEsquemas.Clear();
                 foreach (DataRow a in tbl.Rows)
                 {
+                    _lstEsquemas.Add(a["TABLE_SCHEMA"].ToString());
                     combo.Items.Add(a["TABLE_NAME"]);
                 }
                 cmbTablas.Edit = combo;
@@ -96,7 +106,7 @@ namespace JALRATO
             {
                 DB.ComandosDB.AbreConexion();
 
-                SqlCommand com = new SqlCommand("SELECT TOP 0 * FROM " + citaNombre(cmbTablas.EditValue.ToString()), (SqlConnection)DB.ComandosDB.Conexion());
+                SqlCommand com = new SqlCommand("SELECT TOP 0 * FROM " + tablaSeleccionada(), (SqlConnection)DB.ComandosDB.Conexion());
                 com.Transaction = (SqlTransaction)DB.ComandosDB.Transaccion();
                 SqlDataReader dr2 = com.ExecuteReader(CommandBehavior.KeyInfo);
                 DataTable c = dr2.GetSchemaTable();
@@ -135,7 +145,7 @@ namespace JALRATO
 
                 DB.ComandosDB.AbreConexion();
 
-                SqlCommand com = new SqlCommand("SELECT * FROM " + citaNombre(cmbTablas.EditValue.ToString()), (SqlConnection)DB.ComandosDB.Conexion());
+                SqlCommand com = new SqlCommand("SELECT * FROM " + tablaSeleccionada(), (SqlConnection)DB.ComandosDB.Conexion());
                 com.Transaction = (SqlTransaction)DB.ComandosDB.Transaccion();
                 // KeyInfo makes the schema table report key columns. Only the schema is read here,
                 // and no rows are consumed before the reader is closed.
@@ -205,7 +215,7 @@ namespace JALRATO
 
                 }
 
-                _sql = "SELECT " + strCampos + " FROM " + citaNombre(cmbTablas.EditValue.ToString());
+                _sql = "SELECT " + strCampos + " FROM " + tablaSeleccionada();
 
                 // This uses the form's own connection, not the DefineBase one, because the adapter
                 // keeps using it in later Update calls after this method closes it.
