@@ -249,7 +249,7 @@ namespace JALRATO
                     }
                     catch (Exception gen)
                     {
-                        throw new Exception(gen.Message);
+                        MessageBox.Show("Se presentó el siguiente problema: " + gen.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

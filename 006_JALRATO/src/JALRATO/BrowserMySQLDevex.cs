@@ -368,7 +368,7 @@ namespace JALRATO
 				grid.ExportToXlsx(saveDialog.FileName, exportOptions);
 				if (MessageBox.Show("Archivo creado correctamente, desea abrirlo?", "Exportación", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
-					// If opening the saved file fails, only the error message is passed on; the
+					// If opening the saved file fails, only the error message is shown; the
 					// file itself has already been written.
 					try
 					{
@@ -376,7 +376,7 @@ namespace JALRATO
 					}
 					catch(Exception ex)
 					{
-						throw(new Exception(ex.Message));
+						MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 				}
 			}

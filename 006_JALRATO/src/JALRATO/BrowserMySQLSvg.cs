@@ -521,12 +521,12 @@ namespace JALRATO
                     try
                         {
                         // Opens the file with the program Windows associates with .xlsx. Failures
-                        // such as no associated program are rethrown with the message only.
+                        // such as no associated program are shown with the message only.
                         System.Diagnostics.Process.Start(saveDialog.FileName);
                         }
                     catch (Exception excepcion)
                         {
-                        throw new Exception(excepcion.Message);
+                        MessageBox.Show("Se presentó el siguiente problema: " + excepcion.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }

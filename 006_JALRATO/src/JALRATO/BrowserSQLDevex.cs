@@ -412,8 +412,8 @@ namespace JALRATO
 					{
 						// Opening the file is passed to Process.Start, which uses whatever program
 						// is associated with .xlsx; if that fails, only the error message is
-						// rethrown.
-						throw new Exception(err.Message);
+						// shown.
+						MessageBox.Show("Se presentó el siguiente problema: " + err.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 				}
 			}

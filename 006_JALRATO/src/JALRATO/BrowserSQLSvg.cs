@@ -352,12 +352,12 @@ namespace JALRATO
                     try
                     {
                         // The file opens in whatever application Windows associates with .xlsx
-                        // files. Any failure is rethrown carrying only its message.
+                        // files. Any failure is shown carrying only its message.
                         Process.Start(saveDialog.FileName);
                     }
                     catch (Exception ex)
                     {
-                        throw new Exception(ex.Message);
+                        MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

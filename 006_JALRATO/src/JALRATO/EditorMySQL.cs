@@ -270,7 +270,16 @@ namespace JALRATO
     private void gridView1_RowDeleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
     {
 
-      adaptador.Update(_dsDatos, _dtTabla.TableName);
+      try
+      {
+        adaptador.Update(_dsDatos, _dtTabla.TableName);
+      }
+      catch (Exception ex)
+      {
+        MessageBox.Show(
+          "Se presentó el siguiente problema: " + ex.Message + ", " + "al intentar eliminar el registro de la tabla: " +
+          cmbTablas.Text, "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+      }
       cargaDatos();
 
     }

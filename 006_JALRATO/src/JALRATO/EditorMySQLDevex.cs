@@ -337,7 +337,15 @@ namespace JALRATO
         /// </summary>
         private void gridView1_RowDeleted(object sender, RowDeletedEventArgs e)
         {
-            this.adaptador.Update(this._dsDatos, this._dtTabla.TableName);
+            try
+            {
+                this.adaptador.Update(this._dsDatos, this._dtTabla.TableName);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar eliminar el registro",
+                    "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             this.cargaDatos();
         }
 
@@ -384,7 +392,7 @@ namespace JALRATO
                     }
                     catch (Exception ex)
                     {
-                        throw new Exception(ex.Message);
+                        MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                 }

@@ -252,7 +252,14 @@ namespace JALRATO
         {
             // Sends the pending row changes, then reloads so the grid shows the database's values,
             // such as defaults and generated keys.
-            adaptador.Update(_dsDatos, _dtTabla.TableName);
+            try
+            {
+                adaptador.Update(_dsDatos, _dtTabla.TableName);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar guardar el registro", "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             cargaDatos();
         }
 
@@ -260,7 +267,14 @@ namespace JALRATO
         {
             // Deletions reach the database only through this Update; the reload drops rows the
             // grid still holds.
-            adaptador.Update(_dsDatos, _dtTabla.TableName);
+            try
+            {
+                adaptador.Update(_dsDatos, _dtTabla.TableName);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar eliminar el registro", "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             cargaDatos();
         }
 

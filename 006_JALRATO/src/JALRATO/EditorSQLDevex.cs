@@ -282,7 +282,14 @@ namespace JALRATO
                 // Both loads run only for a non-null selection. Loading the fields refills the
                 // field combo, and loading the data rebuilds the grid.
                 cargaCampos();
-                cargaDatos();
+                try
+                {
+                    cargaDatos();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar cargar los datos de la tabla: " + ((BarEditItem)sender).EditValue.ToString(), "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
@@ -291,8 +298,15 @@ namespace JALRATO
             
             // Each edited row is written right away. Reloading afterwards pulls server-side values
             // such as identities and defaults, and resets row states for the next change.
-            adaptador.Update(_dsDatos, _dtTabla.TableName);
-            cargaDatos();
+            try
+            {
+                adaptador.Update(_dsDatos, _dtTabla.TableName);
+                cargaDatos();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar guardar el registro", "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             
         }
 
@@ -300,7 +314,14 @@ namespace JALRATO
         {
             // The deleted row is sent as a DELETE. The reload then rebuilds the grid from the
             // database.
-            adaptador.Update(_dsDatos, _dtTabla.TableName);
+            try
+            {
+                adaptador.Update(_dsDatos, _dtTabla.TableName);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar eliminar el registro", "Interprete de SQL", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             cargaDatos();
         }
 
@@ -331,7 +352,7 @@ namespace JALRATO
                 if (MessageBox.Show("Archivo creado correctamente, desea abrirlo?", "Exportación", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // Starting the .xlsx path opens it in whatever program is associated with that
-                    // extension. Any failure is rethrown with only its message.
+                    // extension. Any failure is shown to the user with its message.
                     System.Diagnostics.Process Proceso = new System.Diagnostics.Process();
                     Proceso.StartInfo.FileName = sfdGuardar.FileName;
                     try
@@ -340,7 +361,7 @@ namespace JALRATO
                     }
                     catch (Exception ex)
                     {
-                        throw new Exception(ex.Message);
+                        MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

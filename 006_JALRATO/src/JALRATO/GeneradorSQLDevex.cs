@@ -545,7 +545,7 @@ namespace JALRATO
                     }
                     catch (Exception ex)
                     {
-                        throw new System.Exception(ex.Message);
+                        MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                 }

@@ -286,7 +286,7 @@ namespace JALRATO
                     }
                     catch (Exception lx)
                     {
-                        throw new System.Exception(lx.Message);
+                        MessageBox.Show("Se presentó el siguiente problema: " + lx.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

@@ -257,7 +257,7 @@ namespace JALRATO
                         }
                         catch (Exception ex)
                         {
-                            throw new Exception(ex.Message);
+                            MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }

@@ -185,7 +185,14 @@ namespace JALRATO
             if (MessageBox.Show("Archivo creado correctamente, desea abrirlo?", "Exportación",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                Process.Start(saveDialog.FileName);
+                try
+                {
+                    Process.Start(saveDialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Se presentó el siguiente problema: " + ex.Message + ", al intentar abrir el archivo", "Exportación", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
