@@ -346,6 +346,9 @@ namespace JALRATO
                             col = hitInfo.Column;
                             txtTitulo.Text = col.FieldName;
                             campoCaption = _lstDestino.FirstOrDefault(x => x.Nombre == col.FieldName);
+                            int idxCol = _tablaDatos.Columns.IndexOf(col.FieldName);
+                            if (campoCaption == null && idxCol >= 0 && idxCol < _lstDestino.Count)
+                                campoCaption = _lstDestino[idxCol];
                             fpTitulosColumnas.HidePopup();
                             fpTitulosColumnas.ShowPopup();
                             txtTitulo.Focus();
