@@ -265,6 +265,10 @@ namespace JALRATO
             if (gvHoja.DataRowCount < 1)
                 return;
 
+            sfdGuardar.DefaultExt = "xlsx";
+            sfdGuardar.Filter = "Archivos de Excel|*.xlsx|Todos los archivo|*.*";
+            sfdGuardar.FileName = string.Empty;
+
             if (sfdGuardar.ShowDialog() == DialogResult.OK && sfdGuardar.FileName != string.Empty)
             {
                 XlsxExportOptionsEx options = new XlsxExportOptionsEx
