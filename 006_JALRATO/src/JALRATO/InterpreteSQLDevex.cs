@@ -101,10 +101,10 @@ namespace JALRATO
         {
             try
             {
-                // The check is case-sensitive and matches anywhere in the text. A lowercase
-                // "select", or a statement that only mentions SELECT inside it, goes to the other
-                // branch.
-                if (query.Contains("SELECT"))
+                // The check ignores case; a statement that begins with INSERT, UPDATE or DELETE
+                // goes to the other branch even when it holds a SELECT.
+                string inicio = query.TrimStart().ToUpper();
+                if (query.ToUpper().Contains("SELECT") && !inicio.StartsWith("INSERT") && !inicio.StartsWith("UPDATE") && !inicio.StartsWith("DELETE"))
                 {
                     // The grid is unbound first, so if the query fails it shows nothing instead of
                     // the previous result.
@@ -235,8 +235,10 @@ namespace JALRATO
             // Export only runs when the view holds at least one row.
             if (gvHoja.DataRowCount > 0)
             {
-                sfdGuardar.ShowDialog();
-                if (sfdGuardar.FileName != string.Empty)
+                sfdGuardar.DefaultExt = "xlsx";
+                sfdGuardar.Filter = "Libro de Excel|*.xlsx";
+                sfdGuardar.FileName = string.Empty;
+                if (sfdGuardar.ShowDialog() == DialogResult.OK && sfdGuardar.FileName != string.Empty)
                 {
                     // Columns are sized to their content before a WYSIWYG export, so the sheet
                     // keeps these widths.
