@@ -558,20 +558,21 @@ namespace JALRATO
                         // Each field is aliased to its paired MySQL name, so dtDatos columns carry
                         // the target names. The leading comma of the first field is removed after
                         // the loop.
-                        comandoPDOX = comandoPDOX + "," + item.NombrePDOX + " AS " + item.NombreSQL;
+                        comandoPDOX = comandoPDOX + ",[" + item.NombrePDOX + "] AS [" + item.NombreSQL + "]";
                     }
                     else
                     {
-                        comandoPDOX = comandoPDOX + ", FORMAT(" + item.NombrePDOX + ",'yyyy-MM-dd') AS " + item.NombreSQL;
+                        comandoPDOX = comandoPDOX + ", FORMAT([" + item.NombrePDOX + "],'yyyy-MM-dd') AS [" + item.NombreSQL + "]";
                     }
                 }
-                comandoPDOX = comandoPDOX + " FROM " + cmbTablasPDOX.Text;
-                // Worked example: mappings A->x then FECHA_ALTA->y on table T build "SELECT ,A AS
-                // x, FORMAT(FECHA_ALTA,'yyyy-MM-dd') AS y FROM T". This replace turns it into
-                // "SELECT A AS x, FORMAT(...) AS y FROM T". rbtnAceptar_Click only gets this far
+                comandoPDOX = comandoPDOX + " FROM [" + cmbTablasPDOX.Text + "]";
+                // Worked example: mappings A->x then FECHA_ALTA->y on table T build "SELECT ,[A] AS
+                // [x], FORMAT([FECHA_ALTA],'yyyy-MM-dd') AS [y] FROM [T]". This replace turns it into
+                // "SELECT [A] AS [x], FORMAT(...) AS [y] FROM [T]". rbtnAceptar_Click only gets this far
                 // when lstbMapeo has at least one entry.
                 comandoPDOX = comandoPDOX.Replace("SELECT ,", "SELECT ");
 
+                dtDatos = new DataTable();
                 using (var adaptadorPdox = new OleDbDataAdapter(comandoPDOX, connPdox))
                     adaptadorPdox.Fill(dtDatos);
             }//Fin del try
@@ -614,6 +615,7 @@ namespace JALRATO
 
                 //Especificar el nombre del archivo a partir del cual se hará el llenado
                 bulkLoader.FileName = filePath;
+                bulkLoader.Local = true;
 
                 //Especificar el tipo de separador del archivo
                 bulkLoader.FieldTerminator = ",";
@@ -661,7 +663,8 @@ namespace JALRATO
                 // migrarDatos builds its bulk loader on this field, so the connection must be
                 // created and opened here before migrarDatos is called. The finally block closes
                 // it.
-                connMySQL = new MySqlConnection(DB.ComandosDB.DatosConexion);
+                // El cargador es local (lee el CSV del cliente), y el conector solo lo permite con AllowLoadLocalInfile.
+                connMySQL = new MySqlConnection(new MySqlConnectionStringBuilder(DB.ComandosDB.DatosConexion) { AllowLoadLocalInfile = true }.ConnectionString);
                 connMySQL.Open();
 
                 // Foreign key checks are off only around TRUNCATE, so a table that other tables
