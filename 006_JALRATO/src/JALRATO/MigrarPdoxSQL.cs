@@ -27,6 +27,7 @@ namespace JALRATO
         private List<Campos> lstCamposSQL = new List<Campos>();
         private List<CamposMigracion> lstMigracion = new List<CamposMigracion>();
         private DataTable dtDatos = new DataTable();
+        private SqlTransaction transSQL;
 
         #endregion
 
@@ -435,6 +436,7 @@ namespace JALRATO
                     selectSQL = selectSQL.Replace("SELECT ,", "SELECT ");                
                 using (OleDbDataAdapter dataAdapter = new OleDbDataAdapter(selectSQL, connPdox))
                 {
+                    dtDatos = new DataTable();
                     dataAdapter.Fill(dtDatos);
                 }
             
@@ -454,14 +456,14 @@ namespace JALRATO
         {
             try
             {
-                using (var bulkcopy = new SqlBulkCopy(connSQL))
+                using (var bulkcopy = new SqlBulkCopy(connSQL, SqlBulkCopyOptions.Default, transSQL))
                 {                   
                     // 0 removes the time limit for the whole copy. Rows are sent to the server
                     // 10000 at a time.
                     bulkcopy.BulkCopyTimeout = 0;
                     bulkcopy.BatchSize = 10000;
 
-                    bulkcopy.DestinationTableName = cmbTablasSQL.Text;
+                    bulkcopy.DestinationTableName = "[" + cmbTablasSQL.Text.Replace("]", "]]") + "]";
 
                     foreach (var columna in lstMigracion)
                     {
@@ -498,13 +500,15 @@ namespace JALRATO
                 var truncateTabla = "DELETE FROM " + tablaSQL + ";DBCC CHECKIDENT ('" + tablaSQL.Replace("'", "''") + "', RESEED, 0);";
 
                 comando = new SqlCommand(truncateTabla, connSQL);
-                comando.Transaction = (SqlTransaction)DB.ComandosDB.Transaccion();
+                transSQL = connSQL.BeginTransaction();
+                comando.Transaction = transSQL;
                 comando.CommandType = CommandType.Text;
                 comando.ExecuteNonQuery();
 
                 // SqlBulkCopy is built on connSQL, so it must run here while the connection opened
                 // above is still open. The finally block closes it afterwards.
                 migrarDatos();
+                transSQL.Commit();
             }
             catch (Exception ex)
             {
