@@ -95,6 +95,10 @@ namespace JALRATO
                         break;
                 }
             }
+            else
+            {
+                Valor = string.Empty;
+            }
             base.OnTextChanged(e);
         }
 
@@ -129,10 +133,11 @@ namespace JALRATO
                 case "P":
                 case "M":
                     // Only one decimal point is accepted in the whole text.
-                    if (e.KeyChar == '.' && Text.Contains(".")) { e.Handled = true; return; }
+                    if (e.KeyChar == '.' && Text.Contains(".")) { e.Handled = true; break; }
                     if (char.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar) || e.KeyChar == '.') { e.Handled = false; } else { e.Handled = true; };
                     break;
             }
+            base.OnKeyPress(e);
         }
 
         protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
