@@ -132,6 +132,22 @@ namespace QuasaRo.Tests
         }
 
         [Fact]
+        public void Pagos20_ExentoYIvaTasaCero_QuedanEnGruposAparte()
+        {
+            var f = Factura40("P");
+            var pagos = new FachadaPagos20();
+            var id = pagos.P01AgregarPago("2025-01-14T12:00:00", "03", "MXN", "", "150.00", "", "", "", "", "", "", "", "", "", "");
+            pagos.P02AgregarDoctoRelacionado(id, "5FB2822E-396D-4725-8521-CDC4BDD20CCF", "A", "99", "MXN", "1", "1", "150.00", "150.00", "0.00", "02");
+            pagos.P03AgregarTrasladodDR(id, "5FB2822E-396D-4725-8521-CDC4BDD20CCF", "100.00", "002", "Exento", null, null);
+            pagos.P03AgregarTrasladodDR(id, "5FB2822E-396D-4725-8521-CDC4BDD20CCF", "50.00", "002", "Tasa", "0.000000", "0.00");
+            pagos.CerrarCfdv40(f.Cfd);
+
+            var xml = f.Cfd.Serialize("");
+            Assert.Contains("TotalTrasladosBaseIVAExento=\"100.00\"", xml);
+            Assert.Contains("TotalTrasladosBaseIVA0=\"50.00\"", xml);
+        }
+
+        [Fact]
         public void CartaPorte31_EnCfdi40_EntraEnLaCadenaYElSello()
         {
             var f = Factura40("T");
