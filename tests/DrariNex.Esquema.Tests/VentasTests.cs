@@ -131,6 +131,31 @@ namespace DrariNex.Esquema.Tests
             Assert.Equal("C", xBasic.AsignaCampo(Entorno.Renglon(new csqlBancos().LeeBancosxId(alta.IdBancos)), "Estado"));
         }
 
+        // Una partida con IEPS: la cuenta por cobrar de la remisión guarda el IEPS de sus partidas
+        [Fact]
+        public void LaRemisionConIEPSLoGuardaEnSuCuentaPorCobrar()
+        {
+            csArticulo partida = Entorno.Partida(_idArticulo, 1m, 100m, 5m);
+            partida.UsaIEPS = true;
+            partida.TasaIEPS = 8;
+            partida.IEPS = 8m;
+            partida.Total = 124m;
+            DefineBase db = Entorno.NuevaBase();
+            prVentas venta = new prVentas
+            {
+                DBVentas = db, TipoMovimiento = 1, TipoDoc = "REM", IdFolio = xBasic.buscaIdFolio("REMISIONES"),
+                FolioInterno = string.Empty, Estado = "A", Fecha = DateTime.Today, Contado = false, IdCliente = 1,
+                Moneda = "MXN", TipoCambio = 1m, DiasCredito = 30, FechaVencimiento = DateTime.Today.AddDays(30),
+                Observaciones = string.Empty, MotivoCancelacion = string.Empty, PuntoVenta = false, EsConversion = false,
+                LstArticulos = new BindingList<csArticulo> { partida }
+            };
+            Entorno.Graba(db, venta.GuardaDatos);
+
+            DataRow cxc = Entorno.Renglon(new csqlFacCXC().LeeFacCxCXId(venta.IdFacCxC));
+            Assert.Equal(8m, Convert.ToDecimal(xBasic.AsignaCampo(cxc, "IEPSMoneda")));
+            Assert.Equal(124m, Convert.ToDecimal(xBasic.AsignaCampo(cxc, "TotalMoneda")));
+        }
+
         // Como Facturas.GuardarDatos en un alta, para el cliente de mostrador
         prVentas Factura()
         {
