@@ -164,6 +164,27 @@ namespace DrariNex.Forms.Tests
         }
 
         [Fact]
+        public void PuntoVenta_UnArticuloExentoSeVendeSinIVA()
+        {
+            long art = Articulo(10);
+            Escalar("UPDATE articulos SET ExentoIVA = 1 WHERE IdArticulo = @a", P("@a", art));
+            EnSTA(() =>
+            {
+                using (new Vigia())
+                {
+                    PuntoVenta venta = TrasElAcceso(() => new PuntoVenta());
+                    Valor(venta, "luArticulo", (int)art);
+                    Valor(venta, "txtCantidad", 2m);
+                    Pulsa(venta, "btnAdd");
+                    Valor(venta, "txtPago", 1000m);
+                    Clic(venta, "rbtnContado");
+                    venta.Close();
+                }
+            });
+            Assert.Equal(0m, Convert.ToDecimal(Escalar("SELECT IVAMoneda FROM partremisiones WHERE IdArticulo = @a", P("@a", art))));
+        }
+
+        [Fact]
         public void Parametros_AlGuardarPasaLaRevisionDeMQYLlegaAlCifradoDelCorreo()
         {
             EnSTA(() =>
