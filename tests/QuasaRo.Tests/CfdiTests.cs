@@ -98,6 +98,21 @@ namespace QuasaRo.Tests
         }
 
         [Fact]
+        public void CadenaOriginal_RepetidaNoCargaOtraVezLaHojaCompilada()
+        {
+            var f = Factura40();
+            f.P09GenerarSelloDigital();
+            var xml = f.Cfd.Serialize("");
+            new CadenaOriginal().GenerarCadenaCfd(CadenaOriginal.VersionCfd.Cfdv40, xml);
+
+            var ensamblados = AppDomain.CurrentDomain.GetAssemblies().Length;
+            for (var i = 0; i < 3; i++)
+                Assert.Equal(f.CadenaOriginalCfd, new CadenaOriginal().GenerarCadenaCfd(CadenaOriginal.VersionCfd.Cfdv40, xml));
+
+            Assert.Equal(ensamblados, AppDomain.CurrentDomain.GetAssemblies().Length);
+        }
+
+        [Fact]
         public void Cfdi33_SeSellaConCadenaOriginalDelAnexo20()
         {
             var f = Factura33();
