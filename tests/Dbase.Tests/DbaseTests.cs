@@ -32,6 +32,23 @@ namespace Dbase.Tests
         }
 
         [Fact]
+        public void ParametroDeEntradaYSalidaRegresaElValorDelProcedimiento()
+        {
+            using (var cn = new MySqlConnection("Server=127.0.0.1;Port=3306;Uid=valvira;Pwd=<DB_PASSWORD>;SslMode=None;CharSet=utf8;"))
+            {
+                cn.Open();
+                new MySqlCommand("DROP PROCEDURE IF EXISTS pruebas_dbase.DuplicaValor", cn).ExecuteNonQuery();
+                new MySqlCommand("CREATE PROCEDURE pruebas_dbase.DuplicaValor(INOUT p_Valor INT) BEGIN SET p_Valor = p_Valor * 2; END", cn).ExecuteNonQuery();
+            }
+            var db = Nueva();
+            db.ComandosDB.AbreConexion();
+            var valor = new SqlParameter("p_Valor", SqlDbType.Int) { Direction = ParameterDirection.InputOutput, Value = 21 };
+            db.ComandosDB.Ejecuta("SP", "DuplicaValor", new[] { valor });
+            db.ComandosDB.CierraConexion();
+            Assert.Equal(42, Convert.ToInt32(valor.Value));
+        }
+
+        [Fact]
         public void ErrorHaceQueElCierreDeshagaLaTransaccion()
         {
             var db = Nueva();
