@@ -44,5 +44,40 @@ namespace Dbase.Tests
             Assert.Equal(116.5m, vuelta.RemisionMQ.TotalMoneda);
             Assert.Equal(3, vuelta.RemisionMQ.LstPartidas[0].IdArticulo);
         }
+
+        [Fact]
+        public void EnviayRecibeMensajeBorraSuColaDeRespuesta()
+        {
+            var mq = new MQCore.MQCore { HostName = "127.0.0.1", UserName = "guest", Password = "guest" };
+            var responde = new MQCore.MQCore { HostName = "127.0.0.1", UserName = "guest", Password = "guest" };
+            mq.AbreConexion();
+            responde.AbreConexion();
+            string cola = "pruebas." + Guid.NewGuid().ToString("N");
+            mq.CrearQueue(cola);
+            string colaRespuesta = null;
+            var hilo = new System.Threading.Thread(() =>
+            {
+                for (int i = 0; i < 100 && colaRespuesta == null; i++)
+                {
+                    var pedido = responde.Canal.BasicGet(cola, true);
+                    if (pedido == null) { System.Threading.Thread.Sleep(100); continue; }
+                    var props = responde.Canal.CreateBasicProperties();
+                    props.CorrelationId = pedido.BasicProperties.CorrelationId;
+                    responde.Canal.BasicPublish("", pedido.BasicProperties.ReplyTo, false, props, new byte[] { 2 });
+                    colaRespuesta = pedido.BasicProperties.ReplyTo;
+                }
+            });
+            hilo.Start();
+            byte[] respuesta = mq.EnviayRecibeMensaje(new byte[] { 1 }, cola);
+            hilo.Join();
+            responde.Canal.QueueDelete(cola, false, false);
+            responde.CierraConexion();
+
+            Exception borrada = Record.Exception(() => mq.Canal.QueueDeclarePassive(colaRespuesta));
+            mq.CierraConexion();
+
+            Assert.Equal(new byte[] { 2 }, respuesta);
+            Assert.NotNull(borrada);
+        }
     }
 }
