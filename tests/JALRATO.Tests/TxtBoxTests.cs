@@ -132,6 +132,30 @@ namespace JALRATO.Tests
             Assert.Equal("7.5", texto);
         }
 
+        /// <summary>
+        /// Borrar el importe deja Valor vacío: las capturas guardan Valor (p. ej. el límite de
+        /// crédito del cliente), no el número que había antes.
+        /// </summary>
+        [Fact]
+        public void Borrar_el_texto_deja_Valor_vacio()
+        {
+            string valor = null, textoAlEntrar = null;
+            Forma((frm, caja, otro) =>
+            {
+                caja.TipoDato = "M";
+                caja.Decimales = 2;
+                caja.Focus();
+                caja.Text = "1234.5";
+                caja.Text = string.Empty;
+                otro.Focus();
+                valor = caja.Valor;
+                caja.Focus();
+                textoAlEntrar = caja.Text;
+            });
+            Assert.Equal(string.Empty, valor);
+            Assert.Equal(string.Empty, textoAlEntrar);
+        }
+
         private static Button Boton(Control raiz, string nombre)
         {
             return (Button)raiz.Controls.Find(nombre, true).Single();
