@@ -133,5 +133,24 @@ namespace DrariNex.Documentos.Tests
                 Assert.Empty(Mercancias(forma));
             }
         }
+
+        [Fact]
+        public void UnLibroConUnRenglonInvalidoDejaLasMercanciasQueYaHabia()
+        {
+            string buena = EscribeLibro(Columnas, new object[] { "43211503", "Computadora portátil", "PIEZA", "H87", 2, 15000.5, 4.25, "NO", "", "" });
+            string mala = EscribeLibro(Columnas,
+                new object[] { "12352104", "Solvente", "LITRO", "H87", 10, 800, 9.5, "NO", "", "" },
+                new object[] { "12352104", "Solvente", "LITRO", "H87", 10, 800, 9.5, "TAL VEZ", "", "" });
+            string error;
+            using (Facturas forma = FormaConCartaPorte())
+            {
+                Assert.True(ValidaExcel(forma, buena, out error), error);
+                Assert.False(ValidaExcel(forma, mala, out error));
+
+                IList mercancias = Mercancias(forma);
+                Assert.Single(mercancias);
+                Assert.Equal("43211503", Valor(mercancias[0], "CodigoSAT"));
+            }
+        }
     }
 }
