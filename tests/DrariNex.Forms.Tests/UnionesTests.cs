@@ -253,6 +253,50 @@ namespace DrariNex.Forms.Tests
         }
 
         [Fact]
+        public void FGSyvinex_UnaRemisionEnDolaresEntraEnPesos()
+        {
+            // One delivery note of 100 USD plus IVA at 20 pesos the dollar: the peso invoice totals 2320, not 116.
+            DateTime dia = new DateTime(2010, 1, 1).AddDays(Convert.ToInt32(_clave.Substring(3)) % 3000);
+            long idArt = Articulo(0);
+            long remision = Inserta("INSERT INTO remisiones (FolioInterno, Estado, Fecha, IdCliente, Moneda, TipoCambio, ImporteMoneda, SubTotalMoneda, IVAMoneda, TotalMoneda) " +
+                                    "VALUES (@f, 'A', @d, 1, 'USD', 20, 100, 100, 16, 116)", P("@f", _clave), P("@d", dia));
+            Inserta("INSERT INTO partremisiones (IdRemision, IdArticulo, Cantidad, ImporteMoneda, SubTotalMoneda, TasaIva, IVAMoneda, TotalMoneda) VALUES (@r, @a, 1, 100, 100, 16, 16, 116)",
+                    P("@r", remision), P("@a", idArt));
+            if (xBasic.buscaIdFolio("FACTURAS GLOBALES") <= 0)
+                xBasic.creaFolio("FACTURAS GLOBALES", true, "FACTURAS GLOBALES", "FG");
+            EnSTA(() =>
+            {
+                using (new Vigia())
+                {
+                    FGSyvinex global = Abre(new FGSyvinex()
+                    {
+                        Permiso = new csPermiso().GetPermiso("98"),
+                        Folio = new csFolio().obtenFolio("FACTURAS GLOBALES"),
+                        TipoMovimiento = 1,
+                        BotonesProg = true,
+                        BtnAltasVisible = false,
+                        BtnCancelarVisible = true,
+                        BtnCancelarCaption = "Limpiar"
+                    });
+                    ((DateTimePicker)Campo(global, "dtFechaInicial")).Value = dia;
+                    ((DateTimePicker)Campo(global, "dtFechaFinal")).Value = dia;
+                    Pulsa(global, "btnCargarVentas");
+                    Pulsa(global, "btnConfirmarTotal");
+                    ((ComboBox)Campo(global, "cmbPeriodo")).SelectedIndex = 0;
+                    ((ComboBox)Campo(global, "cmbMes")).SelectedIndex = dia.Month - 1;
+                    Valor(global, "dtAnio", dia);
+                    Pulsa(global, "btnFacturar");
+                    global.Close();
+                }
+            });
+            object idFactura = Escalar("SELECT fac.IdFactura FROM facturasglobales fg INNER JOIN facturas fac ON fac.IdFactura = fg.IdFactura WHERE fg.FechaInicial = @d", P("@d", dia));
+            Assert.NotNull(idFactura);
+            DataRow factura = new csqlFacturas().LeeFacturaxID(Convert.ToInt32(idFactura)).Rows[0];
+            Assert.Equal(2320m, Convert.ToDecimal(factura["TotalMoneda"]));
+            Assert.Equal(320m, Convert.ToDecimal(factura["IVAMoneda"]));
+        }
+
+        [Fact]
         public void NotasCredito_ConSuTipoDeRelacionTomaUnaPartida()
         {
             long idCli = Inserta("INSERT INTO clientes (Codigo, Nombre, RFC, FormaPago) VALUES (@c, @c, 'XAXX010101000', '99')", P("@c", _clave));
