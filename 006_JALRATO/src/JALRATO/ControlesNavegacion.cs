@@ -27,7 +27,7 @@ namespace JALRATO
 namespace JALRATO.ComunicacionSAT
 {
     /// <summary>
-    /// Facturas.10.cs importa este espacio de nombres; sin un tipo no existiría fuera de JALRATO.
+    /// Facturas.Complementos.cs importa este espacio de nombres; sin un tipo no existiría fuera de JALRATO.
     /// </summary>
     internal static class ComunicacionSAT
     {
