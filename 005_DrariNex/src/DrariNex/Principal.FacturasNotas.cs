@@ -124,11 +124,11 @@ namespace DrariNex
                                 // needs the IdFacturaGlobal linked to it, so it is looked up by
                                 // IdFactura. With no linked row nothing opens and an error is
                                 // shown.
-                                using (DataTable temp_table_name = sqlFacturasGlobales.LeeIdFacturaGlobalXIdFactura(Convert.ToInt32(BrwActual.Seleccion[0])))
+                                using (DataTable dtFacturaGlobal = sqlFacturasGlobales.LeeIdFacturaGlobalXIdFactura(Convert.ToInt32(BrwActual.Seleccion[0])))
                                 {
-                                    if (temp_table_name.Rows.Count > 0)
+                                    if (dtFacturaGlobal.Rows.Count > 0)
                                     {
-                                        vgLngIdFacturaGlobal = Convert.ToInt32(xBasic.AsignaCampo(temp_table_name.Rows[0], "IdFacturaGlobal", null));
+                                        vgLngIdFacturaGlobal = Convert.ToInt32(xBasic.AsignaCampo(dtFacturaGlobal.Rows[0], "IdFacturaGlobal", null));
                                         DrariNex.Capturas.FGSyvinex vgFrmFacGlo = new DrariNex.Capturas.FGSyvinex();
                                         vgFrmFacGlo.Text = "Confirmación de cancelación de facturas";
                                         vgFrmFacGlo.Permiso = perCatalogos;
