@@ -22,7 +22,7 @@ namespace QuasaRo.Addendas.Mabe
             // Starting a new Factura discards everything set by earlier steps, including details,
             // taxes and discounts.
             _factura = new Mabe.Factura();
-            _factura.version = Convert.ToDecimal(1.0);
+            _factura.version = 1m;
             _factura.tipoDocumento = tipoDocumento;
             _factura.folio = CGlobal.GetSafeString(folio);
             _factura.fecha = fecha;

@@ -345,7 +345,7 @@ namespace DrariNex.Capturas
             if (totalxPagar <= pago)
             {
                 this.lblTituloCambio.Text = "Cambio";
-                if(totalxPagar - pago < System.Convert.ToDecimal(0))
+                if(totalxPagar - pago < 0m)
                 {
                     this.lblCambio.Text = (0 - (totalxPagar-pago)).ToString("c" + csGlobal.k3.ToString());
                 }
@@ -408,7 +408,7 @@ namespace DrariNex.Capturas
                 
                 
                 remision.Moneda = "MXN";
-                remision.TipoCambio = System.Convert.ToDecimal(1d);
+                remision.TipoCambio = 1m;
                 remision.DiasCredito = 0;
                 remision.FechaVencimiento = System.DateTime.Now;
                 remision.Observaciones = this.txtObservacion.Text;
@@ -577,7 +577,7 @@ namespace DrariNex.Capturas
             }
 
             decimal cant = System.Convert.ToDecimal(this.txtCantidad.EditValue);
-            if (cant == System.Convert.ToDecimal(0))
+            if (cant == 0m)
             {
                 error = "No se permiten cantidades en cero, favor de verificar";
                 this.txtCantidad.Focus();
@@ -643,7 +643,7 @@ namespace DrariNex.Capturas
                 art1.Importe = System.Math.Round(art1.Cantidad * art1.PrecioUnitario, 4);
 
                 // UsaIEPS comes from the rate alone: any rate other than zero turns it on.
-                if(System.Convert.ToDecimal(xBasic.AsignaCampo(articulo,"TasaIEPS")) == System.Convert.ToDecimal(0))
+                if(System.Convert.ToDecimal(xBasic.AsignaCampo(articulo,"TasaIEPS")) == 0m)
                 {
                     art1.UsaIEPS = false;
                 }
@@ -724,7 +724,7 @@ namespace DrariNex.Capturas
                             error = "Favor de indicar la cantidad de artículos";
                             return false;
                         }
-                        if(cantidad == System.Convert.ToDecimal(0))
+                        if(cantidad == 0m)
                         {
                             col = colm;
                             error = "La cantidad de artículos no puede ser cero, favor de verificar";
@@ -750,7 +750,7 @@ namespace DrariNex.Capturas
                             error = "Favor de indicar el precio unitario";
                             return false;
                         }
-                        if (precioU == System.Convert.ToDecimal(0))
+                        if (precioU == 0m)
                         {
                             col = colm;
                             error = "El precio unitario no puede ser cero, favor de verificar";
@@ -793,7 +793,7 @@ namespace DrariNex.Capturas
 
             foreach(csArticulo ar in this.lstArticulos)
             {
-                if (ar.Cantidad <= System.Convert.ToDecimal(0))
+                if (ar.Cantidad <= 0m)
                 {
                     error = error + " El artículo " + ar.Codigo + " reporta una cantidad en ceros, favor de verificar";
                     return false;
@@ -808,7 +808,7 @@ namespace DrariNex.Capturas
                     }
                 }
 
-                if(ar.PrecioUnitario == System.Convert.ToDecimal(0))
+                if(ar.PrecioUnitario == 0m)
                 {
                     error = error + " El artículo " + ar.Codigo + " reporta su precio unitario en ceros, favor de verificar ";
                     return false;

@@ -197,9 +197,9 @@ namespace QuasaRo.Complementos.Comprobante.Nomina
             }
             else
             {
-                _cfd.descuento = Convert.ToDecimal("0.00");
+                _cfd.descuento = 0.00m;
                 _cfd.descuentoSpecified = false;
-                _nomina.TotalDeducciones = Convert.ToDecimal("0.00");
+                _nomina.TotalDeducciones = 0.00m;
                 _nomina.TotalDeduccionesSpecified = false;
             }
 
@@ -213,9 +213,9 @@ namespace QuasaRo.Complementos.Comprobante.Nomina
             else
             {
                 // Without earnings, total earnings are left out and the invoice total is 0.
-                _nomina.TotalPercepciones = Convert.ToDecimal("0.00");
+                _nomina.TotalPercepciones = 0.00m;
                 _nomina.TotalPercepcionesSpecified = false;
-                _cfd.total = Convert.ToDecimal("0.00");
+                _cfd.total = 0.00m;
             }
         }
 
