@@ -65,6 +65,22 @@ namespace Dbase.Tests
         }
 
         [Fact]
+        public void ErrorFalseQuitaLaMarcaYElCierreConfirma()
+        {
+            var db = Nueva();
+            db.ComandosDB.AbreConexion();
+            db.ComandosDB.Ejecuta("INSERT INTO notas(Texto) VALUES ('confirmada')");
+            db.ComandosDB.Error(false);
+            db.ComandosDB.CierraConexion();
+
+            var lee = Nueva();
+            lee.ComandosDB.AbreConexion();
+            DataTable dt = lee.ComandosDB.Consulta("SELECT COUNT(*) FROM notas WHERE Texto = 'confirmada'");
+            lee.ComandosDB.CierraConexion();
+            Assert.True(Convert.ToInt64(dt.Rows[0][0]) > 0);
+        }
+
+        [Fact]
         public void ConsultaSinConexionOVaciaLanzaSusMensajes()
         {
             var db = Nueva();

@@ -300,10 +300,10 @@ namespace Dbase.MSAccess{
         }
         
         /// <summary>
-        /// Valor is ignored. The flag it sets is never read by this back end.
+        /// Sets the flag to Valor. The flag is never read by this back end.
         /// </summary>
         public override void Error(bool Valor) {
-            this.error = true;
+            this.error = Valor;
         }
         
         /// <summary>

@@ -274,10 +274,10 @@ namespace Dbase.MSSQL {
         }
         
         /// <summary>
-        /// Valor is ignored; any call flags a rollback at close.
+        /// Valor true flags a rollback at close; false clears the flag so close commits.
         /// </summary>
         public override void Error(bool Valor) {
-            this.error = true;
+            this.error = Valor;
         }
         
         /// <summary>

@@ -15,8 +15,8 @@ namespace Dbase.MySQL{
     public class Datos : Comandos
     {
         /// <summary>
-        /// Once set, this stays true until the next AbreConexion. It makes CierraConexion roll back
-        /// everything done since the open.
+        /// Once set, this stays true until the next AbreConexion or Error(false). It makes CierraConexion
+        /// roll back everything done since the open.
         /// </summary>
         private bool _error;
         private MySqlConnection _Conexion;
@@ -321,10 +321,10 @@ namespace Dbase.MySQL{
         }
         
         /// <summary>
-        /// Valor is ignored; any call flags the transaction for rollback.
+        /// Valor true flags the transaction for rollback; false clears the flag so close commits.
         /// </summary>
         public override void Error(bool Valor) {
-            this.error = true;
+            this.error = Valor;
         }
         
         public override void EjecutaScript(string Script, bool timeout) {
