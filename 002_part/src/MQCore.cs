@@ -10,6 +10,7 @@ public class MQCore
     private string _userName = string.Empty;
     private string _password = string.Empty;
     private IModel canal = null;
+    private int _tiempoEspera = 30000;
     public string HostName
     {
         get { return _hostName; }
@@ -32,6 +33,15 @@ public class MQCore
     {
         get { return canal; }
         set { canal = value; }
+    }
+
+    /// <summary>
+    /// Milliseconds that EnviayRecibeMensaje waits for the reply before it returns null.
+    /// </summary>
+    public int TiempoEspera
+    {
+        get { return _tiempoEspera; }
+        set { _tiempoEspera = value; }
     }
     public MQCore()
     {
@@ -208,8 +218,7 @@ public class MQCore
     }
     /// <summary>
     /// Publishes one request to queueName and blocks until the reply with the matching correlation
-    /// id arrives. The poll never ends on its own, so if no reply comes the calling thread spins
-    /// forever.
+    /// id arrives. If no reply comes within TiempoEspera milliseconds it returns null.
     /// </summary>
     public byte[] EnviayRecibeMensaje(byte[] mensaje, string queueName)
     {
@@ -236,10 +245,11 @@ public class MQCore
         canal.BasicPublish(exchange: "", routingKey: queueName, basicProperties: props, body: mensaje);
 
 
-        // The loop polls with BasicGet and has no delay between empty polls. A message with
+        // The loop polls with BasicGet, waiting a moment after an empty poll. A message with
         // another correlation id, or with no properties, is left unacknowledged and never
         // returned.
-        while (Response==null)
+        DateTime limite = DateTime.Now.AddMilliseconds(TiempoEspera);
+        while (Response==null && DateTime.Now < limite)
         {
             BasicGetResult ea = canal.BasicGet(replyQueueName, false);
             if (ea!=null)
@@ -255,6 +265,10 @@ public class MQCore
 
                 }
                 
+            }
+            else
+            {
+                System.Threading.Thread.Sleep(10);
             }
         }
 

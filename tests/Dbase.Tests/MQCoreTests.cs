@@ -79,5 +79,22 @@ namespace Dbase.Tests
             Assert.Equal(new byte[] { 2 }, respuesta);
             Assert.NotNull(borrada);
         }
+
+        [Fact]
+        public void EnviayRecibeMensajeSinRespuestaRegresaNuloAlVencerElTiempo()
+        {
+            var mq = new MQCore.MQCore { HostName = "127.0.0.1", UserName = "guest", Password = "guest", TiempoEspera = 2000 };
+            mq.AbreConexion();
+            string cola = "pruebas." + Guid.NewGuid().ToString("N");
+            mq.CrearQueue(cola);
+            byte[] respuesta = null;
+            var hilo = new System.Threading.Thread(() => respuesta = mq.EnviayRecibeMensaje(new byte[] { 1 }, cola)) { IsBackground = true };
+            hilo.Start();
+            Assert.True(hilo.Join(20000));
+            mq.Canal.QueueDelete(cola, false, false);
+            mq.CierraConexion();
+
+            Assert.Null(respuesta);
+        }
     }
 }
