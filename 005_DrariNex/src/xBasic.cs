@@ -1768,6 +1768,37 @@ public class xBasic
     }
 
     #region Manejador de bus de Mensajes
+    // Tipos que se leen de un mensaje del bus o de un objeto guardado: las clases de ObjetosZalneren,
+    // las de este programa que viajan serializadas y List<> de ellas; cualquier otro tipo se rechaza
+    private sealed class BinderMensajes : System.Runtime.Serialization.SerializationBinder
+    {
+        static readonly Type[] TiposPrograma = { typeof(csEncabezadoMQ), typeof(csFGSyvinex), typeof(csUbicaciones), typeof(csCartaPorteUbicaciones) };
+
+        static bool Permitido(Type tipo)
+        {
+            if (tipo == null)
+                return false;
+            if (tipo.IsGenericType && tipo.GetGenericTypeDefinition() == typeof(List<>))
+                return Permitido(tipo.GetGenericArguments()[0]);
+            return tipo.Assembly == typeof(csEncabezadoZalnerenMQ).Assembly || Array.IndexOf(TiposPrograma, tipo) >= 0;
+        }
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type tipo = null;
+            string ensamblado = new AssemblyName(assemblyName).Name;
+            if (ensamblado == "ObjetosZalneren")
+                tipo = typeof(csEncabezadoZalnerenMQ).Assembly.GetType(typeName);
+            else if (ensamblado == "DrariNex")
+                tipo = typeof(xBasic).Assembly.GetType(typeName);
+            else if (ensamblado == "mscorlib" && typeName.StartsWith("System.Collections.Generic.List`1[["))
+                tipo = Type.GetType(typeName);
+            if (!Permitido(tipo))
+                throw new System.Runtime.Serialization.SerializationException("Tipo no permitido en el mensaje: " + typeName + ", " + assemblyName);
+            return tipo;
+        }
+    }
+
     public static byte[] SerializaEncabezadoMQ(csEncabezadoZalnerenMQ trans)
     {
         MemoryStream memoryStream = new MemoryStream();
@@ -1787,6 +1818,7 @@ public class xBasic
         memoryStream.Seek(0, SeekOrigin.Begin);
 
         BinaryFormatter formatter = new BinaryFormatter();
+        formatter.Binder = new BinderMensajes();
         return formatter.Deserialize(memoryStream) as csEncabezadoZalnerenMQ;
     }
 
@@ -1797,6 +1829,7 @@ public class xBasic
         memoryStream.Seek(0, SeekOrigin.Begin);
 
         BinaryFormatter formatter = new BinaryFormatter();
+        formatter.Binder = new BinderMensajes();
         return formatter.Deserialize(memoryStream) as csEncabezadoMQ;
     }
     public static byte[] serializaFGSyvinex(csFGSyvinex FGSyvinex)
@@ -1818,6 +1851,7 @@ public class xBasic
         memoryStream.Seek(0, SeekOrigin.Begin);
 
         BinaryFormatter formatter = new BinaryFormatter();
+        formatter.Binder = new BinderMensajes();
         return formatter.Deserialize(memoryStream) as csFGSyvinex;
     }
     #endregion
@@ -1978,6 +2012,7 @@ public class xBasic
         memoryStream.Seek(0, SeekOrigin.Begin);
 
         BinaryFormatter formatter = new BinaryFormatter();
+        formatter.Binder = new BinderMensajes();
         return formatter.Deserialize(memoryStream) as csUbicaciones;
     }
 

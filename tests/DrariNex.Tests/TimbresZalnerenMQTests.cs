@@ -1,5 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using DrariNex.Modelos;
 using Drarinex_Escritorio;
 using ObjetosZalneren;
 using RabbitMQ.Client;
@@ -48,6 +53,43 @@ namespace DrariNex.Tests
                 Assert.Equal(uuids[i], recibidos[i].Timbre.UUID);
                 Assert.Equal(116m, recibidos[i].Timbre.Total);
             }
+        }
+
+        static byte[] Serializa(object objeto)
+        {
+            MemoryStream ms = new MemoryStream();
+            new BinaryFormatter().Serialize(ms, objeto);
+            return ms.ToArray();
+        }
+
+        [Fact]
+        public void LosDecodificadoresLeenLosMensajesYRechazanOtrosTipos()
+        {
+            csEncabezadoZalnerenMQ enc = new csEncabezadoZalnerenMQ { Objeto = "REMISION", TipoMovimiento = 1 };
+            enc.RemisionMQ.Folio = "R1";
+            enc.RemisionMQ.LstPartidas.Add(new csPartRemisionDrarinexMQ { Cantidad = 2m, Descripcion = "PIEZA" });
+            enc.ClienteDrarinex.LstClientesMedios.Add(new csClienteMediosDrarinexMQ { Dato = "a@b.mx" });
+            csEncabezadoZalnerenMQ leido = xBasic.DecodificaEncabezadoMQ(xBasic.SerializaEncabezadoMQ(enc));
+            Assert.Equal("R1", leido.RemisionMQ.Folio);
+            Assert.Equal(2m, leido.RemisionMQ.LstPartidas[0].Cantidad);
+            Assert.Equal("a@b.mx", leido.ClienteDrarinex.LstClientesMedios[0].Dato);
+
+            // Una remisión con el encabezado anterior se lee con DecodificaEncabezadoMQOld
+            csEncabezadoMQ anterior = new csEncabezadoMQ { TipoMovimiento = 2 };
+            anterior.RemisionMQ.Folio = "R2";
+            Assert.Null(xBasic.DecodificaEncabezadoMQ(Serializa(anterior)));
+            Assert.Equal("R2", xBasic.DecodificaEncabezadoMQOld(Serializa(anterior)).RemisionMQ.Folio);
+
+            Assert.Equal(5m, xBasic.deserializaFGSyvinex(xBasic.serializaFGSyvinex(new csFGSyvinex { TotalAFacturar = 5m })).TotalAFacturar);
+            csUbicaciones ubicacion = new csUbicaciones { IdUbicacion = 3 };
+            ubicacion.Ubicacion.RFC_Origen = "EKU9003173C9";
+            Assert.Equal("EKU9003173C9", xBasic.deserializaUbicacion(xBasic.serializaUbicacion(ubicacion)).Ubicacion.RFC_Origen);
+
+            byte[] otro = Serializa(new DataSet("OTRO"));
+            Assert.Throws<SerializationException>(() => xBasic.DecodificaEncabezadoMQ(otro));
+            Assert.Throws<SerializationException>(() => xBasic.DecodificaEncabezadoMQOld(otro));
+            Assert.Throws<SerializationException>(() => xBasic.deserializaFGSyvinex(otro));
+            Assert.Throws<SerializationException>(() => xBasic.deserializaUbicacion(otro));
         }
     }
 }
