@@ -14,8 +14,8 @@ namespace DrariNex.Modelos
     {
         MySqlConnection conn;
         /// <summary>
-        /// This is static, so all instances share one string, and the credentials are appended to
-        /// it when a connection opens.
+        /// This is static, so all instances share one string. The account comes with it from the
+        /// setting, and the character set and timeout are appended to it when a connection opens.
         /// </summary>
         static string connString = ConfigurationManager.ConnectionStrings["dbConnectionInstall"].ConnectionString;
         /// <summary>
@@ -35,7 +35,7 @@ namespace DrariNex.Modelos
 
                     conn = new MySqlConnection();
 
-                    connString += "Uid=valvira;Pwd=<DB_PASSWORD>;SslMode=None;CharSet=utf8;Connect Timeout=3600;";
+                    connString += "CharSet=utf8;Connect Timeout=3600;";
 
                     conn.ConnectionString = connString;
 
