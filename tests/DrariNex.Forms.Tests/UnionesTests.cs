@@ -134,6 +134,48 @@ namespace DrariNex.Forms.Tests
         }
 
         [Fact]
+        public void Facturas_ComercioExteriorGuardaElCodigoPostalDelDestinatario()
+        {
+            long idCli = Inserta("INSERT INTO clientes (Codigo, Nombre, RFC, NombreSAT, RegimenFiscal, FormaPago, MetodoPago, Extranjero, IdFiscal, Pais, Direccion, Estado, CodigoPostal) " +
+                                 "VALUES (@c, @c, 'XEXX010101000', @c, '616', '01', 'PUE', 1, '987654', 'CHN', 'CALLE 1', 'PEKIN', '100000')", P("@c", _clave));
+            long idArt = Articulo(10);
+            if (xBasic.buscaIdFolio("FACTURAS") <= 0)
+                xBasic.creaFolio("FACTURAS", true, "FACTURAS", "FAC");
+            csGlobal.comercioExterior = true;
+            try
+            {
+                EnSTA(() =>
+                {
+                    using (new Vigia())
+                    {
+                        Facturas f = Abre(new Facturas { Permiso = new csPermiso().GetPermiso("93"), Folio = new csFolio().obtenFolio("FACTURAS"), TipoMovimiento = 1, BtnCancelarCaption = "Limpiar" });
+                        Valor(f, "luCliente", (int)idCli);
+                        DevExpress.XtraGrid.Views.Grid.GridView partidas = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(f, "gvPartidas");
+                        partidas.AddNewRow();
+                        partidas.SetFocusedRowCellValue("IdArticulo", (int)idArt);
+                        partidas.SetFocusedRowCellValue("Cantidad", 2m);
+                        Valor(f, "luComExt_Incoterm", "CIF");
+                        Valor(f, "txtComExt_TipoCambio", 20m);
+                        Texto(f, "txtCE_Recep_Nombre", "DESTINATARIO " + _clave);
+                        Texto(f, "txtCE_Recep_IdTrib", "123456");
+                        Valor(f, "luCE_Recep_Pais", "CHN");
+                        Texto(f, "txtCE_Recep_Calle", "CALLE 2");
+                        Texto(f, "cmbCE_Recep_Estado", "SHANGHAI");
+                        Texto(f, "txtCE_Recep_CodigoPostal", "200000");
+                        Clic(f, "rbtnAceptar");
+                        f.Close();
+                    }
+                });
+            }
+            finally { csGlobal.comercioExterior = false; }
+            object idFactura = Escalar("SELECT IdFactura FROM facturas WHERE IdCliente = @c", P("@c", idCli));
+            Assert.NotNull(idFactura);
+            // The receiver's address keeps its own postal code and the recipient's takes the one typed for it.
+            Assert.Equal("100000", Escalar("SELECT CodigoPostal FROM comercioexterior WHERE IdFactura = @f", P("@f", idFactura)));
+            Assert.Equal("200000", Escalar("SELECT CodigoPostalDestinatario FROM comercioexterior WHERE IdFactura = @f", P("@f", idFactura)));
+        }
+
+        [Fact]
         public void PuntoVenta_UnaVentaDeDosArticulosGuardaDosPartidas()
         {
             long artA = Articulo(10), artB = Articulo(20);

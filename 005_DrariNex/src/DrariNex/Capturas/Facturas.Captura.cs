@@ -162,7 +162,7 @@ namespace DrariNex.Capturas
                         {
                             factura.ComExt.EstadoReceptor = cmbCE_Recep_Estado.Text;
                         }
-                        factura.ComExt.CodigoPostalReceptor = txtComExt_CodigoPostal.Text;
+                        factura.ComExt.CodigoPostalReceptor = txtCE_Recep_CodigoPostal.Text;
                     }
                 }
                 factura.UsaImpLocal = _impLocal;
