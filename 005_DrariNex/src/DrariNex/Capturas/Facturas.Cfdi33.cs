@@ -264,9 +264,7 @@ namespace DrariNex.Capturas
                         // With no item selected, the typed text is sent as the state. Otherwise
                         // the selected item's Codigo is sent.
                         prFacV33.ComercioExterior.EstadoReceptor = this.cmbCE_Recep_Estado.SelectedIndex < 0 ? this.cmbCE_Recep_Estado.Text : (this.cmbCE_Recep_Estado.SelectedItem as csComboBoxItem).Codigo;
-                        // The receiver postal code is read from the same text box as the
-                        // issuer-side postal code above.
-                        prFacV33.ComercioExterior.CodigoPostalReceptor = this.txtComExt_CodigoPostal.Text;
+                        prFacV33.ComercioExterior.CodigoPostalReceptor = this.txtCE_Recep_CodigoPostal.Text;
                     }
                 }
                 prFacV33.UsaImpLocal = this._impLocal;

@@ -282,9 +282,7 @@ namespace DrariNex.Capturas
                         // and otherwise falls back to the typed text.
                         if(cmbCE_Recep_Estado.SelectedIndex >= 0) { facV40.ComercioExterior.EstadoReceptor = (cmbCE_Recep_Estado.SelectedItem as csComboBoxItem).Codigo; }
                         else { facV40.ComercioExterior.EstadoReceptor = cmbCE_Recep_Estado.Text; }
-                        // The receiver's postal code is copied from the issuer section's field
-                        // txtComExt_CodigoPostal, not from a receiver field.
-                        facV40.ComercioExterior.CodigoPostalReceptor = txtComExt_CodigoPostal.Text;
+                        facV40.ComercioExterior.CodigoPostalReceptor = txtCE_Recep_CodigoPostal.Text;
                     }
                 }
 
