@@ -728,6 +728,7 @@ namespace JALRATO
         String nomParametro, Object sender, String direccion,
         List<SqlParameter> listaParams)
         {
+            int parametrosPrevios = listaParams.Count;
             if (sender is Byte)
             {
                 if (Byte.TryParse(sender.ToString(), out byte prueba))
@@ -768,7 +769,7 @@ namespace JALRATO
             }
 
             // The null branches below never run, because "is" is false for null. A null sender
-            // adds nothing here.
+            // is added as a database null after the type checks.
             if (sender is String)
             {
                 if (sender != null)
@@ -894,9 +895,14 @@ namespace JALRATO
                     listaParams.Add(new SqlParameter(nomParametro, ((DataGridViewCell)sender).Value.ToString().ToUpper()));
                 }
             }
-            // Sets the direction of the last parameter in the list. When sender matched none of
-            // the types above, that is a parameter added by an earlier call, or an index error if
-            // the list is empty. Any direction text other than exactly "Input" gives Output.
+            // A null sender, or one of a type not handled above (long, DateTime...), is added with
+            // its own value.
+            if (listaParams.Count == parametrosPrevios)
+            {
+                listaParams.Add(new SqlParameter(nomParametro, sender ?? DBNull.Value));
+            }
+            // Sets the direction of the parameter just added. Any direction text other than
+            // exactly "Input" gives Output.
             if (direccion == "Input")
             {
                 listaParams[listaParams.Count - 1].Direction =
