@@ -1121,7 +1121,7 @@ public class prFacV33
                                        ComplementoPago.RFCBancoCliente,
                                        ComplementoPago.NombreBancoCliente,
                                        ComplementoPago.CuentaCliente,
-                                       ComplementoPago.RFCBancoCliente,
+                                       ComplementoPago.RFCBancoEmpresa,
                                        ComplementoPago.CuentaEmpresa, string.Empty, string.Empty, string.Empty, string.Empty);
             //--Facturas relacionadas
             foreach (csDocRelacionadosPagos pagosRel in ComplementoPago.LstPagos)
