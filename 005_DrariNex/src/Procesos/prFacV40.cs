@@ -752,7 +752,7 @@ namespace Procesos {
 			try {
 				pagos20 = new QuasaRo.Complementos.Comprobante.Pagos20.FachadaPagos20();
 				string idPago = string.Empty;
-				idPago = pagos20.P01AgregarPago(ComplementoPago.FechaPago, ComplementoPago.FormaPago, ComplementoPago.MonedaPago, ComplementoPago.TipoCambioPago, ComplementoPago.MontoPago, ComplementoPago.NumeroReferencia, ComplementoPago.RFCBancoCliente, ComplementoPago.NombreBancoCliente, ComplementoPago.CuentaCliente, ComplementoPago.RFCBancoCliente, ComplementoPago.CuentaEmpresa, string.Empty, string.Empty, string.Empty, string.Empty);
+				idPago = pagos20.P01AgregarPago(ComplementoPago.FechaPago, ComplementoPago.FormaPago, ComplementoPago.MonedaPago, ComplementoPago.TipoCambioPago, ComplementoPago.MontoPago, ComplementoPago.NumeroReferencia, ComplementoPago.RFCBancoCliente, ComplementoPago.NombreBancoCliente, ComplementoPago.CuentaCliente, ComplementoPago.RFCBancoEmpresa, ComplementoPago.CuentaEmpresa, string.Empty, string.Empty, string.Empty, string.Empty);
 				foreach (csDocRelacionadosPagos documento in ComplementoPago.LstPagos) {
 					// Tax object "01" is used when the related document carries no taxes, and "02"
 					// when it has at least one. Only "02" gets tax detail nodes.
