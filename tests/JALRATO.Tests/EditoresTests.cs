@@ -83,5 +83,31 @@ namespace JALRATO.Tests
             });
             Assert.Equal(99m, Convert.ToDecimal(BD.Escalar("SELECT Importe FROM " + tabla + " WHERE Id = 1")));
         }
+
+        [Fact]
+        public void InterpreteMySQL_dos_select_de_la_misma_tabla_muestran_ambos_resultados()
+        {
+            const string tabla = "jal_prueba_interprete";
+            BD.CreaTabla(tabla);
+            Pantalla.EnSTA(() =>
+            {
+                string pestana = null;
+                int renglones = -1;
+                using (InterpreteMySQL frm = new InterpreteMySQL { DB = BD.Nueva() })
+                {
+                    Pantalla.Dialogo(frm, () =>
+                    {
+                        Pantalla.Campo<RichTextBox>(frm, "rtxtSQL").Text = "SELECT * FROM " + tabla + ";\nSELECT * FROM " + tabla + " WHERE Id > 1";
+                        Pantalla.Campo<RibbonButton>(frm, "rbtnEjecuta").PerformClick();
+                        System.Windows.Forms.TabPage segunda = Pantalla.Campo<System.Windows.Forms.TabControl>(frm, "PQueries").TabPages[1];
+                        pestana = segunda.Text;
+                        renglones = ((GridView)((DevExpress.XtraGrid.GridControl)segunda.Controls[0]).MainView).RowCount;
+                        frm.Close();
+                    });
+                }
+                Assert.Equal(tabla + "_1", pestana);
+                Assert.Equal(2, renglones);
+            });
+        }
     }
 }

@@ -268,23 +268,25 @@ namespace JALRATO
         private void nuevoTab(string tabla, string query, bool esSelect)
         {
             //Se comprueba si la tabla anteriormente existe
+            string nombreTab = tabla;
             for (int Nombres = 0; Nombres < _lstTablas.Count; Nombres++)
             {
                 // A repeated name gets the next sequence number. With "clientes" registered, the
-                // next two tabs for it become "clientes_1" and "clientes_2".
+                // next two tabs for it become "clientes_1" and "clientes_2"; the query still reads
+                // "clientes".
                 if (_lstTablas[Nombres].Nombre == tabla)
                 {
-                    tabla = tabla + "_" + (_lstTablas[Nombres].Secuencia + 1).ToString();
+                    nombreTab = tabla + "_" + (_lstTablas[Nombres].Secuencia + 1).ToString();
                     _lstTablas[Nombres].Secuencia = (_lstTablas[Nombres].Secuencia + 1);
                 }
             }
 
             _contador++;
-            TabPage pagina = new TabPage(tabla);
+            TabPage pagina = new TabPage(nombreTab);
             pagina.Padding = new Padding(3);
             DevExpress.XtraGrid.GridControl hoja = new DevExpress.XtraGrid.GridControl();
             DevExpress.XtraGrid.Views.Grid.GridView gv = new DevExpress.XtraGrid.Views.Grid.GridView();
-            hoja.Name = "Hoja" + tabla;
+            hoja.Name = "Hoja" + nombreTab;
             hoja.Dock = DockStyle.Fill;
             gv.OptionsBehavior.Editable = false;
             hoja.MainView = gv;

@@ -210,8 +210,8 @@ namespace JALRATO
                 hoja.DataSource = null;
                 DB.ComandosDB.AbreConexion();
                 DataTable dt = DB.ComandosDB.Consulta(query, false);
-                // The grid's table takes the tab name, which the Excel export also uses as the
-                // default file name.
+                // The grid's table takes the table name. The Excel export proposes the tab caption
+                // as the default file name.
                 dt.TableName = tabla;
                 hoja.DataSource = dt;
                 hoja.Refresh();
@@ -288,12 +288,13 @@ namespace JALRATO
         {
             // A tab whose table matches a registered name gets a numbered suffix. Example: a run
             // of three "SELECT * FROM Clientes" statements shows "Clientes", "Clientes_1" and
-            // "Clientes_2". The suffixed name is also passed on as the table name.
+            // "Clientes_2". The statement itself still reads the table "Clientes".
+            String nombreTab = tabla;
             for (int i = 0; i < _lstTablas.Count; i++)
             {
                 if (_lstTablas[i].Nombre == tabla)
                 {
-                    tabla = tabla + "_" + (_lstTablas[i].Secuencia + 1);
+                    nombreTab = tabla + "_" + (_lstTablas[i].Secuencia + 1);
                     _lstTablas[i].Secuencia = _lstTablas[i].Secuencia + 1;
                 }
             }
@@ -301,8 +302,8 @@ namespace JALRATO
             _contador++;
             // Result tabs are built at run time with the same grid/view wiring the designer gives
             // HojaTab1, and they are read-only in the same way.
-            var newTab = new TabPage(tabla) {Padding = new Padding(3)};
-            var newHoja = new GridControl {Name = "Hoja" + tabla, Dock = DockStyle.Fill};
+            var newTab = new TabPage(nombreTab) {Padding = new Padding(3)};
+            var newHoja = new GridControl {Name = "Hoja" + nombreTab, Dock = DockStyle.Fill};
             var gvHoja = new GridView { OptionsBehavior = { Editable = false } };
 
             newHoja.MainView = gvHoja;
