@@ -84,6 +84,32 @@ namespace JALRATO.Tests
             Assert.Equal(99m, Convert.ToDecimal(BD.Escalar("SELECT Importe FROM " + tabla + " WHERE Id = 1")));
         }
 
+        /// <summary>
+        /// Intérprete de SQL con la tabla en el renglón siguiente al FROM: el SELECT se ejecuta y
+        /// muestra sus renglones.
+        /// </summary>
+        [Fact]
+        public void InterpreteMySQL_ejecuta_select_con_la_tabla_en_otro_renglon()
+        {
+            const string tabla = "jal_prueba_interprete";
+            BD.CreaTabla(tabla);
+            Pantalla.EnSTA(() =>
+            {
+                int renglones = -1;
+                using (InterpreteMySQL frm = new InterpreteMySQL { DB = BD.Nueva() })
+                {
+                    Pantalla.Dialogo(frm, () =>
+                    {
+                        Pantalla.Campo<RichTextBox>(frm, "rtxtSQL").Text = "SELECT * FROM\n" + tabla;
+                        Pantalla.Campo<RibbonButton>(frm, "rbtnEjecuta").PerformClick();
+                        renglones = ((GridView)Pantalla.Campo<DevExpress.XtraGrid.GridControl>(frm, "HojaTab1").MainView).RowCount;
+                        frm.Close();
+                    });
+                }
+                Assert.Equal(3, renglones);
+            });
+        }
+
         [Fact]
         public void InterpreteMySQL_dos_select_de_la_misma_tabla_muestran_ambos_resultados()
         {

@@ -316,14 +316,14 @@ namespace JALRATO
         private void configuraQuery(string query)
         {
             string tabla = string.Empty;
-            string[] instruccion = query.Split(' ');
+            string[] instruccion = query.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 
             // Any statement containing "SELECT" anywhere, in any case, takes the grid path.
             if (query.ToUpper().Contains("SELECT") == true)
             {
-                for (int i = 0; i < instruccion.Length; i++)
+                for (int i = 0; i < instruccion.Length - 1; i++)
                 {
-                    // The table name is the space-separated token right after the first word
+                    // The table name is the whitespace-separated token right after the first word
                     // containing "FROM", taken as-is.
                     if (instruccion[i].ToUpper().Contains("FROM") == true)
                     {

@@ -333,15 +333,15 @@ namespace JALRATO
         private void configuraQuery(String query)
         {
             String tabla = String.Empty;
-            String[] words = query.Split(' ');
+            String[] words = query.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 
             if (query.ToUpper().Contains("SELECT"))
             {
                 int i;
                 // The table is the word right after the first word whose upper-case text contains
-                // "FROM". Words are split on spaces only. If no such word exists, tabla stays
-                // empty.
-                for (i = 0; i < words.Length; i++)
+                // "FROM". Words are split on any white space. If no such word is followed by
+                // another, tabla stays empty.
+                for (i = 0; i < words.Length - 1; i++)
                 {
                     if (words[i].ToUpper().Contains("FROM"))
                     {
