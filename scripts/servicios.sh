@@ -43,7 +43,7 @@ if ! "${MYSQL[@]}" -e 'SELECT 1' >/dev/null 2>&1; then
     sleep 1
   done
 fi
-# La cuenta que el código añade a la cadena de instalación (csEsquemasBD.cs:38) y que App.config usa.
+# La cuenta que App.config usa (dbConnection y dbConnectionInstall, la de csEsquemasBD).
 "${MYSQL[@]}" <<'SQL'
 CREATE USER IF NOT EXISTS 'valvira'@'127.0.0.1' IDENTIFIED BY '<DB_PASSWORD>';
 CREATE USER IF NOT EXISTS 'valvira'@'localhost' IDENTIFIED BY '<DB_PASSWORD>';
