@@ -595,18 +595,18 @@ namespace DrariNex.Capturas
                         // to the grid and edited. The price comes from the screen field, which may
                         // differ from the stored MinOrder.
                         _artMin = _addendaPepsico.ArtMinOrder.Clone() as csArticulo;
-                        _artMin.PrecioUnitario = Convert.ToDecimal(txtPepsico_MinOrder.EditValue);
                         lstArticulos.Add(_artMin);
                     }
+                    _artMin.PrecioUnitario = Convert.ToDecimal(txtPepsico_MinOrder.EditValue);
                     break;
                 case "MODELO":
                     _artMin = lstArticulos.SingleOrDefault(x => x.CodigoAddenda == "MIN ORDER FEE MODELO");
                     if (_artMin == null)
                     {
                         _artMin = _addendaModelo.ArtMinOrder.Clone() as csArticulo;
-                        _artMin.PrecioUnitario = Convert.ToDecimal(txtModelo_MinOrder.EditValue);
                         lstArticulos.Add(_artMin);
                     }
+                    _artMin.PrecioUnitario = Convert.ToDecimal(txtModelo_MinOrder.EditValue);
                     break;
             }
             // Totaliza runs over all lines, not just the fee line, because it is recalculated for

@@ -28,18 +28,18 @@ namespace DrariNex.Capturas
                         // The line is cloned from the annex template so that setting its price
                         // never alters the template shared by later notes.
                         _cargaArt = _addendaPepsico.ArtCarga.Clone() as csArticulo;
-                        _cargaArt.PrecioUnitario = Convert.ToDecimal(txtPepsico_Carga.EditValue);
                         lstArticulos.Add(_cargaArt);
                     }
+                    _cargaArt.PrecioUnitario = Convert.ToDecimal(txtPepsico_Carga.EditValue);
                     break;
                 case "MODELO":
                     _cargaArt = lstArticulos.SingleOrDefault(x => x.CodigoAddenda == "FREIGTH MODELO");
                     if (_cargaArt == null)
                     {
                         _cargaArt = _addendaModelo.ArtCarga.Clone() as csArticulo;
-                        _cargaArt.PrecioUnitario = Convert.ToDecimal(txtModelo_Carga.EditValue);
                         lstArticulos.Add(_cargaArt);
                     }
+                    _cargaArt.PrecioUnitario = Convert.ToDecimal(txtModelo_Carga.EditValue);
                     break;
             }
 
