@@ -647,7 +647,6 @@ namespace DrariNex.Capturas
                     if (csGlobal.usaLotes) ConfiguraCelda(grid.Columns["Lote"], false);
                     if (csGlobal.usaPedimentos) ConfiguraCelda(grid.Columns["Pedimento"], false);
 
-                    artFoc = new csArticulo();
                     artFoc.IdArticulo = Convert.ToInt32(e.Value);
                     drView = luArticulos.GetRowByKeyValue(e.Value) as DataRowView;
                     artFoc.Codigo = drView["Codigo"].ToString();
