@@ -285,8 +285,10 @@ namespace DrariNex.Capturas
             }
             catch (Exception ex)
             {
-                // Only the message is passed on. The ribbon handlers catch it, show it and
-                // re-enable the buttons.
+                // The error is flagged so that closing the connection rolls back the outbound
+                // movement with the inbound one. Only the message is passed on. The ribbon
+                // handlers catch it, show it and re-enable the buttons.
+                DB.ComandosDB.Error(true);
                 throw new Exception(ex.Message);
             }
 
