@@ -364,6 +364,65 @@ namespace DrariNex.Forms.Tests
             }
             Assert.True(abrioFacturas);
         }
+
+        // A PEPSICO freight amount typed digit by digit (1, then 15): the freight line of the
+        // return note carries the whole amount, and so does the minimum-order fee line.
+        [Fact]
+        public void NotasDevoluciones_ElFleteYElPedidoMinimoTomanElImporteCompletoTecleado()
+        {
+            using (ServidorZalneren saldos = ConSaldoDeTimbres(18198))
+            {
+                EnSTA(() =>
+                {
+                    using (new Vigia())
+                    {
+                        if (xBasic.buscaIdFolio("NOTAS DEVOLUCION") <= 0) xBasic.creaFolio("NOTAS DEVOLUCION", true, "NOTAS DEVOLUCION", "DEV");
+                        NotasDevoluciones nota = Abre(new NotasDevoluciones { Permiso = new csPermiso().GetPermiso(0), Folio = new csFolio().obtenFolio("NOTAS DEVOLUCION"), TipoMovimiento = 1, BtnCancelarCaption = "Limpiar" });
+                        typeof(NotasDevoluciones).GetField("_addendaPepsico", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(nota, new csAddendaPepsico
+                        {
+                            ArtCarga = new csArticulo { CodigoAddenda = "FREIGTH PEPSICO", Descripcion = "FLETE", Cantidad = 1m },
+                            ArtMinOrder = new csArticulo { CodigoAddenda = "MIN ORDER FEE PEPSICO", Descripcion = "PEDIDO MINIMO", Cantidad = 1m }
+                        });
+                        Valor(nota, "txtPepsico_Carga", 1m);
+                        Valor(nota, "txtPepsico_Carga", 15m);
+                        Valor(nota, "txtPepsico_MinOrder", 2m);
+                        Valor(nota, "txtPepsico_MinOrder", 25m);
+                        BindingList<csArticulo> partidas = (BindingList<csArticulo>)Campo(nota, "lstArticulos");
+                        Assert.Equal(15m, partidas.Single(a => a.CodigoAddenda == "FREIGTH PEPSICO").PrecioUnitario);
+                        Assert.Equal(25m, partidas.Single(a => a.CodigoAddenda == "MIN ORDER FEE PEPSICO").PrecioUnitario);
+                        nota.Close();
+                    }
+                });
+            }
+        }
+
+        // An article chosen in a new row of the remisión-to-invoice grid fills that row with its
+        // own description and taxes.
+        [Fact]
+        public void RemisionAFactura_ElArticuloElegidoLlenaSuRenglon()
+        {
+            long idArt = Inserta("INSERT INTO articulos (Codigo, Descripcion, UnidadMedida, AfectaInventarios, TasaIVA) VALUES (@c, @d, 'PIEZA', 1, 16)",
+                P("@c", _clave + "F"), P("@d", "ARTICULO " + _clave));
+            using (ServidorZalneren saldos = ConSaldoDeTimbres(18199))
+            {
+                EnSTA(() =>
+                {
+                    using (new Vigia())
+                    {
+                        if (xBasic.buscaIdFolio("FACTURAS") <= 0) xBasic.creaFolio("FACTURAS", true, "FACTURAS", "FAC");
+                        RemisionAFactura forma = Abre(new RemisionAFactura { Permiso = new csPermiso().GetPermiso("97"), Folio = new csFolio().obtenFolio("FACTURAS"), TipoMovimiento = 1, BtnCancelarCaption = "Limpiar" });
+                        GridView vista = (GridView)Campo(forma, "gvPartidas");
+                        vista.AddNewRow();
+                        vista.SetFocusedRowCellValue("IdArticulo", (int)idArt);
+                        csArticulo renglon = (csArticulo)vista.GetRow(vista.FocusedRowHandle);
+                        Assert.Equal("ARTICULO " + _clave, renglon.Descripcion);
+                        Assert.Equal(16m, renglon.TasaIVA);
+                        Assert.True(renglon.AfectaInventarios);
+                        forma.Close();
+                    }
+                });
+            }
+        }
     }
 
     // Works through the modal windows Principal opens, in order: each step acts on the next window
