@@ -345,9 +345,8 @@ namespace DrariNex.Capturas
             {
                 case "PEPSICO":
                     // The lookup uses SingleOrDefault, so two lines with this addenda code in
-                    // lstArticulos throw instead of picking one. When the line already exists its
-                    // price is left as is; only a newly added line takes the price from the
-                    // editor.
+                    // lstArticulos throw instead of picking one. The line, new or already there,
+                    // takes the price from the editor.
                     _minOrder = lstArticulos.SingleOrDefault(x => x.CodigoAddenda == "MIN ORDER FEE PEPSICO");
                     if (_minOrder == null)
                     {
@@ -355,18 +354,18 @@ namespace DrariNex.Capturas
                         // is a separate object from ArtMinOrder. Editing the line's price
                         // therefore leaves the template untouched.
                         _minOrder = _addendaPepsico.ArtMinOrder.Clone() as csArticulo;
-                        _minOrder.PrecioUnitario = Convert.ToDecimal(txtPepsico_MinOrder.EditValue);
                         lstArticulos.Add(_minOrder);
                     }
+                    _minOrder.PrecioUnitario = Convert.ToDecimal(txtPepsico_MinOrder.EditValue);
                     break;
                 case "MODELO":
                     _minOrder = lstArticulos.SingleOrDefault(x => x.CodigoAddenda == "MIN ORDER FEE MODELO");
                     if (_minOrder == null)
                     {
                         _minOrder = _addendaModelo.ArtMinOrder.Clone() as csArticulo;
-                        _minOrder.PrecioUnitario = Convert.ToDecimal(txtModelo_MinOrder.EditValue);
                         lstArticulos.Add(_minOrder);
                     }
+                    _minOrder.PrecioUnitario = Convert.ToDecimal(txtModelo_MinOrder.EditValue);
                     break;
             }
             // Every line is re-totalized, not only the new one, so grid totals stay consistent
@@ -384,8 +383,8 @@ namespace DrariNex.Capturas
             {
                 case "PEPSICO":
                     // The lookup works like the minimum-order one. A duplicate "FREIGTH PEPSICO"
-                    // line makes SingleOrDefault throw, and an existing line keeps its current
-                    // price. The code string must match the one stored on the article exactly,
+                    // line makes SingleOrDefault throw, and an existing line takes the editor's
+                    // price too. The code string must match the one stored on the article exactly,
                     // spelling included.
                     _carga = lstArticulos.SingleOrDefault(x => x.CodigoAddenda == "FREIGTH PEPSICO");
                     if (_carga == null)
@@ -393,18 +392,18 @@ namespace DrariNex.Capturas
                         // The line is cloned from ArtCarga so the template article keeps its own
                         // price.
                         _carga = _addendaPepsico.ArtCarga.Clone() as csArticulo;
-                        _carga.PrecioUnitario = Convert.ToDecimal(txtPepsico_Carga.EditValue);
                         lstArticulos.Add(_carga);
                     }
+                    _carga.PrecioUnitario = Convert.ToDecimal(txtPepsico_Carga.EditValue);
                     break;
                 case "MODELO":
                     _carga = lstArticulos.SingleOrDefault(x => x.CodigoAddenda == "FREIGTH MODELO");
                     if (_carga == null)
                     {
                         _carga = _addendaModelo.ArtCarga.Clone() as csArticulo;
-                        _carga.PrecioUnitario = Convert.ToDecimal(txtModelo_Carga.EditValue);
                         lstArticulos.Add(_carga);
                     }
+                    _carga.PrecioUnitario = Convert.ToDecimal(txtModelo_Carga.EditValue);
                     break;
             }
             if (lstArticulos.Count > 0)
