@@ -264,6 +264,30 @@ namespace DrariNex.Forms.Tests
             });
         }
 
+        // The goods grid shows a Cofepris button in each line; a click on it, with the pointer over
+        // the line, opens the Cofepris editor on that line's goods.
+        [Fact]
+        public void NotasTraslado_BotonCofeprisDelRenglonAbreSuEditor()
+        {
+            EnSTA(() =>
+            {
+                using (new Vigia())
+                {
+                    NotasTraslado nota = CapturaDesglose();
+                    DevExpress.XtraGrid.Views.Grid.GridView mercancias = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(nota, "gvMercanciasCP");
+                    ((csArticuloCP)mercancias.GetRow(1)).NombreQuimico = "ACETONA";
+                    DataGridView renglones = ((Control)Campo(nota, "gMercanciasCP")).Controls.OfType<DataGridView>().First();
+                    int columna = renglones.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag is DevExpress.XtraGrid.Columns.GridColumn g && g.ColumnEdit == Campo(nota, "btnCofepris")).Index;
+                    System.Drawing.Rectangle celda = renglones.GetCellDisplayRectangle(columna, 1, false);
+                    Cursor.Position = renglones.PointToScreen(new System.Drawing.Point(celda.X + 5, celda.Y + 5));
+                    ClicEnCelda(renglones, columna, 1);
+                    DevExpress.Utils.FlyoutPanel panel = nota.Controls.Find("fPanel", true).OfType<DevExpress.Utils.FlyoutPanel>().Single(p => p.Visible);
+                    Assert.Equal("ACETONA", panel.Controls.Find("txtNombreQuimico", true)[0].Text);
+                    nota.Close();
+                }
+            });
+        }
+
         // With a breakdown row focused, the goods navigator's "-" removes that row only.
         [Fact]
         public void NotasTraslado_MenosDelNavegadorQuitaElRenglonDelDesgloseEnfocado()

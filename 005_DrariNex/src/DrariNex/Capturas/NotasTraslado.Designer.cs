@@ -1033,11 +1033,14 @@ namespace DrariNex.Capturas
             this.tableLayoutPanel31.Controls.Add(this.txtPesoBrutoVehicular, 3, 2);
             this.txtPesoBrutoVehicular.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.gridColumn1.Name = "gridColumn1";
-            this.gridColumn1.FieldName = "gridColumn1";
-            this.gridColumn1.Caption = "grid Column1";
+            this.gridColumn1.FieldName = "Cofepris";
+            this.gridColumn1.Caption = "Cofepris";
+            this.gridColumn1.ShowButtonMode = DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum.ShowAlways;
             this.gridColumn1.Visible = true;
+            this.gvMercanciasCP.Columns.Add(this.gridColumn1);
             this.btnCofepris.Name = "btnCofepris";
-            this.gCP_Remolques.RepositoryItems.Add(this.btnCofepris);
+            this.btnCofepris.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.gMercanciasCP.RepositoryItems.Add(this.btnCofepris);
             this.gridColumn1.ColumnEdit = this.btnCofepris;
             this.tableLayoutPanel1.RowCount = 1;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
