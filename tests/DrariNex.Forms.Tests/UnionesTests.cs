@@ -176,6 +176,40 @@ namespace DrariNex.Forms.Tests
         }
 
         [Fact]
+        public void Facturas_ComercioExteriorTomaElEstadoDelClienteDelCatalogo()
+        {
+            // A customer in the USA whose state holds the SAT code CA: the receiver's state is the list's CA item.
+            long idCli = Inserta("INSERT INTO clientes (Codigo, Nombre, RFC, NombreSAT, RegimenFiscal, FormaPago, MetodoPago, Extranjero, IdFiscal, Pais, Direccion, Estado, CodigoPostal) " +
+                                 "VALUES (@c, @c, 'XEXX010101000', @c, '616', '01', 'PUE', 1, '123456789', 'USA', 'MAIN ST', 'CA', '90210')", P("@c", _clave));
+            long idArt = Articulo(10);
+            if (xBasic.buscaIdFolio("FACTURAS") <= 0)
+                xBasic.creaFolio("FACTURAS", true, "FACTURAS", "FAC");
+            csGlobal.comercioExterior = true;
+            try
+            {
+                EnSTA(() =>
+                {
+                    using (new Vigia())
+                    {
+                        Facturas f = Abre(new Facturas { Permiso = new csPermiso().GetPermiso("93"), Folio = new csFolio().obtenFolio("FACTURAS"), TipoMovimiento = 1, BtnCancelarCaption = "Limpiar" });
+                        Valor(f, "luCliente", (int)idCli);
+                        DevExpress.XtraGrid.Views.Grid.GridView partidas = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(f, "gvPartidas");
+                        partidas.AddNewRow();
+                        partidas.SetFocusedRowCellValue("IdArticulo", (int)idArt);
+                        partidas.SetFocusedRowCellValue("Cantidad", 2m);
+                        Valor(f, "luComExt_Incoterm", "CIF");
+                        Valor(f, "txtComExt_TipoCambio", 20m);
+                        Clic(f, "rbtnAceptar");
+                        Assert.Equal("", Error(f, "cmbComExt_Estados"));
+                        f.Close();
+                    }
+                });
+            }
+            finally { csGlobal.comercioExterior = false; }
+            Assert.Equal("CA", Escalar("SELECT ce.Estado FROM comercioexterior ce JOIN facturas f ON f.IdFactura = ce.IdFactura WHERE f.IdCliente = @c", P("@c", idCli)));
+        }
+
+        [Fact]
         public void PuntoVenta_UnaVentaDeDosArticulosGuardaDosPartidas()
         {
             long artA = Articulo(10), artB = Articulo(20);

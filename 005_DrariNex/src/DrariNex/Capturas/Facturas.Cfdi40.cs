@@ -584,6 +584,10 @@ namespace DrariNex.Capturas
             txtComExt_Colonia.Text = dr.AsignaCampo("Colonia");
             txtComExt_Municipio.Text = dr.AsignaCampo("Municipio");
             cmbComExt_Estados.Text = dr.AsignaCampo("Estado");
+            // As when a stored invoice is loaded, the customer's state code chooses its item of the
+            // SAT list (MEX, CAN, USA); a code the list lacks stays as typed text.
+            foreach (csComboBoxItem ci in cmbComExt_Estados.Properties.Items)
+                if (ci.Codigo == dr.AsignaCampo("Estado")) { cmbComExt_Estados.SelectedItem = ci; }
             txtComExt_CodigoPostal.Text = dr.AsignaCampo("CodigoPostal");
             // Usage is set to "P01" here, but when the invoice is stamped as an export it is
             // replaced by "S01".
