@@ -604,7 +604,7 @@ CREATE TABLE IF NOT EXISTS `clientestransportistas` (
 
 CREATE TABLE IF NOT EXISTS `comercioexterior` (
   `IdFactura` INT NOT NULL DEFAULT 0,
-  `CertificadoOrigen` TINYINT(1) NOT NULL DEFAULT 0,
+  `CertificadoOrigen` TINYINT NOT NULL DEFAULT 0,
   `NumeroCertificado` VARCHAR(255) NOT NULL DEFAULT '',
   `NumeroExportadorConfiable` VARCHAR(255) NOT NULL DEFAULT '',
   `Incoterm` VARCHAR(255) NOT NULL DEFAULT '',

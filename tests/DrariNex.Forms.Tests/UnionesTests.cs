@@ -166,6 +166,18 @@ namespace DrariNex.Forms.Tests
                         f.Close();
                     }
                 });
+                // Opened again from the list, the invoice loads its complement with each postal code in its own box.
+                EnSTA(() =>
+                {
+                    using (Vigia vigia = new Vigia())
+                    {
+                        Facturas f = Abre(new Facturas { Permiso = new csPermiso().GetPermiso("93"), Folio = new csFolio().obtenFolio("FACTURAS"), TipoMovimiento = 2, Id = Convert.ToInt32(Escalar("SELECT IdFactura FROM facturas WHERE IdCliente = @c", P("@c", idCli))) });
+                        Assert.Empty(vigia.Mensajes);
+                        Assert.Equal("100000", ((Control)Campo(f, "txtComExt_CodigoPostal")).Text);
+                        Assert.Equal("200000", ((Control)Campo(f, "txtCE_Recep_CodigoPostal")).Text);
+                        f.Close();
+                    }
+                });
             }
             finally { csGlobal.comercioExterior = false; }
             object idFactura = Escalar("SELECT IdFactura FROM facturas WHERE IdCliente = @c", P("@c", idCli));
