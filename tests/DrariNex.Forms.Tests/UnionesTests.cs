@@ -136,8 +136,9 @@ namespace DrariNex.Forms.Tests
         [Fact]
         public void Facturas_ComercioExteriorGuardaElCodigoPostalDelDestinatario()
         {
+            // A customer in the USA whose state holds the SAT code CA: the receiver's state is the list's CA item.
             long idCli = Inserta("INSERT INTO clientes (Codigo, Nombre, RFC, NombreSAT, RegimenFiscal, FormaPago, MetodoPago, Extranjero, IdFiscal, Pais, Direccion, Estado, CodigoPostal) " +
-                                 "VALUES (@c, @c, 'XEXX010101000', @c, '616', '01', 'PUE', 1, '987654', 'CHN', 'CALLE 1', 'PEKIN', '100000')", P("@c", _clave));
+                                 "VALUES (@c, @c, 'XEXX010101000', @c, '616', '01', 'PUE', 1, '987654', 'USA', 'CALLE 1', 'CA', '100000')", P("@c", _clave));
             long idArt = Articulo(10);
             if (xBasic.buscaIdFolio("FACTURAS") <= 0)
                 xBasic.creaFolio("FACTURAS", true, "FACTURAS", "FAC");
@@ -163,6 +164,7 @@ namespace DrariNex.Forms.Tests
                         Texto(f, "cmbCE_Recep_Estado", "SHANGHAI");
                         Texto(f, "txtCE_Recep_CodigoPostal", "200000");
                         Clic(f, "rbtnAceptar");
+                        Assert.Equal("", Error(f, "cmbComExt_Estados"));
                         f.Close();
                     }
                 });
@@ -185,40 +187,7 @@ namespace DrariNex.Forms.Tests
             // The receiver's address keeps its own postal code and the recipient's takes the one typed for it.
             Assert.Equal("100000", Escalar("SELECT CodigoPostal FROM comercioexterior WHERE IdFactura = @f", P("@f", idFactura)));
             Assert.Equal("200000", Escalar("SELECT CodigoPostalDestinatario FROM comercioexterior WHERE IdFactura = @f", P("@f", idFactura)));
-        }
-
-        [Fact]
-        public void Facturas_ComercioExteriorTomaElEstadoDelClienteDelCatalogo()
-        {
-            // A customer in the USA whose state holds the SAT code CA: the receiver's state is the list's CA item.
-            long idCli = Inserta("INSERT INTO clientes (Codigo, Nombre, RFC, NombreSAT, RegimenFiscal, FormaPago, MetodoPago, Extranjero, IdFiscal, Pais, Direccion, Estado, CodigoPostal) " +
-                                 "VALUES (@c, @c, 'XEXX010101000', @c, '616', '01', 'PUE', 1, '123456789', 'USA', 'MAIN ST', 'CA', '90210')", P("@c", _clave));
-            long idArt = Articulo(10);
-            if (xBasic.buscaIdFolio("FACTURAS") <= 0)
-                xBasic.creaFolio("FACTURAS", true, "FACTURAS", "FAC");
-            csGlobal.comercioExterior = true;
-            try
-            {
-                EnSTA(() =>
-                {
-                    using (new Vigia())
-                    {
-                        Facturas f = Abre(new Facturas { Permiso = new csPermiso().GetPermiso("93"), Folio = new csFolio().obtenFolio("FACTURAS"), TipoMovimiento = 1, BtnCancelarCaption = "Limpiar" });
-                        Valor(f, "luCliente", (int)idCli);
-                        DevExpress.XtraGrid.Views.Grid.GridView partidas = (DevExpress.XtraGrid.Views.Grid.GridView)Campo(f, "gvPartidas");
-                        partidas.AddNewRow();
-                        partidas.SetFocusedRowCellValue("IdArticulo", (int)idArt);
-                        partidas.SetFocusedRowCellValue("Cantidad", 2m);
-                        Valor(f, "luComExt_Incoterm", "CIF");
-                        Valor(f, "txtComExt_TipoCambio", 20m);
-                        Clic(f, "rbtnAceptar");
-                        Assert.Equal("", Error(f, "cmbComExt_Estados"));
-                        f.Close();
-                    }
-                });
-            }
-            finally { csGlobal.comercioExterior = false; }
-            Assert.Equal("CA", Escalar("SELECT ce.Estado FROM comercioexterior ce JOIN facturas f ON f.IdFactura = ce.IdFactura WHERE f.IdCliente = @c", P("@c", idCli)));
+            Assert.Equal("CA", Escalar("SELECT Estado FROM comercioexterior WHERE IdFactura = @f", P("@f", idFactura)));
         }
 
         [Fact]
