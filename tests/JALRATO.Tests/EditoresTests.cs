@@ -85,14 +85,15 @@ namespace JALRATO.Tests
         }
 
         /// <summary>
-        /// Intérprete de SQL con la tabla en el renglón siguiente al FROM: el SELECT se ejecuta y
-        /// muestra sus renglones.
+        /// Intérprete de SQL con la tabla en el renglón siguiente al FROM y el WHERE en otro, sobre
+        /// una tabla con columna binaria: el SELECT se ejecuta con su filtro y muestra sus renglones.
         /// </summary>
         [Fact]
         public void InterpreteMySQL_ejecuta_select_con_la_tabla_en_otro_renglon()
         {
             const string tabla = "jal_prueba_interprete";
             BD.CreaTabla(tabla);
+            BD.Ejecuta("ALTER TABLE " + tabla + " ADD Foto BLOB");
             Pantalla.EnSTA(() =>
             {
                 int renglones = -1;
@@ -100,13 +101,13 @@ namespace JALRATO.Tests
                 {
                     Pantalla.Dialogo(frm, () =>
                     {
-                        Pantalla.Campo<RichTextBox>(frm, "rtxtSQL").Text = "SELECT * FROM\n" + tabla;
+                        Pantalla.Campo<RichTextBox>(frm, "rtxtSQL").Text = "SELECT * FROM\n" + tabla + "\nWHERE Id > 1";
                         Pantalla.Campo<RibbonButton>(frm, "rbtnEjecuta").PerformClick();
                         renglones = ((GridView)Pantalla.Campo<DevExpress.XtraGrid.GridControl>(frm, "HojaTab1").MainView).RowCount;
                         frm.Close();
                     });
                 }
-                Assert.Equal(3, renglones);
+                Assert.Equal(2, renglones);
             });
         }
 

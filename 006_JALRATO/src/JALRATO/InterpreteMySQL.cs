@@ -191,7 +191,9 @@ namespace JALRATO
 
                     if (_blobs == true)
                     {
-                        query = "SELECT " + _campos + " FROM " + tabla;
+                        // Only a leading "SELECT *" takes the list; the rest of the statement (WHERE,
+                        // JOIN, ORDER BY) is kept, and a star elsewhere, as in COUNT(*), is left.
+                        query = System.Text.RegularExpressions.Regex.Replace(query, @"^\s*SELECT\s*\*", m => "SELECT " + _campos, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     }
                 }
 

@@ -196,12 +196,13 @@ namespace JALRATO
                             campos += "," + campo;
                         }
                     }
-                    // The statement is rebuilt only when a binary column was found. Example: with
-                    // columns Id, Nombre and a varbinary Foto, it becomes "SELECT Id,Nombre FROM
-                    // Clientes".
+                    // The statement is rebuilt only when a binary column was found, and only its
+                    // leading "SELECT *": with columns Id, Nombre and a varbinary Foto, "SELECT *
+                    // FROM Clientes WHERE Id > 1" becomes "SELECT Id,Nombre FROM Clientes WHERE Id
+                    // > 1". A star elsewhere, as in COUNT(*), leaves the statement as it is.
                     if (_blobs)
                     {
-                        query = "SELECT " + campos + " FROM " + tabla;
+                        query = System.Text.RegularExpressions.Regex.Replace(query, @"^\s*SELECT\s*\*", m => "SELECT " + campos, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                     }
                 }
                 PQueries.SelectTab(tab);
