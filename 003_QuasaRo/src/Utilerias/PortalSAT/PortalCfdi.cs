@@ -267,7 +267,7 @@ namespace QuasaRo.Utilerias.PortalSAT
                 }
 
                 // ProgressValue counts every listed row, including skipped ones. With 3 rows and
-                // the third excluded, only two events fire, both with Ultimo false.
+                // the third excluded, only two events fire, the second with Ultimo true.
                 ProgressLimit = LstCfdis.Count;
                 ProgressValue = 0;
                 foreach (CfdiEntity cfdiEntity in LstCfdis)
@@ -307,7 +307,10 @@ namespace QuasaRo.Utilerias.PortalSAT
                     rawResponse.Seek(0, SeekOrigin.Begin);
                     cfdiEntity.XmlFile = rawResponse.ToArray();
 
-                    Boolean ultimo = ProgressValue == ProgressLimit;
+                    // Ultimo marks the last row that is downloaded: no later row has a link and is
+                    // outside UuidExcluir.
+                    Boolean ultimo = !LstCfdis.Skip(ProgressValue).Any(c => c.Url != string.Empty
+                        && (UuidExcluir == null || !UuidExcluir.Any(a => a.Equals(c.Uuid))));
                     OnCfdiEntryEventArgs paginaDescargadaEventArgs = new OnCfdiEntryEventArgs(cfdiEntity, ultimo);
                     OnCfdiEntry(paginaDescargadaEventArgs);
                 }
