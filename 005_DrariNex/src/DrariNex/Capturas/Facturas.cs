@@ -676,7 +676,8 @@ namespace DrariNex.Capturas
                     + "Clave,ProdServ from inventarios i inner join ccp_unidades u on i.Cvunidad = u.Clave left join cp_claveunidad c on i.CVUnidad = c.Clave " +
                     " where Id=idregistro and F_IdFacCxC=" + _idFacCxC +" and Idinventario not in ( select ifnull(a_idregistro,0) from a_cxc) and Remision = 0 and Facturado = 1";
                 // Detail lines are first written with A_Tabla 3 and the inventory row id. The
-                // update at 683 then repoints them to the movement.
+                // update after the accounting entry then repoints them to the CxC movement and its
+                // table code.
                 Consultas.EjecutaSQL(sql);
 
                 //llenar tabla axc
@@ -790,7 +791,7 @@ namespace DrariNex.Capturas
                 DebugLog.Save("Proceso de Asiento Contable terminado correctamente.");
 
                 //******************** Actualizar los campos de los movimientos facCxC en movCxC
-                Consultas.EjecutaSQL(string.Format("update a_cxc set A_Tabla = {0}, A_IdRegistro = {2} where IdDocumento = {1}",_id,_idFacCxC,_idMovFacCxC));
+                Consultas.EjecutaSQL(string.Format("update a_cxc set A_Tabla = {0}, A_IdRegistro = {2} where IdDocumento = {1}",(int)Tablas.FacturasCxC,_idFacCxC,_idMovFacCxC));
                 // Null unit and description are blanked, so readers of A_CxC always get strings.
                 Consultas.EjecutaSQL(string.Format("update a_cxc set A_Unidad = '' where IdDocumento = {0} and A_Unidad is null",_idFacCxC));
                 Consultas.EjecutaSQL(string.Format("update a_cxc set A_Descripcion = '' where IdDocumento = {0} and A_Descripcion is null",_idFacCxC));
@@ -995,7 +996,7 @@ namespace DrariNex.Capturas
                 DebugLog.Save("Proceso de Asiento Contable terminado correctamente.");
 
                 //******************** Actualizar los campos de los movimientos facCxC en movCxC
-                Consultas.EjecutaSQL(string.Format("update a_cxc set A_Tabla = {0}, A_IdRegistro = {2} where IdDocumento = {1} and A_Tabla =3 ", _id, _idRemision, _idMovRem));
+                Consultas.EjecutaSQL(string.Format("update a_cxc set A_Tabla = {0}, A_IdRegistro = {2} where IdDocumento = {1} and A_Tabla =3 ", (int)Tablas.FacturasCxC, _idRemision, _idMovRem));
 
                 //Datos del movimiento general
                 conta.movimientoActualiza(_id, _idMovRem, _idInventarios);
@@ -1807,8 +1808,8 @@ namespace DrariNex.Capturas
 
 
         /// <summary>
-        /// Runs only for carta porte. It sums weight and distance over every Destino row in
-        /// cp_ubicaciones, and both totals must be above 0.
+        /// Runs only for carta porte. It sums weight and distance over this invoice's Destino rows
+        /// in cp_ubicaciones, and both totals must be above 0.
         /// </summary>
         private bool ValidaCP()
         {
@@ -1820,7 +1821,7 @@ namespace DrariNex.Capturas
 
             decimal pesobruto = 0.0m;
             decimal distanciaRecorrida = 0.0m;
-            sql.SentenciaSQL("select CPU_PBV,CPU_DistanciaRecorrida from cp_ubicaciones where CPU_TipoUbicacion = 'Destino'");
+            sql.SentenciaSQL("select CPU_PBV,CPU_DistanciaRecorrida from cp_ubicaciones where CPU_TipoUbicacion = 'Destino' and IdFactura = " + _id);
             if (sql.Fill())
             {
                 while (sql.reader.Read())
